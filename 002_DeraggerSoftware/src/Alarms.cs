@@ -11,7 +11,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EnumData = DeraggerSoftware.UIEnumDataDictionaries.EnumData;
 
 #endregion ~~~
 
@@ -96,7 +95,7 @@ namespace DeraggerSoftware {
             if (SessionData.IsConnectedToDeragger()) {
                 // The access and change log checkbox is shown only for a CWC connection. The
                 // constructor hides it for every other case.
-                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC) {
+                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO) {
                     checkBoxShowAccessLog.Visible = true;
                 }
                 // The first read uses the default count of 10, the same value used as the fallback

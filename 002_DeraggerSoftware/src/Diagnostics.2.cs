@@ -14,7 +14,7 @@ namespace DeraggerSoftware
 		{
 			try
 			{
-				if (DiagnosticTabControl == DiagnosticsTabID.PageToStatusInfoTab)
+				if (DiagnosticTabControl == DiagnosticsTabID.PageToStatusTab)
 				{
 					tabDiagnostics.SelectedTab = tabPageDiagnosticsStatus;
 				}
@@ -265,7 +265,7 @@ namespace DeraggerSoftware
 			{
 				// When the session is not connected as CWC or Integrator, the click does nothing
 				// and gives no message.
-				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC
+				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO
 					|| SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedIntegrator)
 				{
 					SessionData.AddCommsRequest(new ResetCounters(true, true, 0), false, 1);
@@ -283,7 +283,7 @@ namespace DeraggerSoftware
 		{
 			try
 			{
-				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC
+				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO
 					|| SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedIntegrator)
 				{
 					// The button caption is the only record of edit mode. These literals must
@@ -375,7 +375,7 @@ namespace DeraggerSoftware
 			{
 				// Only CWC or Integrator connections may reset or edit counters. Any other state
 				// disables both buttons.
-				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC
+				if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO
 					|| SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedIntegrator)
 				{
 					buttonResetAll.Enabled = buttonEditCounters.Enabled = true;
@@ -418,14 +418,5 @@ namespace DeraggerSoftware
 			//PUMP ANALYSIS POWER
 			maskedTextBoxTotalEnergy.Text = SessionData.DeraggerSetting.DeraggerCounters.TotalEnergyDrawn.ToString();
 		}
-		#region Delegates
-		/// <summary>
-		/// Each delegate signature must match its method exactly, or Invoke fails when the call is
-		/// marshalled.
-		/// </summary>
-		private delegate void ClearDGVDelegate(DataGridView dgv, bool bClearRows, bool bClearCols);
-		private delegate void SetDGVDataSourceDelegate(DataGridView dgv, object objDataSource);
-		private delegate void AddDGVColumnDelegate(DataGridView dgv, DataGridViewColumn dgvColumn);
-		#endregion
 	}
 }

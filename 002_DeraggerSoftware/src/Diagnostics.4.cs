@@ -287,7 +287,7 @@ namespace DeraggerSoftware
 
 
                 // Counter editing is offered only when connected as CWC or Integrator.
-                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC ||
+                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO ||
                     SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedIntegrator)
                     buttonEditCounters.Enabled = true;
                 else
@@ -720,7 +720,7 @@ namespace DeraggerSoftware
             try
             {
                 if (SessionData.ConnectionStatus != 
-                    EnumData.ConnectionStatus.ConnectedCWC &&
+                    EnumData.ConnectionStatus.ConnectedGALNOZO &&
                     SessionData.ConnectionStatus !=
                     EnumData.ConnectionStatus.ConnectedIntegrator)
                     return;

@@ -1,5 +1,3 @@
-using AutoUpdaterDotNET;
-using GALNOZO.CommsManagement;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -1,10 +1,7 @@
 using PrinoZa.DeviceUtils;
 using PrinoZa.DisplayUtils;
-using PrinoZa.FormsUtils;
-using PrinoZa.Misc;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.UI;
 using DeraggerSoftware.UserControls.Dialogs;
 using System;
 using System.ComponentModel;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using DeraggerSoftware.FirmwareUtilities;
+using PrinoZa.FirmwareUpload;
+using PrinoZa.FileUtils;
 using System.Net;
 using System.IO;
 using System.Linq;
@@ -10,7 +12,7 @@ namespace DeraggerSoftware
 {
     public class FirmwareFilesPair
     {
-        const String FTP_SERVER = "ftp://ftp.firmware-vendor.example";
+        public static String FTP_SERVER = System.Configuration.ConfigurationManager.AppSettings["FirmwareFilesFtpServer"] ?? "ftp://ftp.firmware-vendor.example";
         const String ANONYMOUS_LOGIN = "anonymous@firmware-vendor.example";
 
         public FirmwareFileVersionInfo FirmwareFileVersionInfo { get; set; }
@@ -59,7 +61,7 @@ namespace DeraggerSoftware
                     fi = new FirmwareFileVersionInfo(name, HWRevision, DevType);
                     if (fi.IsValid)
                     {
-                        md5FileName = fi.FileName.Replace(".cwc_2", ".md5_2");
+                        md5FileName = fi.FileName.Replace(".galnozo_2", ".md5_2");
                         if (fileNames.Contains(md5FileName))
                         {
                             fi.MD5FileName = md5FileName;
@@ -88,7 +90,7 @@ namespace DeraggerSoftware
             FirmwareFileVersionInfo latestLocalFw = null;
             try
             {
-                String wildCard_Firmware = filePrefix + "*.cwc_2";
+                String wildCard_Firmware = filePrefix + "*.galnozo_2";
                 String wildCard_Hash = filePrefix + "*.md5_2";
                 List<String> fileNames = new List<string>();
                 String localFolder = LocalAppFiles.GetLocation();

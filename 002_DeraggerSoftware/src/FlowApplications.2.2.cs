@@ -614,5 +614,182 @@ namespace DeraggerSoftware
             labelOutflowRate.Text = _titleString;
         }
         #endregion
+
+        /// <summary>
+        /// Codes 0, 2, 3 and 4 have text. Code 1 and any other value return an empty string, so
+        /// callers get no text instead of an error.
+        /// </summary>
+        public static string GetAnalogueAssignmentFromCode(int code)
+        {
+            string returnString = string.Empty;
+            try
+            {
+                switch (code)
+                {
+                    case 0:
+                        returnString = NORMAL_STR;
+                        break;
+                    case 4:
+                        returnString = OUTFLOWRATEMETER_STR;
+                        break;
+                    case 3:
+                        returnString = INFLOWRATEMETER_STR;
+                        break;
+                    case 2:
+                        returnString = LEVELMETER_STR;
+                        break;
+                }
+            }
+            catch (Exception ex)
+            { }
+            return returnString;
+        }
+
+        /// <summary>
+        /// Unlike the other lookups, an unknown shape code returns "Not Configured" instead of an
+        /// empty string.
+        /// </summary>
+        public static string GetTankShapeFromCode(int code)
+        {
+            string returnString = "Not Configured";
+            try
+            {
+                switch (code)
+                {
+                    case 0:
+                        returnString = CYLINDER_STR;
+                        break;
+                    case 1:
+                        returnString = CUBOID_STR;
+                        break;
+                    case 2:
+                        returnString = CYLINDER_WITH_CONE_STR;
+                        break;
+                }
+            }
+            catch (Exception ex)
+            { }
+            return returnString;
+        }
+
+        /// <summary>
+        /// An index outside 0 to 18 returns an empty string.
+        /// </summary>
+        public static string GetDivisorStringFromIndex(int index)
+        {
+            string returnString = string.Empty;
+            try
+            {
+                switch (index)
+                {
+                    case 0:
+                        returnString = DIVIDER_0_STR;
+                        break;
+                    case 1:
+                        returnString = DIVIDER_1_STR;
+                        break;
+                    case 2:
+                        returnString = DIVIDER_2_STR;
+                        break;
+                    case 3:
+                        returnString = DIVIDER_3_STR;
+                        break;
+                    case 4:
+                        returnString = DIVIDER_4_STR;
+                        break;
+                    case 5:
+                        returnString = DIVIDER_5_STR;
+                        break;
+                    case 6:
+                        returnString = DIVIDER_6_STR;
+                        break;
+                    case 7:
+                        returnString = DIVIDER_7_STR;
+                        break;
+                    case 8:
+                        returnString = DIVIDER_8_STR;
+                        break;
+                    case 9:
+                        returnString = DIVIDER_9_STR;
+                        break;
+                    case 10:
+                        returnString = DIVIDER_10_STR;
+                        break;
+                    case 11:
+                        returnString = DIVIDER_11_STR;
+                        break;
+                    case 12:
+                        returnString = DIVIDER_12_STR;
+                        break;
+                    case 13:
+                        returnString = DIVIDER_13_STR;
+                        break;
+                    case 14:
+                        returnString = DIVIDER_14_STR;
+                        break;
+                    case 15:
+                        returnString = DIVIDER_15_STR;
+                        break;
+                    case 16:
+                        returnString = DIVIDER_16_STR;
+                        break;
+                    case 17:
+                        returnString = DIVIDER_17_STR;
+                        break;
+                    case 18:
+                        returnString = DIVIDER_18_STR;
+                        break;
+                }
+            }
+            catch (Exception ex) { }
+            return returnString;
+        }
+
+        public static string GetLoggingSourceFromIndex(int index)
+        {
+            // Any index other than 0 to 2, including negative values, returns "Not Configured".
+            string source = "Not Configured";
+            try
+            {
+                switch (index)
+                {
+                    case 0:
+                        source = DERIVED_FLOW_VOLUME_STR;
+                        break;
+                    case 1:
+                        source = MEASURED_FLOW_VOLUME_STR;
+                        break;
+                    case 2:
+                        source = DIGITAL_FLOW_VOLUME_STR;
+                        break;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return source;
+        }
+
+        public static string GetEfficiencyAndMonitorSourceFromIndex(int index)
+        {
+            // Only indexes 0 and 1 are mapped. Every other value returns "Not Configured".
+            string source = "Not Configured";
+            try
+            {
+                switch (index)
+                {
+                    case 0:
+                        source = DERIVED_STR;
+                        break;
+                    case 1:
+                        source = MEASURED_STR;
+                        break;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return source;
+        }
     }
 }

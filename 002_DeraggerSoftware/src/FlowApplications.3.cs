@@ -12,53 +12,6 @@ namespace DeraggerSoftware
 {
     public partial class FlowApplications : UserControl
     {
-        public static string GetLoggingSourceFromIndex(int index)
-        {
-            // Any index other than 0 to 2, including negative values, returns "Not Configured".
-            string source = "Not Configured";
-            try
-            {
-                switch (index)
-                {
-                    case 0:
-                        source = DERIVED_FLOW_VOLUME_STR;
-                        break;
-                    case 1:
-                        source = MEASURED_FLOW_VOLUME_STR;
-                        break;
-                    case 2:
-                        source = DIGITAL_FLOW_VOLUME_STR;
-                        break;
-                }
-            }
-            catch (Exception)
-            {
-            }
-            return source;
-        }
-
-        public static string GetEfficiencyAndMonitorSourceFromIndex(int index)
-        {
-            // Only indexes 0 and 1 are mapped. Every other value returns "Not Configured".
-            string source = "Not Configured";
-            try
-            {
-                switch (index)
-                {
-                    case 0:
-                        source = DERIVED_STR;
-                        break;
-                    case 1:
-                        source = MEASURED_STR;
-                        break;
-                }
-            }
-            catch (Exception)
-            {
-            }
-            return source;
-        }
-
         private void InitializeAnalogueSelectionCombo()
         {
             try

@@ -1,4 +1,3 @@
-using ClassLibraryProtocolMethods;
 using PrinoZa.DeviceUtils;
 using PrinoZa.DisplayUtils;
 using PrinoZa.FileUtils;

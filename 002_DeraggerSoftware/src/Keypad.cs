@@ -3,6 +3,9 @@ using System.Text;
 using System.IO.Ports;
 using System.Threading;
 using System.Runtime.InteropServices;
+using PrinoZa.Versioning;
+using System.Collections.Generic;
+using PrinoZa.KeyPadAndLogger;
 
 namespace DeraggerSoftware
 {
@@ -11,6 +14,19 @@ namespace DeraggerSoftware
     /// </summary>
     public static class Keypad
     {
+        public const string KEYPAD_AND_DATALOGGER = "Keypad and datalogger";
+        public const string ADVANCED_KEYPAD_AND_DATALOGGER = "Advanced keypad and datalogger";
+
+        /// <summary>
+        /// The kind of unit each part ID (the first field of the "id" reply) stands for. The IDs
+        /// are those that name the units' firmware files.
+        /// </summary>
+        public static readonly Dictionary<string, string> GALNOZOPartIdentifiers = new Dictionary<string, string>()
+        {
+            { "KP", KEYPAD_AND_DATALOGGER },
+            { "AK", ADVANCED_KEYPAD_AND_DATALOGGER }
+        };
+
         /// <summary>
         /// All commands share one shape: six newlines, the keyword, then a newline.
         /// </summary>
@@ -132,6 +148,62 @@ namespace DeraggerSoftware
                 Thread.Sleep(250);
 
             } while (count < retries);
+            return success;
+        }
+
+        /// <summary>
+        /// Reads the "id" reply as GetFirmwareVersion does and returns its fields: part ID, unit
+        /// name, hardware revision (when the reply has four fields) and firmware version. The
+        /// reply holds no serial number, so serNum stays empty.
+        /// </summary>
+        public static bool GetLoggerInformation(SerialPort port, out string serNum, out string hwID, out string partID, out VersionNumber fw, out string hwVersion, int retries)
+        {
+            serNum = string.Empty;
+            hwID = string.Empty;
+            partID = string.Empty;
+            hwVersion = string.Empty;
+            fw = null;
+            if (port == null) return false;
+            if (!port.IsOpen) return false;
+            int count = 0;
+            do
+            {
+                try
+                {
+                    port.DiscardOutBuffer();
+                    port.DiscardInBuffer();
+                    port.Write(IDCommand().ToString());
+                    Thread.Sleep(100);
+                    string retString = port.ReadExisting();
+                    if (Keypad.FirmwareVersionFromIDString(retString, out fw))
+                    {
+                        string[] responseList = retString.Split(new string[] { "id\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] splitVals = responseList[1].Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)[0].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                        partID = splitVals[0];
+                        hwID = splitVals[1];
+                        if (splitVals.Length == 4)
+                        {
+                            hwVersion = splitVals[2];
+                        }
+                        return true;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                count++;
+                Thread.Sleep(250);
+
+            } while (count < retries);
+            return false;
+        }
+
+        public static bool GetLoggerInformation(SerialPort port, out LoggerInfo loggerInfo, int retries)
+        {
+            string serNum, hwID, partID, hwVersion;
+            VersionNumber fw;
+            bool success = GetLoggerInformation(port, out serNum, out hwID, out partID, out fw, out hwVersion, retries);
+            loggerInfo = new LoggerInfo() { PartIDStr = partID, FirmwareVersion = fw };
             return success;
         }
 

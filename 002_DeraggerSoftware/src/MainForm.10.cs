@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AutoUpdaterDotNET;
 
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
@@ -127,7 +126,13 @@ namespace DeraggerSoftware
             HardwareReset,
             DeraggerLogout,
             MainFormClosing,
-            InactiveConnection
+            InactiveConnection,
+            NoComport,
+            DeviceStopped,
+            ComportConflict,
+            ConnectFailed,
+            CableUnplugged,
+            ConnectionIdle
         };
 
         /// <summary>

@@ -6,11 +6,9 @@ using System.Runtime.CompilerServices;
 using DeraggerSoftware.Classes;
 using PrinoZa;
 using System.Linq;
-using System.Device.Location;
 using PrinoZa.FirmwareUpload;
 using DeraggerSoftware.Utilities;
 using DeraggerSoftware.FirmwareUtilities;
-using DeraggerSoftware.FirmwareUpload;
 using PrinoZa.Versioning;
 using System.Security.Policy;
 using System.Linq.Expressions;
@@ -19,14 +17,9 @@ using System.Reflection;
 using System.Runtime.Remoting.Contexts;
 using System.Security.Authentication.ExtendedProtection;
 using System.Threading;
-using Spire.Pdf;
-using Spire.Pdf.Widget;
 using PrinoZa.FileUtils;
-using DeraggerSoftware.Watsu;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.InteropServices.ComTypes;
 using System.Runtime.Remoting;
-using DeraggerSoftware.Utilities.WebServices;
 
 namespace DeraggerSoftware
 {
@@ -254,7 +247,7 @@ namespace DeraggerSoftware
             try
             {
                 if ((serialNum >= 3393) && (serialNum <= 4393) &&
-                    (SessionData.DeviceIdentifier == DeviceUtils.DeviceID.PMV2_PM303)
+                    (SessionData.DeviceIdentifier == PrinoZa.DeviceUtils.DeviceID.PMV2_PM303)
                     )
                 {
                     serialNum |= (0x0003 << 16); // Display DO303v2_PM303
@@ -331,8 +324,8 @@ namespace DeraggerSoftware
                         // the serial number is read below, because CheckForPMSerialNumber tests
                         // it.
                         ushort DeviceTypeRegisterValue = SessionData.GetRegisterValue(699);
-                        SessionData.DeviceIdentifier = (DeviceUtils.DeviceID)(DeviceTypeRegisterValue & 0x00FF);
-                        SessionData.DeviceDescriptor = (DeviceUtils.DeviceUsage)((DeviceTypeRegisterValue & 0xFF00) >> 8);
+                        SessionData.DeviceIdentifier = (PrinoZa.DeviceUtils.DeviceID)(DeviceTypeRegisterValue & 0x00FF);
+                        SessionData.DeviceDescriptor = (PrinoZa.DeviceUtils.DeviceUsage)((DeviceTypeRegisterValue & 0xFF00) >> 8);
 
                         SessionData.HardwareRevisionNumber = SessionData.GetRegisterValue((ushort)ModbusHWRevRegister);
                         // Pads to two digits, so revision 3 shows as "03".
@@ -542,7 +535,7 @@ namespace DeraggerSoftware
                 toolStripStatusConnectionState.Text = "Connected:Specific08 Login";
                 toolStripStatusConnectionState.ForeColor = Color.Green;
             }
-            else if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedCWC)
+            else if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.ConnectedGALNOZO)
             {
                 toolStripStatusConnectionState.Text = "Connected:Northbrook Login";
                 menuStripMain.BackColor = Color.Transparent;

@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Led_Button;
 using PrinoZa.ThreadSafe;
-using PrinoZa.TraceLog;
-using AutoUpdaterDotNET;
 using System.Net.Security;
 
 using DeraggerSoftware.Classes;
 
 using System.Security.Cryptography.X509Certificates;
 
-using Led;
 
 
 namespace DeraggerSoftware

@@ -1,7 +1,6 @@
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.Properties;
 using DeraggerSoftware.UserControls.Dialogs;
-using DeraggerSoftware.UI;
 using DeraggerSoftware.Utilities;
 using System;
 using System.IO;

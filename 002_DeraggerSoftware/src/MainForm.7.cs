@@ -9,29 +9,13 @@ using System.Reflection;
 using System.Threading;
 using System.Security.Cryptography;
 using DeraggerSoftware.Classes;
-using Modbus.Device;
-using Modbus.IO;
-using Modbus.Data;
 using System.IO.Ports;
-using Dev = Modbus.Device;
 using System.Diagnostics;
 using System.Net.Sockets;
 using static DeraggerSoftware.Classes.SessionData;
-using Modbus.Serial;
-using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.Grid;
 using System.Drawing.Drawing2D;
 using System.Net.NetworkInformation;
-using Zone5.JasperReports.AspNetCore;
-using Zone5.JasperReports;
-using Zone5.JasperReports.Filter;
-using Zone5.JasperReports.WebService;
-using ImageType = Spire.Pdf.Graphics.ImageType;
-using AutoUpdaterDotNET;
 using System.Linq;
-using CSharpTest.Net.Crc;
-using PrinoZa.Logging;
 using Newtonsoft.Json;
 using System.Collections;
 using Newtonsoft.Json.Linq;
@@ -42,7 +26,6 @@ using System.Security.Policy;
 using PrinoZa.FileUtils;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using PrinoZa.Networking;
 using PrinoZa.Versioning;
 using static PrinoZa.FileUtils.LocalAppFiles;
 
@@ -758,7 +741,7 @@ namespace DeraggerSoftware
                                                 ushort startReg, 
                                                 ushort[] registers, 
                                                 out bool bTimeout,
-                                                bool bDisplayErrorMsg,
+                                                bool bDisplayErrorMsg = true,
                                                 bool isHardwareReset = false)
         {
             {
@@ -1238,5 +1221,150 @@ namespace DeraggerSoftware
             return bConnStatus;
         }
         #endregion
+
+        /// <summary>
+        /// Reads run time, current and power with one single-register read each per day. The index
+        /// write results are not checked here and N is not capped.
+        /// </summary>
+        private bool SAVEDReadDailyCounters(BackgroundWorker worker, int maxRetries, ReadDailyCounters dailyCounters)
+        {
+            ushort slaveID = SessionData.LoggedInSlaveID;
+            bool success = true;
+            bool cancel = false;
+
+            try
+            {
+
+                ReadRTC readRTC = new ReadRTC();
+                ReadRTC(worker, maxRetries, readRTC);
+
+                // Same start-date rule as ReadDailyCounters: the last of N entries falls on the
+                // clock date.
+                DateTime date = readRTC.RTC.AddDays(-1 * (dailyCounters.NumberOfDaysToRead - 1));
+
+                ushort numberOfPoints = 1;
+
+                ushort[] data = new ushort[numberOfPoints];
+                ushort startAddress = 0;
+                data[0] = (ushort)(dailyCounters.NumberOfDaysToRead - 1);
+
+                startAddress = (ushort)Constants.DAILY_RT_INDEX;
+                WriteRegistersWithRetry(worker, maxRetries, startAddress, data, out cancel, true);
+                startAddress = (ushort)Constants.DAILY_CUR_INDEX;
+                WriteRegistersWithRetry(worker, maxRetries, startAddress, data, out cancel, true);
+                startAddress = (ushort)Constants.DAILY_PWR_INDEX;
+                WriteRegistersWithRetry(worker, maxRetries, startAddress, data, out cancel, true);
+
+                for (int i = 0; i < dailyCounters.NumberOfDaysToRead; i++)
+                {
+                    try
+                    {
+                        numberOfPoints = 1;
+                        startAddress = (ushort)Constants.DAILY_RT;
+                        ushort[] RTData = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(SessionData.LoggedInSlaveID, startAddress, numberOfPoints);
+
+                        startAddress = (ushort)Constants.DAILY_CUR;
+                        ushort[] CURData = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(SessionData.LoggedInSlaveID, startAddress, numberOfPoints);
+
+                        startAddress = (ushort)Constants.DAILY_PWR;
+                        ushort[] PWRData = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(SessionData.LoggedInSlaveID, startAddress, numberOfPoints);
+
+                        DailyCounterValues values = new DailyCounterValues();
+                        values.RunTime = RTData[0] * 2;
+                        values.Current = CURData[0] * 0.1;
+                        values.CurrentStr = String.Format("{0:0.0}", values.Current);
+                        short power = (short)PWRData[0];
+
+                        values.Power = Convert.ToDouble(power) * 100.0;
+                        values.PowerStr = String.Format("{0:0.000}", (values.Power / 1000));
+                        TimeSpan span = new TimeSpan(0, 0, values.RunTime);
+                        values.RunTimeStr = String.Format("{0:0}:{1:00}:{2:00}", span.Hours, span.Minutes, span.Seconds);
+
+                        TimeSpan ts = new TimeSpan(0, 0, 0);
+                        DateTime aux = date.Date + ts;
+                        values.Date = aux;
+                        values.DateStr = aux.ToShortDateString();
+
+                        dailyCounters.DailyCounterCollection.Add(values);
+
+                        date = date.AddDays(1);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log(MethodBase.GetCurrentMethod(), ex.Message);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return success;
+        }
+
+        //////////////////////////////////////////////////////////////////////////
+        // Read the User Config Change Log
+        //////////////////////////////////////////////////////////////////////////
+
+        private bool OLDReadUserLog(BackgroundWorker worker, int maxRetries, ReadUserAndConfigurationChangeLog userLog)
+        {
+            List<DeraggerEvent> retlist = new List<DeraggerEvent>();
+            byte slaveId = SessionData.LoggedInSlaveID;
+            bool bSuccess = true;
+            bool displayErrorMsg = false;
+            ushort NumberOfRegistersToWrite = 1;
+            ushort[] valBuff = new ushort[(int)NumberOfRegistersToWrite];
+            ushort registerWrite = 591;
+            valBuff[0] = (ushort)(userLog.NumberOfEventsToRead - 1);
+
+            bool retval = WriteRegistersWithRetry(worker, maxRetries, registerWrite, valBuff, out displayErrorMsg,true);
+
+            if (retval == true)
+            {
+                for (int i = 0; i < userLog.NumberOfEventsToRead; i++)
+                {
+                    //
+                    // Fill the event list
+                    //
+                    try
+                    {
+
+                        //
+                        // Read back registers
+                        //
+                        ushort NumberOfRegistersToRead = 5;
+                        ushort registerRead = 592;
+                        ushort[] results = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(slaveId, registerRead, NumberOfRegistersToRead);
+
+                        long regA = results[1];
+                        long regB = results[2];
+                        long regC = results[3];
+                        long regD = results[4];
+
+                        regA <<= 48;
+                        regB <<= 32;
+                        regC <<= 16;
+
+                        long secs = regA + regB + regC + regD;
+                        DateTime tmp = FromUnixTime(secs);
+
+                        DeraggerEvent newEvent = new DeraggerEvent();
+                        newEvent.Code = results[0];
+                        newEvent.TimeStamp = tmp;
+                        newEvent.Text = "User " + newEvent.Code.ToString() + " logged in";
+                        if(newEvent.Code != 65535)
+                        {
+                            userLog.EventList.Add(newEvent);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Log(MethodBase.GetCurrentMethod(), e.Message);
+
+                    }
+                }
+            }
+            return bSuccess;
+        }
     }
 }

@@ -17,27 +17,20 @@ using AutoUpdaterDotNET;
 using PrinoZa.DeviceUtils;
 using PrinoZa.FileUtils;
 using PrinoZa.FirmwareUpload;
-using PrinoZa.GUIUtils.GALNOZOPanels.Dialogs.USBInterfaceCh340g;
 using PrinoZa.SerialIO;
 using PrinoZa.ThreadSafe;
-using PrinoZa.UtilityFunctions.FilePaths;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Dialogs;
-using DeraggerSoftware.Dialogs.Wizard;
 using DeraggerSoftware.Properties;
 using DeraggerSoftware.Settings;
 using DeraggerSoftware.UserControls;
 using DeraggerSoftware.UserControls.Dialogs;
-using DeraggerSoftware.KeypadDialogs;
 using DeraggerSoftware.Utilities;
-using EnumData;
 using Modbus.Device;
 using Modbus.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static PrinoZa.FileUtils.LocalAppFiles;
 using static DeraggerSoftware.Classes.SessionData;
-using Led;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace DeraggerSoftware
@@ -455,7 +448,7 @@ namespace DeraggerSoftware
                         }
 
                         transactionSuccessful = WriteRegistersWithRetry(thisBGW, 0, register,
-                            data, out readTimeOut, retriesAllowed: false, includeSlaveIDinWrite: includeSlaveIDinWrite);
+                            data, out readTimeOut, false, isHardwareReset: includeSlaveIDinWrite);
 
                         if (theHardwareReset.ShowMessageBox)
                         {
@@ -937,11 +930,11 @@ namespace DeraggerSoftware
                 if(PrinoZa.FileUtils.LocalAppFiles.branding == Branding.VelviriaDTC)
                 {
                     AutoUpdater.AppTitle = "DTC Configuration Tool";
-                    AutoUpdater.Start("https://updates.example/software/UpdateVelviriaConfigTool.xml");
+                    AutoUpdater.Start(UpdateServer.Default.VelviriaConfigToolUrl);
                 }
                 else
                 {
-                    AutoUpdater.Start("https://updates.example/software/UpdateConfigTool.xml");
+                    AutoUpdater.Start(UpdateServer.Default.ConfigToolUrl);
                 }
             }
             catch (Exception ex)

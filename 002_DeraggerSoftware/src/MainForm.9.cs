@@ -6,15 +6,10 @@ using System.Diagnostics;
 using System.Drawing.Printing;
 using System.Threading;
 using System.Drawing;
-using AutoUpdaterDotNET;
-using Led;
-using GALNOZO.Utils;
 using DeraggerSoftware.Properties;
 using System.Net.Http;
 using Newtonsoft.Json;
-using Spire.Pdf;
 using System.IO.Compression;
-using DeraggerSoftware.Email;
 using System.Net.Mail;
 using System.Net.Sockets;
 

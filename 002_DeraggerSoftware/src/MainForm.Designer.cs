@@ -9,20 +9,11 @@ namespace DeraggerSoftware
 {
     public partial class MainForm : Form
     {
-        private IContainer components;
-        private PictureBox pictureBoxDeragger;
-        private PictureBox pictureBoxLorlaro;
-        private ToolStripStatusLabel serialNumberStatusLabel;
-        private ToolStripMenuItem readManualToolStripMenuItem;
-        private ToolStripMenuItem testDocumentToolStripMenuItem;
-        private ToolStripMenuItem deraggerToolStripMenuItem;
-        private ToolStripMenuItem sendUnsentEmailsToolStripMenuItem;
-        private GuidedCommissioning myGuidedCommissioning { get; set; }
 
 
         private void buttonNext_Click(object sender, EventArgs e)
         {
-            myGuidedCommissioning.NextPage();
+            myGuidedCommissioning.NextPage(true);
         }
 
         private void buttonSkip_Click(object sender, EventArgs e)

@@ -378,7 +378,7 @@ namespace DeraggerSoftware
                     // The current DeraggerComms is passed to OpenPort and replaced by its result;
                     // a null result skips the write.
                     SessionData.DeraggerComms = SerialPortIo.OpenPort(new SerialPortConfig(uf.FWInfo.PortSelected, 9600), 3, SessionData.DeraggerComms);
-                    if (SessionData.DeraggerComms is not null)
+                    if (SessionData.DeraggerComms != null)
                     {
                         Thread.Sleep(50);//need some recovery time
                         SessionData.DeraggerComms.Port.Write(cmdString, 0, 11);
@@ -399,7 +399,7 @@ namespace DeraggerSoftware
                 try
                 {
                     SessionData.DeraggerComms = SerialPortIo.OpenPort(new SerialPortConfig(uf.FWInfo.PortSelected, 115200), 3, SessionData.DeraggerComms);
-                    if (SessionData.DeraggerComms is not null)
+                    if (SessionData.DeraggerComms != null)
                     {
                         Thread.Sleep(50);//need some recovery time
                         SessionData.DeraggerComms.Port.Write(cmdString, 0, 11);

@@ -6,12 +6,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.Utilities;
-using SpireWrapper.PDF;
 using System.Xml.Schema;
 using static System.Net.Mime.MediaTypeNames;
 using System.Diagnostics;
 using Newtonsoft.Json;
-using PrinoZa.CommsSchedule;
 using PrinoZa.ThreadSafe;
 
 namespace DeraggerSoftware
@@ -379,5 +377,118 @@ namespace DeraggerSoftware
             return optOK;
         }
 
+        /// <summary>
+        /// Each call reads two event-log entries, the one at index 0 and the one at
+        /// SessionData.EventLogIndex, and merges them into DeraggerEvents. Always returns true.
+        /// </summary>
+        private bool BackgroundReadLogs(BackgroundWorker worker, int maxRetries)
+        {
+            ushort slaveID = SessionData.LoggedInSlaveID;
+            bool success = true;
+            bool cancel = false;
+
+            Stopwatch timer = new Stopwatch();
+            try
+            {
+                try
+                {
+                    ushort numberOfPoints = 1;
+
+                    ushort[] data = new ushort[numberOfPoints];
+
+                    ushort eventIndexRegisterAddress = (ushort)Constants.EVENT_LOG_READ_INDEX_REGISTER_ADDRESS;
+                    ushort eventDataRegisterAddress = (ushort)Constants.EVENT_LOG_READ_EVENT_REGISTER_ADDRESS;
+                    // Wrapping here, together with the increment in the finally below, keeps the
+                    // written index within 0 to EVENT_LOG_INDEX_MAX - 1, as long as the index
+                    // starts in that range and changes only here.
+                    if (SessionData.EventLogIndex == (int)Constants.EVENT_LOG_INDEX_MAX)
+                    {
+                        SessionData.EventLogIndex = 0;
+                    }
+                    for (int i = 1; i <= 2; i++)
+                    {
+                        timer.Start();
+                        if (i == 1)
+                        {
+                            data[0] = 0;
+                        }
+                        else
+                        {
+                            data[0] = (ushort)SessionData.EventLogIndex;
+                        }
+                        // A failed write skips only that pass, and the other pass still runs.
+                        bool ok = WriteRegistersWithRetry(worker, maxRetries, eventIndexRegisterAddress, data, out cancel, true);
+                        if (ok)
+                        {
+                            try
+                            {
+                                numberOfPoints = 5;
+                                ushort[] registerData = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(SessionData.LoggedInSlaveID, eventDataRegisterAddress, numberOfPoints);
+
+                                long firstPart = registerData[1];
+                                long secondPart = registerData[2];
+                                long thirdPart = registerData[3];
+                                long fourthPart = registerData[4];
+
+                                firstPart = firstPart << 48;
+                                secondPart = secondPart << 32;
+                                thirdPart = thirdPart << 16;
+                                long timeStampLong = firstPart + secondPart + thirdPart + fourthPart;
+
+                                DateTime timeStamp = FromUnixTime(timeStampLong);
+                                DeraggerEvent newEvent = new DeraggerEvent();
+                                newEvent.Code = registerData[0];
+                                newEvent.TimeStamp = timeStamp;
+
+                                try
+                                {
+                                    // When the lookup throws for a code it does not hold, the text
+                                    // falls back to "Diagnostic " followed by the code.
+                                    newEvent.Text = ErrorMessages[newEvent.Code];
+                                }
+                                catch (Exception)
+                                {
+                                    newEvent.Text = "Diagnostic " + newEvent.Code.ToString();
+                                }
+
+                                if (newEvent.Code != (long)EnumData.DeragAlarmCodes.DoNotInterrogateErrorCentre)
+                                {
+                                    string eventKey = String.Empty;
+                                    try
+                                    {
+                                        List<DeraggerEvent> eventsToAdd = new List<DeraggerEvent>();
+                                        eventsToAdd.Add(newEvent);
+                                        // Exceptions from AddEvents are discarded and the entry is
+                                        // lost.
+                                        SessionData.DeraggerSetting.DeraggerEvents.AddEvents(eventsToAdd);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        string s = ex.Message;
+                                    }
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Log(MethodBase.GetCurrentMethod(), ex.Message);
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            finally
+            {
+                // Runs even when a read throws, so the next call always moves on to the next
+                // entry.
+                SessionData.EventLogIndex++;
+            }
+
+            timer.Stop();
+
+            return success;
+        }
     }
 }

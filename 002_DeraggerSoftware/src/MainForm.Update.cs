@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PrinoZa.ThreadSafe;
-using AutoUpdaterDotNET;
 using PrinoZa.FirmwareUpload;
 using DeraggerSoftware.Utilities;
 using PrinoZa.FileUtils;
-using SpireWrapper.PDF;
 using System.Security.Cryptography;
 using System.Reflection;
 

@@ -8,20 +8,14 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using DeraggerSoftware.Classes;
-using PrinoZa.CommsUtils;
 using PrinoZa.DeviceUtils;
-using PrinoZa.MiscUtils;
-using PrinoZa.UserLogin;
 using PrinoZa.FileUtils;
-using Led;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
-using AutoUpdaterDotNET;
 using System.Linq;
 using System.Net.Http;
 using System.Net.NetworkInformation;
-using PrinoZa.TempSensors;
 
 namespace DeraggerSoftware
 {

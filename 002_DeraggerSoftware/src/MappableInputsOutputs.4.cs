@@ -12,21 +12,6 @@ namespace DeraggerSoftware
     public partial class MappableInputsOutputs : UserControl
     {
         /// <summary>
-        /// Each code from 10 (0x0a) to 15 is both the combo box index and the value stored for that
-        /// input. Indexes 0 to 8 store index plus one, and index 9 stores 0, so the codes cannot be
-        /// shifted without changing every handler.
-        /// </summary>
-        private const int IP_ASSIGNED_TO_VOLUME_CONTROL_START = 0x0a;
-        private const int IP_ASSIGNED_TO_PUMP_ON = 0x0b;
-        private const int IP_ASSIGNED_TO_E_STOP = 12;
-        private const int IP_ASSIGNED_TO_OVERTEMP = 13;
-        private const int IP_ASSIGNED_TO_SEAL_LEAK = 14;
-        private const int IP_ASSIGNED_TO_HI_PRESSURE = 15;
-
-        // Digital Flowmeter Which has Freq and Amp INputs
-        int BtnConfigDigitalFlowmeterEnable { get; set; }
-
-        /// <summary>
         /// Clears all output assignments only when three things are true: this is an RalvoRa
         /// configuration, the device is RalvoRaRQMv6, and the guided defaults say outputs are not
         /// assigned. Any failure is swallowed and nothing else is changed.

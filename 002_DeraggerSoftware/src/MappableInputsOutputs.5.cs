@@ -190,6 +190,56 @@ namespace DeraggerSoftware
 
         #endregion
 
+        /// <summary>
+        /// Shows the stored assignments, or their defaults: each input's function and polarity,
+        /// each output's polarity, and on every function row of the grid one tick per output bit
+        /// of that function's OutputNNAssociation. Selecting the items and ticking the cells runs
+        /// the change handlers, which store what is shown, so loading defaults makes them the
+        /// current values (as on V6DigitalAssignment).
+        /// </summary>
+        private void LoadInitialValues(bool bLoadDefaults)
+        {
+            try
+            {
+                V6DigitalInputAssignment inputs = SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment;
+                V6DigitalOutputAssignment outputs = SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment;
+                int inputBitmask = bLoadDefaults ? inputs.InputPolarizationBitMaskDefault : inputs.InputPolarizationBitMask;
+                int outputBitmask = bLoadDefaults ? outputs.OutputPolarizationBitMaskDefault : outputs.OutputPolarizationBitMask;
+
+                comboBoxDI01Assignment.SelectedValue = bLoadDefaults ? inputs.Input01AssignmentDefault : inputs.Input01Assignment;
+                comboBoxDI02Assignment.SelectedValue = bLoadDefaults ? inputs.Input02AssignmentDefault : inputs.Input02Assignment;
+                comboBoxDI03Assignment.SelectedValue = bLoadDefaults ? inputs.Input03AssignmentDefault : inputs.Input03Assignment;
+
+                ComboBox[] polarityCombos = { comboBoxDI01ActivePolarity, comboBoxDI02ActivePolarity, comboBoxDI03ActivePolarity,
+                    comboBoxDO01ActivePolarity, comboBoxDO02ActivePolarity, comboBoxDO03ActivePolarity, comboBoxDO04ActivePolarity, comboBoxDOSSRActivePolarity };
+                for (int i = 0; i < polarityCombos.Length; i++)
+                {
+                    // Bits 0-2 of the input mask are DI 1-3, bits 0-4 of the output mask DO 1-4 and SSR.
+                    bool low = (i < 3) ? DataHandling.IsBitSet(inputBitmask, i) : DataHandling.IsBitSet(outputBitmask, i - 3);
+                    polarityCombos[i].SelectedValue = low ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                }
+
+                // Each row's Tag is its OutputNNAssignment, whose setting is OutputNNAssociation.
+                MappableDigitalOutputAssignment associations = SessionData.DeraggerSetting.DigitalAssignmentSettings.MappableDigitalOutputAssignment;
+                foreach (DataGridViewRow row in dataGridViewEX.Rows)
+                {
+                    string setting = row.Tag.GetType().Name.Replace("Assignment", "Association") + (bLoadDefaults ? "Default" : string.Empty);
+                    System.Reflection.PropertyInfo property = associations.GetType().GetProperty(setting);
+                    int value = (property == null) ? 0 : (int)property.GetValue(associations);
+                    for (int output = 1; output < row.Cells.Count; output++)
+                    {
+                        bool isSet = DataHandling.IsBitSet(value, output - 1);
+                        if (!(row.Cells[output].Value is bool) || ((bool)row.Cells[output].Value != isSet))
+                        {
+                            row.Cells[output].Value = isSet;
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
 
         private void buttonOutputDefaults_Click(object sender, EventArgs e)
         {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DeraggerSoftware.Classes.SessionData;
+using static DeraggerSoftware.Classes.SessionData;
 using PrinoZa.FileUtils;
 
 

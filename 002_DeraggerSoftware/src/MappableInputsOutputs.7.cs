@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using Led.LEDControl;
-using Led;
-using Led.LEDControl.LEDModes;
 using System.Threading;
 using DeraggerSoftware.Classes;
 using static PrinoZa.FileUtils.LocalAppFiles;

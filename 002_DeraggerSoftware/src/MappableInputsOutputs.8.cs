@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Media;
 using Newtonsoft.Json.Linq;
-using Spire.Pdf;
 using System.Net.Http;
 using Newtonsoft.Json;
 using DeraggerSoftware.Classes;

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PrinoZa.DataTypeUtils;
 using DeraggerSoftware.Properties;
 
 namespace DeraggerSoftware
@@ -186,7 +185,7 @@ namespace DeraggerSoftware
                     // be edited while the request is pending.
                     tableLayoutOVPanel.Enabled = false;
 
-                    DeraggerComms.DeraggerRequest rdIOAssignment = new ReadDigitalIOAssignment()
+                    DeraggerCommsRequest rdIOAssignment = new ReadDigitalIOAssignment()
                     {
                         ShowNoConnectionMsgBox = false // don't block
                     };
@@ -234,7 +233,7 @@ namespace DeraggerSoftware
             {
                 switch (whichTabs)
                 {
-                    case ShowIOTab.BothTabs:
+                    case ShowIOTab.Both:
                         {
                             // show both
                             break;

@@ -82,7 +82,7 @@ namespace DeraggerSoftware
         private void buttonVirtualInputProtection_Click(object sender, EventArgs e)
         {
             _panel.Controls.Clear();
-            VirtualDigitalAction controlToDisplay = new VirtualDigitalAction(_panel);
+            VirtualDigitalActionV2 controlToDisplay = new VirtualDigitalActionV2(_panel);
             SessionData.CurrentControl = controlToDisplay;
             _panel.Controls.Add(controlToDisplay);
         }

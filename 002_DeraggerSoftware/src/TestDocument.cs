@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static PrinoZa.DeviceUtils;
+using PrinoZa.DeviceUtils;
 
 namespace DeraggerSoftware
 {

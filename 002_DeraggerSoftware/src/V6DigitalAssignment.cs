@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Utilities;
-using static DeraggerSoftware.Utilities.DataHandling;
 
 namespace DeraggerSoftware
 {
@@ -329,9 +328,9 @@ namespace DeraggerSoftware
 
                 // Bit n set means Low. Example: a mask of 5 (binary 101) shows DI1 Low, DI2 High,
                 // DI3 Low.
-                comboBoxDI01ActivePolarity.SelectedItem = IsBitSet(InputBitmask, 0) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDI02ActivePolarity.SelectedItem = IsBitSet(InputBitmask, 1) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDI03ActivePolarity.SelectedItem = IsBitSet(InputBitmask, 2) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDI01ActivePolarity.SelectedItem = DataHandling.IsBitSet(InputBitmask, 0) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDI02ActivePolarity.SelectedItem = DataHandling.IsBitSet(InputBitmask, 1) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDI03ActivePolarity.SelectedItem = DataHandling.IsBitSet(InputBitmask, 2) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
 
 
                 int Output01Assignment = -1;
@@ -388,11 +387,11 @@ namespace DeraggerSoftware
                 comboBoxSSRAssignment.SelectedItem = OutputSSRAssignment;
                 // Same decoding for the outputs, with the SSR on bit 4 (0x10). Example: 0x11 shows
                 // DO1 and the SSR Low and the others High.
-                comboBoxDO01ActivePolarity.SelectedItem = IsBitSet(OutputBitmask, 0) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDO02ActivePolarity.SelectedItem = IsBitSet(OutputBitmask, 1) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDO03ActivePolarity.SelectedItem = IsBitSet(OutputBitmask, 2) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDO04ActivePolarity.SelectedItem = IsBitSet(OutputBitmask, 3) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
-                comboBoxDOSSRActivePolarity.SelectedItem = IsBitSet(OutputBitmask, 4) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDO01ActivePolarity.SelectedItem = DataHandling.IsBitSet(OutputBitmask, 0) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDO02ActivePolarity.SelectedItem = DataHandling.IsBitSet(OutputBitmask, 1) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDO03ActivePolarity.SelectedItem = DataHandling.IsBitSet(OutputBitmask, 2) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDO04ActivePolarity.SelectedItem = DataHandling.IsBitSet(OutputBitmask, 3) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
+                comboBoxDOSSRActivePolarity.SelectedItem = DataHandling.IsBitSet(OutputBitmask, 4) ? ACTIVE_POLARITY_LO : ACTIVE_POLARITY_HI;
             }
             catch (Exception)
             {
@@ -410,7 +409,7 @@ namespace DeraggerSoftware
                 // mask must stay equal to 1 << index; here 0x01 and 0.
                 int mask = 0x01;
                 int index = 0;
-                if (IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
                 {
                     BtnConfigDigitalFlowmeterEnable ^= mask;
                 }
@@ -448,7 +447,7 @@ namespace DeraggerSoftware
                 else if (comboBoxDI01Assignment.SelectedIndex == 7)
                 {
                     SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.Input01Assignment = IP_ASSIGNED_TO_DIGITAL_FLOWMETER;
-                    if (!(IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
                     {
                         BtnConfigDigitalFlowmeterEnable |= mask;
                     }
@@ -481,7 +480,7 @@ namespace DeraggerSoftware
             {
                 int mask = 0x02;
                 int index = 1;
-                if (IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
                 {
                     BtnConfigDigitalFlowmeterEnable ^= mask;
                 }
@@ -516,7 +515,7 @@ namespace DeraggerSoftware
                 else if (comboBoxDI02Assignment.SelectedIndex == 7)
                 {
                     SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.Input02Assignment = IP_ASSIGNED_TO_DIGITAL_FLOWMETER;
-                    if (!(IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
                     {
                         BtnConfigDigitalFlowmeterEnable |= mask;
                     }
@@ -549,7 +548,7 @@ namespace DeraggerSoftware
             {
                 int mask = 0x04;
                 int index = 2;
-                if (IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index))
                 {
                     BtnConfigDigitalFlowmeterEnable ^= mask;
                 }
@@ -584,7 +583,7 @@ namespace DeraggerSoftware
                 else if (comboBoxDI03Assignment.SelectedIndex == 7)
                 {
                     SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.Input03Assignment = IP_ASSIGNED_TO_DIGITAL_FLOWMETER;
-                    if (!(IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigDigitalFlowmeterEnable, index)))
                     {
                         BtnConfigDigitalFlowmeterEnable |= mask;
                     }
@@ -617,23 +616,23 @@ namespace DeraggerSoftware
                 // Function, so item order does not matter here.
                 int mask = 0x01;
                 int index = 0;
-                if (IsBitSet(BtnConfigResetEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigResetEnable, index))
                 {
                     BtnConfigResetEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSoftstartEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSoftstartEnable, index))
                 {
                     BtnConfigSoftstartEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigEnergyEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigEnergyEnable, index))
                 {
                     BtnConfigEnergyEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigStarDeltaEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index))
                 {
                     BtnConfigStarDeltaEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSpecificAlarmEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index))
                 {
                     BtnConfigSpecificAlarmEnable ^= mask;
                 }
@@ -648,35 +647,35 @@ namespace DeraggerSoftware
                 }
                 if (temp.Function == OP_ASSIGNED_TO_RESET)
                 {
-                    if (!(IsBitSet(BtnConfigResetEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigResetEnable, index)))
                     {
                         BtnConfigResetEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SOFTSTART)
                 {
-                    if (!(IsBitSet(BtnConfigSoftstartEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSoftstartEnable, index)))
                     {
                         BtnConfigSoftstartEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_ENERGY)
                 {
-                    if (!(IsBitSet(BtnConfigEnergyEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigEnergyEnable, index)))
                     {
                         BtnConfigEnergyEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_STAR_DELTA)
                 {
-                    if (!(IsBitSet(BtnConfigStarDeltaEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index)))
                     {
                         BtnConfigStarDeltaEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SPECIFIC_ALARM)
                 {
-                    if (!(IsBitSet(BtnConfigSpecificAlarmEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index)))
                     {
                         BtnConfigSpecificAlarmEnable |= mask;
                     }
@@ -697,23 +696,23 @@ namespace DeraggerSoftware
             {
                 int mask = 0x02;
                 int index = 1;
-                if (IsBitSet(BtnConfigResetEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigResetEnable, index))
                 {
                     BtnConfigResetEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSoftstartEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSoftstartEnable, index))
                 {
                     BtnConfigSoftstartEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigEnergyEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigEnergyEnable, index))
                 {
                     BtnConfigEnergyEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigStarDeltaEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index))
                 {
                     BtnConfigStarDeltaEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSpecificAlarmEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index))
                 {
                     BtnConfigSpecificAlarmEnable ^= mask;
                 }
@@ -724,35 +723,35 @@ namespace DeraggerSoftware
                 }
                 if (temp.Function == OP_ASSIGNED_TO_RESET)
                 {
-                    if (!(IsBitSet(BtnConfigResetEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigResetEnable, index)))
                     {
                         BtnConfigResetEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SOFTSTART)
                 {
-                    if (!(IsBitSet(BtnConfigSoftstartEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSoftstartEnable, index)))
                     {
                         BtnConfigSoftstartEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_ENERGY)
                 {
-                    if (!(IsBitSet(BtnConfigEnergyEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigEnergyEnable, index)))
                     {
                         BtnConfigEnergyEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_STAR_DELTA)
                 {
-                    if (!(IsBitSet(BtnConfigStarDeltaEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index)))
                     {
                         BtnConfigStarDeltaEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SPECIFIC_ALARM)
                 {
-                    if (!(IsBitSet(BtnConfigSpecificAlarmEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index)))
                     {
                         BtnConfigSpecificAlarmEnable |= mask;
                     }
@@ -775,23 +774,23 @@ namespace DeraggerSoftware
                 int mask = 0x04;
                 int index = 2;
 
-                if (IsBitSet(BtnConfigResetEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigResetEnable, index))
                 {
                     BtnConfigResetEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSoftstartEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSoftstartEnable, index))
                 {
                     BtnConfigSoftstartEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigEnergyEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigEnergyEnable, index))
                 {
                     BtnConfigEnergyEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigStarDeltaEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index))
                 {
                     BtnConfigStarDeltaEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSpecificAlarmEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index))
                 {
                     BtnConfigSpecificAlarmEnable ^= mask;
                 }
@@ -802,35 +801,35 @@ namespace DeraggerSoftware
                 }
                 if (temp.Function == OP_ASSIGNED_TO_RESET)
                 {
-                    if (!(IsBitSet(BtnConfigResetEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigResetEnable, index)))
                     {
                         BtnConfigResetEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SOFTSTART)
                 {
-                    if (!(IsBitSet(BtnConfigSoftstartEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSoftstartEnable, index)))
                     {
                         BtnConfigSoftstartEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_ENERGY)
                 {
-                    if (!(IsBitSet(BtnConfigEnergyEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigEnergyEnable, index)))
                     {
                         BtnConfigEnergyEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_STAR_DELTA)
                 {
-                    if (!(IsBitSet(BtnConfigStarDeltaEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index)))
                     {
                         BtnConfigStarDeltaEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SPECIFIC_ALARM)
                 {
-                    if (!(IsBitSet(BtnConfigSpecificAlarmEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index)))
                     {
                         BtnConfigSpecificAlarmEnable |= mask;
                     }
@@ -851,23 +850,23 @@ namespace DeraggerSoftware
             {
                 int mask = 0x08;
                 int index = 3;
-                if (IsBitSet(BtnConfigResetEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigResetEnable, index))
                 {
                     BtnConfigResetEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSoftstartEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSoftstartEnable, index))
                 {
                     BtnConfigSoftstartEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigEnergyEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigEnergyEnable, index))
                 {
                     BtnConfigEnergyEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigStarDeltaEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index))
                 {
                     BtnConfigStarDeltaEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSpecificAlarmEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index))
                 {
                     BtnConfigSpecificAlarmEnable ^= mask;
                 }
@@ -879,35 +878,35 @@ namespace DeraggerSoftware
                 }
                 if (temp.Function == OP_ASSIGNED_TO_RESET)
                 {
-                    if (!(IsBitSet(BtnConfigResetEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigResetEnable, index)))
                     {
                         BtnConfigResetEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SOFTSTART)
                 {
-                    if (!(IsBitSet(BtnConfigSoftstartEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSoftstartEnable, index)))
                     {
                         BtnConfigSoftstartEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_ENERGY)
                 {
-                    if (!(IsBitSet(BtnConfigEnergyEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigEnergyEnable, index)))
                     {
                         BtnConfigEnergyEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_STAR_DELTA)
                 {
-                    if (!(IsBitSet(BtnConfigStarDeltaEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index)))
                     {
                         BtnConfigStarDeltaEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SPECIFIC_ALARM)
                 {
-                    if (!(IsBitSet(BtnConfigSpecificAlarmEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index)))
                     {
                         BtnConfigSpecificAlarmEnable |= mask;
                     }
@@ -928,23 +927,23 @@ namespace DeraggerSoftware
             {
                 int mask = 0x10;
                 int index = 4;
-                if (IsBitSet(BtnConfigResetEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigResetEnable, index))
                 {
                     BtnConfigResetEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSoftstartEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSoftstartEnable, index))
                 {
                     BtnConfigSoftstartEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigEnergyEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigEnergyEnable, index))
                 {
                     BtnConfigEnergyEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigStarDeltaEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index))
                 {
                     BtnConfigStarDeltaEnable ^= mask;
                 }
-                if (IsBitSet(BtnConfigSpecificAlarmEnable, index))
+                if (DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index))
                 {
                     BtnConfigSpecificAlarmEnable ^= mask;
                 }
@@ -955,35 +954,35 @@ namespace DeraggerSoftware
                 }
                 if (temp.Function == OP_ASSIGNED_TO_RESET)
                 {
-                    if (!(IsBitSet(BtnConfigResetEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigResetEnable, index)))
                     {
                         BtnConfigResetEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SOFTSTART)
                 {
-                    if (!(IsBitSet(BtnConfigSoftstartEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSoftstartEnable, index)))
                     {
                         BtnConfigSoftstartEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_ENERGY)
                 {
-                    if (!(IsBitSet(BtnConfigEnergyEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigEnergyEnable, index)))
                     {
                         BtnConfigEnergyEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_STAR_DELTA)
                 {
-                    if (!(IsBitSet(BtnConfigStarDeltaEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigStarDeltaEnable, index)))
                     {
                         BtnConfigStarDeltaEnable |= mask;
                     }
                 }
                 else if (temp.Function == OP_ASSIGNED_TO_SPECIFIC_ALARM)
                 {
-                    if (!(IsBitSet(BtnConfigSpecificAlarmEnable, index)))
+                    if (!(DataHandling.IsBitSet(BtnConfigSpecificAlarmEnable, index)))
                     {
                         BtnConfigSpecificAlarmEnable |= mask;
                     }
@@ -1008,14 +1007,14 @@ namespace DeraggerSoftware
                 int index = 0;
                 if (comboBoxDI01ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDI01ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask |= mask;
                     }
@@ -1037,14 +1036,14 @@ namespace DeraggerSoftware
                 int index = 1;
                 if (comboBoxDI02ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDI02ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask |= mask;
                     }
@@ -1066,14 +1065,14 @@ namespace DeraggerSoftware
                 int index = 2;
                 if (comboBoxDI03ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDI03ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalInputAssignment.InputPolarizationBitMask |= mask;
                     }
@@ -1095,14 +1094,14 @@ namespace DeraggerSoftware
                 int index = 0;
                 if (comboBoxDO01ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDO01ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask |= mask;
                     }
@@ -1124,14 +1123,14 @@ namespace DeraggerSoftware
                 int index = 1;
                 if (comboBoxDO02ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDO02ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask |= mask;
                     }
@@ -1153,14 +1152,14 @@ namespace DeraggerSoftware
                 int index = 2;
                 if (comboBoxDO03ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDO03ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask |= mask;
                     }
@@ -1182,14 +1181,14 @@ namespace DeraggerSoftware
                 int index = 3;
                 if (comboBoxDO04ActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDO04ActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask |= mask;
                     }
@@ -1211,14 +1210,14 @@ namespace DeraggerSoftware
                 int index = 4;
                 if (comboBoxDOSSRActivePolarity.SelectedIndex == 0)
                 {
-                    if (IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
+                    if (DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask ^= mask;
                     }
                 }
                 else if (comboBoxDOSSRActivePolarity.SelectedIndex == 1)
                 {
-                    if (!(IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
+                    if (!(DataHandling.IsBitSet(SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask, index)))
                     {
                         SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask |= mask;
                     }

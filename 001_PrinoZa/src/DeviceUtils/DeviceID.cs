@@ -32,6 +32,33 @@ namespace PrinoZa.DeviceUtils
         /// <summary>
         /// Device ID for PentairDTM.
         /// </summary>
-        PentairDTM = 0x06
+        PentairDTM = 0x06,
+        VelviriaDTM = 0x06,
+        Deragger = DeraggerPlus,
+
+        // The IDs below are named by the program but their values are not in the code; they
+        // are numbered on from the last known one.
+        DeraggerMeter = 0x07,
+        Pressure,
+        SmartDP,
+        NERO,
+        Velviria,
+        RalvoRa,
+        RALVORA = RalvoRa,
+        DynamicTorqueController,
+        RalvoRaRQMv6,
+        Derag,
+        VelviriaDTCLite,
+        PMV2_PM303,
+        DCU101,
+        FOCUS,
+        CONTROLLER,
+        VelviriaCore,
+        DID_EC900,
+        DID_EC500,
+        DID_EC550mini,
+        XGC,
+        DeRaggerPro,
+        XVfdMonitor
     }
 }

@@ -16,6 +16,14 @@ namespace PrinoZa.DeviceUtils
         /// <summary>
         /// Usage: Deragger Pro Clone Mitigation.
         /// </summary>
-        DeraggerPro = 0x02
+        DeraggerPro = 0x02,
+
+        // Named by the program; their values are not in the code.
+        Monitoring = 0x03,
+        Dragger,
+        Normal,
+        Deragger,
+        Telemetry,
+        SingleDevice
     }
 }

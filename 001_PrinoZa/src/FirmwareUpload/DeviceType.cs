@@ -29,7 +29,28 @@ namespace PrinoZa.FirmwareUpload
         AdvancedKeypadFTP,
         AdvancedKeypadBootloader,
         AdvancedKeypadBootloaderLocal,
-        AdvancedKeypadBootloaderFTP
+        AdvancedKeypadBootloaderFTP,
+
+        // Other names the callers use for the members above: Any and Firmware are the controller
+        // firmware looked up both locally and on FTP, as Deragger is.
+        Any = Deragger,
+        Firmware = Deragger,
+        DeraggerFirmware = Deragger,
+        DeraggerPlus = Deragger,
+        MiniKeypad = Keypad,
+        KeyPad = Keypad,
+        AdvKeyPad = AdvancedKeypad,
+        KeypadFirmware = Keypad,
+        Header_Advanced_Keypad = AdvancedKeypad,
+        AdvancedKeypadFirmware = AdvancedKeypad,
+        STM32Deragger = Deragger,
+        STM32KeypadType1 = Keypad,
+
+        // Named by the program; no file name maps to them.
+        Header_Basic_Keypad = 24,
+        STM32Integrator,
+        IDE,
+        WiZnetBootloader
     }
 
 }

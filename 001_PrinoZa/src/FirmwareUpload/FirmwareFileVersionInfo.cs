@@ -13,7 +13,11 @@ namespace PrinoZa.FirmwareUpload
 {
     public class FirmwareFileVersionInfo
     {
-        private const string FTP_SERVER = "ftp://ftp.firmware-host.example";
+        /// <summary>
+        /// The firmware FTP server: the appSettings entry "FirmwareFtpServer" when the program's
+        /// configuration has one.
+        /// </summary>
+        public static string FTP_SERVER = System.Configuration.ConfigurationManager.AppSettings["FirmwareFtpServer"] ?? "ftp://ftp.firmware-host.example";
         private const string VELVIRIA_FTP_AREA = "/Velviria";
         private const string ANONYMOUS_LOGIN = "anonymous@firmware-host.example";
 
@@ -37,8 +41,10 @@ namespace PrinoZa.FirmwareUpload
                 HardwareRevision = hwRevision;
                 DeviceType = devType;
 
-                if ((fileName.Length != FIRMWARE_FILENAME_LENGTH)
-                    && (fileName.Length != (FIRMWARE_FILENAME_LENGTH + 1)))
+                // The length counts a 6-character extension such as ".pnt_2"; ".galnozo_2" is longer.
+                int nameLength = Path.GetFileNameWithoutExtension(fileName).Length + 6;
+                if ((nameLength != FIRMWARE_FILENAME_LENGTH)
+                    && (nameLength != (FIRMWARE_FILENAME_LENGTH + 1)))
                 {
                     throw new Exception();
                 }
@@ -479,7 +485,7 @@ namespace PrinoZa.FirmwareUpload
                 FtpWebRequest request = null;
                 if (LocalAppFiles.branding == LocalAppFiles.Branding.VELVIRIA)
                 {
-                    request = (FtpWebRequest)WebRequest.Create("ftp://ftp.firmware-host.example/Velviria");
+                    request = (FtpWebRequest)WebRequest.Create(FTP_SERVER + VELVIRIA_FTP_AREA);
                 }
                 else
                 {
@@ -519,11 +525,11 @@ namespace PrinoZa.FirmwareUpload
                     string url = String.Empty;
                     if (LocalAppFiles.branding == LocalAppFiles.Branding.VELVIRIA)
                     {
-                        url = @"ftp://ftp.firmware-host.example/Velviria/" + ffvi.FileName;
+                        url = FTP_SERVER + VELVIRIA_FTP_AREA + "/" + ffvi.FileName;
                     }
                     else
                     {
-                        url = @"ftp://ftp.firmware-host.example/" + ffvi.FileName;
+                        url = FTP_SERVER + "/" + ffvi.FileName;
                     }
                     FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url);
                     request.Credentials = new NetworkCredential(ANONYMOUS_LOGIN, "xyz");
@@ -549,11 +555,11 @@ namespace PrinoZa.FirmwareUpload
                     // Also download the md5 code
                     if (LocalAppFiles.branding == LocalAppFiles.Branding.VELVIRIA)
                     {
-                        url = @"ftp://ftp.firmware-host.example/Velviria/" + ffvi.MD5FileName;
+                        url = FTP_SERVER + VELVIRIA_FTP_AREA + "/" + ffvi.MD5FileName;
                     }
                     else
                     {
-                        url = @"ftp://ftp.firmware-host.example/" + ffvi.MD5FileName;
+                        url = FTP_SERVER + "/" + ffvi.MD5FileName;
                     }
                     FtpWebRequest request2 = (FtpWebRequest)WebRequest.Create(url);
                     request2.Credentials = new NetworkCredential(ANONYMOUS_LOGIN, "xyz");

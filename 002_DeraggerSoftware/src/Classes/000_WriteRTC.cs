@@ -1,4 +1,3 @@
-using PrinoZa;
 using PrinoZa.Versioning;
 using System;
 using System.Collections.Generic;

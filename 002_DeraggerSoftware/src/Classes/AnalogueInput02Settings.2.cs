@@ -1,4 +1,3 @@
-using DeraggerSoftware.DB;
 using log4net;
 using System;
 using System.Xml.Serialization;

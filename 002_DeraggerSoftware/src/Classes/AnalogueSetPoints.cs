@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DeraggerSoftware.Classes;
-using Led;
 
 namespace DeraggerSoftware.Classes
 {

@@ -1,10 +1,4 @@
-using PrinoZa.FileMessagingServer;
-using DeraggerSoftware.EnumTypes;
-using DeraggerSoftware.Forms;
-using Modbus.Device;
 using Newtonsoft.Json.Linq;
-using Spire.Pdf.Security;
-using System.Device.Location;
 using System.IO.Ports;
 using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using PrinoZa.Communications;
 using System;
 using System.Xml.Serialization;
 

@@ -24,6 +24,15 @@ namespace DeraggerSoftware.Classes
 
         public bool ShowNoConnectionMsgBox { get; set; }
 
+        /// <summary>
+        /// Queue priority passed to SessionData.AddCommsRequest; the repeated ReadAnalogInputs read
+        /// is queued with 2 elsewhere.
+        /// </summary>
+        public enum QueuePriority
+        {
+            Normal = 2
+        }
+
 
         //--------------------------------
         public bool Equals(DeraggerCommsRequest other)
@@ -1060,4 +1069,147 @@ namespace DeraggerSoftware.Classes
         }
     }
 
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class BackgroundReadLogs        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Background Read Logs entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class BackgroundReadLogs : DeraggerReadRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualRun        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Run entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualRun : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualStop        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Stop entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualStop : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualTrip        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Trip entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualTrip : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualClean        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Clean entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualClean : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualReset        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Reset entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualReset : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualEStop        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual E Stop entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualEStop : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualOverTemp        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Over Temp entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualOverTemp : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualSealLeak        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Seal Leak entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualSealLeak : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualInhibitON        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Inhibit ON entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualInhibitON : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualInhibitOFF        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Inhibit OFF entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualInhibitOFF : DeraggerWriteRequest
+    {
+    }
+
+    /// <summary>
+    /// /::========================================================::\\
+    /// <!--       Entity Class WriteVirtualVolumeControlRun        -->
+    /// \\::========================================================::/
+    /// </summary>
+    /// <remarks>
+    /// This class defines the Write Virtual Volume Control Run entity and the relationship(s) that it has with other entities.
+    /// </remarks>
+    public class WriteVirtualVolumeControlRun : DeraggerWriteRequest
+    {
+    }
 }

@@ -1,6 +1,4 @@
 using PrinoZa.Versioning;
-using DeraggerSoftware.Forms;
-using Spire.Pdf.Packaging;
 using System;
 
 namespace DeraggerSoftware.Classes

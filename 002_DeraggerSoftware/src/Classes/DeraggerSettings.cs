@@ -1,8 +1,6 @@
 using System;
 using PrinoZa;
-using Led;
 using System.Xml.Serialization;
-using PrinoZa.Lib2050Protocols;
 using System.Security.Cryptography;
 
 namespace DeraggerSoftware.Classes
@@ -810,6 +808,73 @@ namespace DeraggerSoftware.Classes
             AddressDefault = Address;
          }
          catch (Exception){}
+      }
+   }
+
+   /// <summary>
+   /// The whole device configuration, saved to and loaded from a .DRG file with XmlSerializer.
+   /// </summary>
+   [Serializable()]
+   public class DeraggerSettings
+   {
+      public ApplicationsSettings ApplicationsSettings { get; set; } = new ApplicationsSettings();
+      public EnergyEfficiencySettings EnergyEfficiencySettings { get; set; } = new EnergyEfficiencySettings();
+      public AnalogueSetPointSettingsValues AnalogueSetPointSettings { get; set; } = new AnalogueSetPointSettingsValues();
+      public DigitalAssignmentSettingsValues DigitalAssignmentSettings { get; set; } = new DigitalAssignmentSettingsValues();
+      public MotorProtectionSettings MotorProtectionSettings { get; set; } = new MotorProtectionSettings();
+      public ScalingSettingsValues ScalingSettings { get; set; } = new ScalingSettingsValues();
+      public DailyLogMonitorsSettings DailyLogMonitorsSettings { get; set; } = new DailyLogMonitorsSettings();
+      public CommunicationSettingsValues CommunicationSettingsValues { get; set; } = new CommunicationSettingsValues();
+      public OutputSettings OutputSettings { get; set; } = new OutputSettings();
+      public InputSettings InputSettings { get; set; } = new InputSettings();
+      public TemperatureMonitorSettings TemperatureMonitorSettings { get; set; } = new TemperatureMonitorSettings();
+      public PeriodicResetSettings PeriodicResetSettings { get; set; } = new PeriodicResetSettings();
+      public ProfibusValuesSettings ProfibusValuesSettings { get; set; } = new ProfibusValuesSettings();
+      public DeraggerCounters DeraggerCounters { get; set; } = new DeraggerCounters();
+      public DeraggerInformation DeraggerTestDocumentation { get; set; } = new DeraggerInformation();
+      public DeraggerEvents DeraggerEvents { get; set; } = new DeraggerEvents();
+      public DeraggerEvents DeraggerUserAndChangeLog { get; set; } = new DeraggerEvents();
+      public SettingsSavedDate SettingsSavedDate { get; set; } = new SettingsSavedDate();
+
+      public DeraggerSettings()
+      {
+
+      }
+
+      public void LoadSessionDataFromDeragger()
+      {
+         ApplicationsSettings.LoadSessionDataFromDeragger();
+         EnergyEfficiencySettings.LoadSessionDataFromDeragger();
+         AnalogueSetPointSettings.LoadSessionDataFromDeragger();
+         DigitalAssignmentSettings.LoadSessionDataFromDeragger();
+         MotorProtectionSettings.LoadSessionDataFromDeragger();
+         ScalingSettings.LoadSessionDataFromDeragger();
+         DailyLogMonitorsSettings.LoadSessionDataFromDeragger();
+         CommunicationSettingsValues.LoadSessionDataFromDeragger();
+         OutputSettings.LoadSessionDataFromDeragger();
+         InputSettings.LoadSessionDataFromDeragger();
+         TemperatureMonitorSettings.LoadSessionDataFromDeragger();
+         PeriodicResetSettings.LoadSessionDataFromDeragger();
+         ProfibusValuesSettings.LoadSessionDataFromDeragger();
+         DeraggerCounters.LoadSessionDataFromDeragger();
+         DeraggerTestDocumentation.LoadSessionDataFromDeragger();
+      }
+
+      public void CopyValuesToDefaults()
+      {
+         ApplicationsSettings.CopyValuesToDefaults();
+         EnergyEfficiencySettings.CopyValuesToDefaults();
+         AnalogueSetPointSettings.CopyValuesToDefaults();
+         DigitalAssignmentSettings.CopyValuesToDefaults();
+         MotorProtectionSettings.CopyValuesToDefaults();
+         ScalingSettings.CopyValuesToDefaults();
+         DailyLogMonitorsSettings.CopyValuesToDefaults();
+         CommunicationSettingsValues.CopyValuesToDefaults();
+         OutputSettings.CopyValuesToDefaults();
+         InputSettings.CopyValuesToDefaults();
+         TemperatureMonitorSettings.CopyValuesToDefaults();
+         PeriodicResetSettings.CopyValuesToDefaults();
+         ProfibusValuesSettings.CopyValuesToDefaults();
       }
    }
 }

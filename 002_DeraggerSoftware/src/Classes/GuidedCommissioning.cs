@@ -1,6 +1,4 @@
-using PrinoZa.ComPortUtilities;
 using PrinoZa.FileUtils;
-using PrinoZa.OutputWindow;
 using PrinoZa.ThreadSafe;
 using DeraggerSoftware.UserControls.Dialogs;
 using DeraggerSoftware.UserControls.GuidedCommissioning;

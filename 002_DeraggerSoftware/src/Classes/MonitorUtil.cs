@@ -1,5 +1,3 @@
-using DeraggerSoftware.Classes;
-using Led;
 using System;
 using System.Linq;
 using System.Windows.Forms;

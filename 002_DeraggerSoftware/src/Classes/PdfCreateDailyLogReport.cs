@@ -15,7 +15,6 @@ using Spire.Pdf.Actions;
 using Spire.Pdf.Tables;
 using Spire.Pdf.Graphics;
 using Spire.Pdf.Bookmarks;
-using Spire.Pdf.Lists;
 using Spire.Pdf.General;
 using Spire.Pdf.AutomaticFields;
 
@@ -98,7 +97,7 @@ namespace DeraggerSoftware.Classes
         private string YAxisLabel { get; set; }
         private Color BarColor { get; set; }
         private DeraggerSettings Settings { get; set; }
-        private DeviceUtils.DeviceID DeviceIdentifier { get; set; }
+        private PrinoZa.DeviceUtils.DeviceID DeviceIdentifier { get; set; }
 
         public PdfCreateDailyLogReport( List<DailyCounterValues> dailyLogValues, DeraggerSettings _settings)
         {
@@ -130,17 +129,17 @@ namespace DeraggerSoftware.Classes
                 }
 
 
-                if (DeviceIdentifier == DeviceUtils.DeviceID.PowerMonitor)
+                if (DeviceIdentifier == PrinoZa.DeviceUtils.DeviceID.PowerMonitor)
                 {
                     myStream = assembly.GetManifestResourceStream("DeraggerSoftware.Resources.PowerMonitor_Cover_Transparent.png");
                     PdfGALNOZO_CoverImage = PdfImage.FromStream(myStream);
                 }
-                else if (DeviceIdentifier == DeviceUtils.DeviceID.DeraggerLite)
+                else if (DeviceIdentifier == PrinoZa.DeviceUtils.DeviceID.DeraggerLite)
                 {
                     myStream = assembly.GetManifestResourceStream("DeraggerSoftware.Resources.DeraggerLite_Cover_Transparent.png");
                     PdfGALNOZO_CoverImage = PdfImage.FromStream(myStream);
                 }
-                else if (DeviceIdentifier == DeviceUtils.DeviceID.Velviria)
+                else if (DeviceIdentifier == PrinoZa.DeviceUtils.DeviceID.Velviria)
                 {
                     myStream = assembly.GetManifestResourceStream("DeraggerSoftware.Resources.Velviria_Cover_Transparent.png");
                     PdfGALNOZO_CoverImage = PdfImage.FromStream(myStream);
@@ -263,8 +262,8 @@ namespace DeraggerSoftware.Classes
                 string pumpNumber = SessionData.DeraggerSetting.DeraggerTestDocumentation.PumpNumber;
                 string serialNumber = SessionData.DeraggerSetting.DeraggerTestDocumentation.SerialNumber;
 
-                DeviceUtils.DeviceUsage devUsage;
-                DeviceUtils.DeviceID devID = SessionData.GetDeviceID(out devUsage);
+                PrinoZa.DeviceUtils.DeviceUsage devUsage;
+                PrinoZa.DeviceUtils.DeviceID devID = SessionData.GetDeviceID(out devUsage);
                 // SerialNumber must parse as an int. If it does not, or any other step throws, an
                 // empty string is returned.
                 int sNumber = int.Parse(serialNumber);
@@ -300,7 +299,7 @@ namespace DeraggerSoftware.Classes
         {
             try
             {
-                if (SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_AVG_CURRENT_AND_POWER_ALARM_ENABLE) < 1)
+                if (SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorCurrentDailyLogEnable) < 1)
                 {
                     return;
                 }
@@ -309,16 +308,16 @@ namespace DeraggerSoftware.Classes
                 // axis. The method returns early, drawing nothing, when the enable register is
                 // below 1.
                 double hiAlarm = (Convert.ToDouble(SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_AVG_CURRENT_AND_POWER_HIGH_ALARM))) / 10.0;
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorCurrentDailyLogHighSetpoint))) / 10.0;
 
                 double loAlarm = (Convert.ToDouble(SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_AVG_CURRENT_AND_POWER_LOW_ALARM))) / 10.0;
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorCurrentDailyLogLowSetpoint))) / 10.0;
 
                 double overallAv = (Convert.ToDouble(SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_AVG_CURRENT_OR_POWER_TOTAL_AV))) / 10.0;
+                    (int)EnumData.ReadWriteRegisterAddresses.currentDailyLogGetAverage))) / 10.0;
 
                 ushort numDays = SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_AVG_CURRENT_AND_POWER_DAYS_ALARM);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorCurrentDailyLogDays);
 
 
                 // Only the high alarm and the average can raise the axis, to 120% of the larger of
@@ -376,7 +375,7 @@ namespace DeraggerSoftware.Classes
             try
             {
                 if (SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_RUNTIME_ALARM_ENABLE) < 1)
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorRunTimeDailyLogEnable) < 1)
                 {
                     return;
                 }
@@ -385,24 +384,24 @@ namespace DeraggerSoftware.Classes
                 // chart. Example: 900 → 1800 s → 30 minutes.
                 TimeSpan ts = TimeSpan.FromSeconds(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_RUNTIME_HIGH_ALARM) * 2);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorRunTimeDailyLogHighSetpoint) * 2);
 
                 double hiAlarm = ts.TotalMinutes;
 
                 ts = TimeSpan.FromSeconds(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_RUNTIME_LOW_ALARM) * 2);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorRunTimeDailyLogLowSetpoint) * 2);
 
                 double loAlarm = ts.TotalMinutes;
 
                 ts = TimeSpan.FromSeconds(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_ODO_TIME_TOTAL_AV) * 2);
+                    (int)EnumData.ReadWriteRegisterAddresses.runTimeDailyLogGetAverage) * 2);
 
                 double overallRunTimeAv = ts.TotalMinutes;
 
                 ushort numDays = SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_RUNTIME_DAYS_ALARM);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorRunTimeDailyLogDays);
 
 
                 if (hiAlarm > MyChartArea.AxisY.Maximum)
@@ -520,25 +519,25 @@ namespace DeraggerSoftware.Classes
         {
             try
             {
-                if (SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_KWH_ALARM_ENABLE) < 1)
+                if (SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorEnergyDailyLogEnable) < 1)
                 {
                     return;
                 }
                 // The scale comes from the flow meter total divider index, while the two outflow
                 // charts use the flow average divider index.
                 double multiplierVal = FlowApplications.GetMultiplierFromDividerIndex(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_FLOW_METER_TRANS_TOTAL_DIVIDER_INDEX));
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromEnergyDailyLogDividerIndex));
 
                 double hiAlarm = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_KWH_HIGH_ALARM)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorEnergyDailyLogHighSetpoint)) * multiplierVal;
                 double loAlarm = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_KWH_LOW_ALARM)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorEnergyDailyLogLowSetpoint)) * multiplierVal;
 
                 double overallAv = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_ENERGY_KWH_TOTAL_AV)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.energyDailyLogGetAverage)) * multiplierVal;
 
                 ushort numDays = SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_KWH_DAYS_ALARM);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorEnergyDailyLogDays);
 
 
                 if (hiAlarm > MyChartArea.AxisY.Maximum)
@@ -588,25 +587,25 @@ namespace DeraggerSoftware.Classes
             try
             {
                 if (SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_OUTFLOW_ALARM_ENABLE) < 1)
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorOutflowDailyLogEnable) < 1)
                 {
                     return;
                 }
                 // Uses the same multiplier as CreateDailyOutflowRunningLogAlarmLines, taken from
                 // the flow average divider index.
                 double multiplierVal = FlowApplications.GetMultiplierFromDividerIndex(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_FLOW_METER_FLOW_AV_DIVIDER_INDEX));
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromOutflowDailyLogDividerIndex));
 
                 double hiAlarm = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_OUTFLOW_HIGH_ALARM)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorOutflowDailyLogHighSetpoint)) * multiplierVal;
                 double loAlarm = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_OUTFLOW_LOW_ALARM)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromMonitorOutflowDailyLogLowSetpoint)) * multiplierVal;
 
                 double overallAv = Convert.ToDouble(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_LOGGER_OUTFLOW_ODO_TOTAL_AV)) * multiplierVal;
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.outflowDailyLogGetAverage)) * multiplierVal;
 
                 ushort numDays = SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_OUTFLOW_DAYS_ALARM);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorOutflowDailyLogDays);
 
 
                 if (hiAlarm > MyChartArea.AxisY.Maximum)
@@ -656,27 +655,27 @@ namespace DeraggerSoftware.Classes
             try
             {
                 if (SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_FLOW_WHILST_RUNNING_ALARM_ENABLE) < 1)
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorGatedOutflowDailyLogEnable) < 1)
                 {
                     return;
                 }
                 double multiplierVal = FlowApplications.GetMultiplierFromDividerIndex(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_FLOW_METER_FLOW_AV_DIVIDER_INDEX));
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromOutflowDailyLogDividerIndex));
 
                 double hiAlarm = Convert.ToDouble(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_FLOW_WHILST_RUNNING_HIGH_ALARM)) * multiplierVal;
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorGatedOutflowDailyLogHighSetpoint)) * multiplierVal;
                 double loAlarm = Convert.ToDouble(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_FLOW_WHILST_RUNNING_LOW_ALARM)) * multiplierVal;
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorGatedOutflowDailyLogLowSetpoint)) * multiplierVal;
 
                 double overallAv = Convert.ToDouble(
                     SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_FLOW_WHILST_RUNNING__ODO_TOTAL_AV)) * multiplierVal;
+                    (int)EnumData.ReadWriteRegisterAddresses.gatedOutflowDailyLogGetAverage)) * multiplierVal;
 
 
                 ushort numDays = SessionData.GetRegisterValue(
-                    (int)DeraggerAddresses12.REG_LOGGER_FLOW_WHILST_RUNNING_DAYS_ALARM);
+                    (int)EnumData.ReadWriteRegisterAddresses.eepromMonitorGatedOutflowDailyLogDays);
 
 
                 if (hiAlarm > MyChartArea.AxisY.Maximum)
@@ -1115,7 +1114,7 @@ namespace DeraggerSoftware.Classes
                 List<DailyCounterValues> decodedArray = (List<DailyCounterValues>)e.Argument;
 
                 string str = FlowApplications.GetVolumeStringFromNumerator(
-                    SessionData.GetRegisterValue((int)DeraggerAddresses12.REG_FLOW_METER_FLOWRATE_RATE_UNITS));
+                    SessionData.GetRegisterValue((int)EnumData.ReadWriteRegisterAddresses.eepromFlowRateVolumeNumeratorIndex));
                 string str1 = "Total Outflow ( " + str + " )";
                 string str2 = "Total Outflow (running)( " + str + " )";
 
@@ -1382,7 +1381,7 @@ namespace DeraggerSoftware.Classes
                 retVal.Rows.Add("Under Voltage Trips", SessionData.DeraggerSetting.DeraggerCounters.UnderVoltageTrips.ToString());
                 retVal.Rows.Add("Over Voltage Trips", SessionData.DeraggerSetting.DeraggerCounters.OverVoltageTrips.ToString());
 
-                if (SessionData.DeviceIdentifier != DeviceUtils.DeviceID.PowerMonitor)
+                if (SessionData.DeviceIdentifier != PrinoZa.DeviceUtils.DeviceID.PowerMonitor)
                 {
                     if (LocalAppFiles.branding == LocalAppFiles.Branding.Velviria)
                     {
@@ -1394,7 +1393,7 @@ namespace DeraggerSoftware.Classes
                     }
                 }
 
-                if ( (SessionData.DeviceIdentifier != DeviceUtils.DeviceID.DeraggerLite) && (SessionData.DeviceIdentifier != DeviceUtils.DeviceID.Velviria))
+                if ( (SessionData.DeviceIdentifier != PrinoZa.DeviceUtils.DeviceID.DeraggerLite) && (SessionData.DeviceIdentifier != PrinoZa.DeviceUtils.DeviceID.Velviria))
                 {
                     retVal.Rows.Add("Dry Well Trips", SessionData.DeraggerSetting.DeraggerCounters.DryWellTrips.ToString());
                     retVal.Rows.Add("Dry Well Pauses", SessionData.DeraggerSetting.DeraggerCounters.DryWellPauses.ToString());
@@ -1404,7 +1403,7 @@ namespace DeraggerSoftware.Classes
                 retVal.Rows.Add("Runtime Hours", SessionData.DeraggerSetting.DeraggerCounters.RunTimeHours.ToString());
                 retVal.Rows.Add("Total Energy kWh", SessionData.DeraggerSetting.DeraggerCounters.TotalEnergyDrawn.ToString());
 
-                if (SessionData.DeviceIdentifier != DeviceUtils.DeviceID.PowerMonitor)
+                if (SessionData.DeviceIdentifier != PrinoZa.DeviceUtils.DeviceID.PowerMonitor)
                 {
                     if (LocalAppFiles.branding == LocalAppFiles.Branding.Velviria)
                     {
@@ -1421,7 +1420,7 @@ namespace DeraggerSoftware.Classes
                     retVal.Rows.Add("Timed Cleans", SessionData.DeraggerSetting.DeraggerCounters.TimedCleans.ToString());
                 }
 
-                ushort regVal = SessionData.GetRegisterValue((int)DeraggerAddresses12.RECENT_DD_TIME_EVENT_ADD);
+                ushort regVal = SessionData.GetRegisterValue((int)RegisterName.Loggers_AntiRagLastDrawDownTime);
                 retVal.Rows.Add("Last Draw Down Time (Secs)", regVal.ToString());
 
             }

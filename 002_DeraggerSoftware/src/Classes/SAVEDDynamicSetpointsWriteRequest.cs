@@ -4,13 +4,13 @@ using System.Collections.Generic;
 
 namespace DeraggerSoftware.Classes
 {
-    public class SAVEDDynamicSetpointsWriteRequest : GeneralPurposeWrite
+    public class DynamicSetpointsWriteRequest : GeneralPurposeWrite
     {
         /// <summary>
         /// Builds the writes from the saved session settings when constructed, in register order.
         /// Enable and type come first, then thresholds, current pairs and alternate-current pairs.
         /// </summary>
-        public SAVEDDynamicSetpointsWriteRequest() : base()
+        public DynamicSetpointsWriteRequest() : base()
         {
             List<RegisterWriteInfo> WriteInfo = new List<RegisterWriteInfo>();
             

@@ -1,4 +1,3 @@
-using ExtensionMethods;
 using System.Xml.Serialization;
 
 namespace DeraggerSoftware.Classes

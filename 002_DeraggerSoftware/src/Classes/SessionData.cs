@@ -1,12 +1,9 @@
-using PrinoZa;
 using PrinoZa.DeviceUtils;
 using PrinoZa.FileUtils;
 using PrinoZa.FirmwareUpload;
-using PrinoZa.ResourceUtils;
 using PrinoZa.SerialIO;
 using PrinoZa.Versioning;
 using DeraggerSoftware.PDFReports;
-using DeraggerSoftware.UserControls;
 using DeraggerSoftware.UserControls.Dialogs;
 using Modbus.Device;
 using System;
@@ -47,6 +44,13 @@ namespace DeraggerSoftware.Classes
         public enum DynamicSetpointType : int { Uninitialized = 0, Disabled = 1, Frequency = 2, Voltage = 3, Ana01 = 4, Ana02 = 5 };
         public enum InputOutputFunction : int { Unassigned = 0, Reset = 1, Softstart = 2, PulsedEnergyOutput = 3, StarDelta = 4, AssignedToComms = 5, DigitalFlowVolume = 6, OutputAlarmAssignment = 7, OutputDelays = 8 };
 
+        /// <summary>
+        /// Registers the analogue input page polls. The numbers are the EnumData registers of the
+        /// same meaning: the raw analogue inputs, the scaling in-min/in-max that the level and flow
+        /// instrument writes set, the storage tank fill level and outflow rate, the level meter
+        /// full calibration and the outflow meter value at full flow.
+        /// </summary>
+        public enum Register : int { RAW_ANALOG_INPUT_1 = 71, RAW_ANALOG_INPUT_2 = 72, INMN1 = 284, INMX1 = 285, INMN2 = 288, INMX2 = 289, LEVEL = 751, FLOW_RATE_LPM = 753, SPAN_LEVEL_CM = 785, SPAN_OUTFLOW_MON_1 = 791 };
         public enum ModbusTransportType : int { None = 0, ModbusRTU = 1, ModbusTCP = 2 };
         public static ModbusTransportType CommsTransportType { get; set; }
 
@@ -56,6 +60,8 @@ namespace DeraggerSoftware.Classes
         public static bool AutoReconnect { get; set; }
 
         public static bool AutoReadEnabled { get; set; }
+
+        public static bool ReadSSRAssignment { get; set; }
 
         /// <summary>
         /// Priority 1 queue. DeQueueCommsRequest empties it fully before taking anything from the
@@ -96,6 +102,11 @@ namespace DeraggerSoftware.Classes
         public static IModbusSerialMaster MBUSMasterDeragger { get; set; }
         public static ModbusIpMaster MBUSMasterDeraggerIP { get; set; }
 
+        /// <summary>
+        /// Mod Bus comms to Remote IO.
+        /// </summary>
+        public static IModbusSerialMaster MBUSMasterRemoteIO { get; set; }
+
         public static EnumData.ConnectionStatus ConnectionStatus { get; set; }
         public static bool WriteAllSettingsEnabled { get; set; }
         public static Control CurrentControl { get; set; }
@@ -113,8 +124,8 @@ namespace DeraggerSoftware.Classes
         public static bool FirmwareVersionInitialized { get; set; }
         public static VersionNumber FirmwareVersion { get; set; }
         public static Int32 HardwareRevisionNumber { get; set; }
-        public static DeviceID DeviceIdentifier { get; set;} = DeviceID.UnInitialized;
-        public static DeviceUsage DeviceDescriptor { get; set; } = DeviceUsage.Unassigned;
+        public static DeviceID DeviceIdentifier { get; set;} = DeviceID.Uninitialized;
+        public static DeviceUsage DeviceDescriptor { get; set; } = DeviceUsage.NotAllocated;
         public static RegionInfo RegionInformation { get; set; }
         public static TimeZone LocalTimeZone { get; set; }
         public static int CommsReadWriteTimeoutMs { get; set; }
@@ -134,8 +145,8 @@ namespace DeraggerSoftware.Classes
             FirmwareVersion = null;
             DeraggerSetting.DeraggerTestDocumentation.FirmwareVersion = string.Empty;
             DeraggerSetting.DeraggerTestDocumentation.InitCommissioningChecks();
-            DeviceIdentifier = DeviceID.UnInitialized;
-            DeviceDescriptor = DeviceUsage.Unassigned;
+            DeviceIdentifier = DeviceID.Uninitialized;
+            DeviceDescriptor = DeviceUsage.NotAllocated;
         }
 
         public static void LoadSessionDataFromDeragger()
@@ -144,6 +155,8 @@ namespace DeraggerSoftware.Classes
         }
 
         public static Stopwatch LoggedInStopwatch { get; set; } = new Stopwatch();
+
+        public static int EventLogIndex { get; set; }
 
         /// <summary>
         /// Throws KeyNotFoundException if the register has not been read into the cache yet. Most
@@ -185,7 +198,7 @@ namespace DeraggerSoftware.Classes
         /// Returns false only when the request is refused because there is no connection. A request
         /// dropped while comms are suspended still returns true.
         /// </summary>
-        public static bool AddCommsRequest(DeraggerCommsRequest request, Boolean bAllowDuplicates, int priority)
+        public static bool AddCommsRequest(DeraggerCommsRequest request, Boolean bAllowDuplicates = false, int priority = 1)
         {
             Boolean retVal = true;
             
@@ -363,9 +376,9 @@ namespace DeraggerSoftware.Classes
         {
             try
             {
-                DeraggerSiteDetailsCollection = DeviceUtils.GetSiteDetailsCollection(DeviceID.Deragger);
+                DeraggerSiteDetailsCollection = DeviceUtils.GetSiteDetailsCollection(DeviceID.DeraggerPlus);
                 LiteSiteDetailsCollection = DeviceUtils.GetSiteDetailsCollection(DeviceID.DeraggerLite);
-                PowerMonSiteDetailsCollection = DeviceUtils.GetSiteDetailsCollection(DeviceID.DeraggerPowerMonitor);
+                PowerMonSiteDetailsCollection = DeviceUtils.GetSiteDetailsCollection(DeviceID.PowerMonitor);
                 VelviriaDTMCollection = DeviceUtils.GetSiteDetailsCollection( DeviceID.VelviriaDTM );
             }
             catch (Exception ){}
@@ -393,7 +406,7 @@ namespace DeraggerSoftware.Classes
                     }
                     DeviceUtils.WriteSiteDetailsCollection(DeviceID.DeraggerLite, LiteSiteDetailsCollection);
                 }
-                else if (device.DeviceID == DeviceID.DeraggerPowerMonitor.ToString())
+                else if (device.DeviceID == DeviceID.PowerMonitor.ToString())
                 {
                     if (PowerMonSiteDetailsCollection.ContainsKey(device.SerialNumber))
                     {
@@ -405,7 +418,7 @@ namespace DeraggerSoftware.Classes
                     {
                         PowerMonSiteDetailsCollection.Add(device.SerialNumber, device);
                     }
-                    DeviceUtils.WriteSiteDetailsCollection(DeviceID.DeraggerPowerMonitor, PowerMonSiteDetailsCollection);
+                    DeviceUtils.WriteSiteDetailsCollection(DeviceID.PowerMonitor, PowerMonSiteDetailsCollection);
                 }
                 else if (device.DeviceID == DeviceID.VelviriaDTM.ToString())
                 {
@@ -433,7 +446,7 @@ namespace DeraggerSoftware.Classes
                     {
                         DeraggerSiteDetailsCollection.Add(device.SerialNumber, device);
                     }
-                    DeviceUtils.WriteSiteDetailsCollection(DeviceID.Deragger, DeraggerSiteDetailsCollection);
+                    DeviceUtils.WriteSiteDetailsCollection(DeviceID.DeraggerPlus, DeraggerSiteDetailsCollection);
                 }
             }
             catch (Exception){}
@@ -446,8 +459,8 @@ namespace DeraggerSoftware.Classes
         /// </summary>
         public static DeviceID GetDeviceID( out DeviceUsage devUsage)
         {
-            DeviceID devID = DeviceID.UnInitialized;
-            devUsage = DeviceUsage.Unassigned;
+            DeviceID devID = DeviceID.Uninitialized;
+            devUsage = DeviceUsage.NotAllocated;
             try
             {
                 VersionNumber firmwareVersion = CurrentVersion();
@@ -466,10 +479,10 @@ namespace DeraggerSoftware.Classes
                     }
                     // Reached on firmware older than 2.4.8, or when register 699 has a zero low
                     // byte. The device type is then inferred from the registers below.
-                    if (devID == DeviceID.UnInitialized)
+                    if (devID == DeviceID.Uninitialized)
                     {
                         //from event code to find an event that could only happen with a PowerMonitor
-                        devUsage = DeviceUsage.Unassigned;
+                        devUsage = DeviceUsage.NotAllocated;
                         int lps1 = GetRegisterValue(610) > 0 ? 1 : 0;
                         bool volLowDrySump1 = GetRegisterValue(611) > 0 ? true : false;
                         bool volNotDrying1 = GetRegisterValue(612) > 0 ? true : false;
@@ -489,11 +502,11 @@ namespace DeraggerSoftware.Classes
                                                 volUnExpChChange1 != false && frqNotRunning1 != false && frq60Hz1 != false &&
                                                 volFreqCon1 != false)
                         {
-                            devID = DeviceID.Deragger;
+                            devID = DeviceID.DeraggerPlus;
                         }
                         else if (volPfcDisabled && !volUnExpChChange1 && !volNoCurrentChange1)
                         {
-                            devID = DeviceID.DeraggerPowerMonitor;
+                            devID = DeviceID.PowerMonitor;
                         }
                         else if (!volPfcDisabled)
                         {
@@ -501,7 +514,7 @@ namespace DeraggerSoftware.Classes
                         }
                         else
                         {
-                            devID = DeviceID.Deragger;
+                            devID = DeviceID.DeraggerPlus;
                         }
                         //added v2.6.3 - update reg 699 with the discovered device id
                         if( firmwareVersion >= new VersionNumber(2, 4, 8) )

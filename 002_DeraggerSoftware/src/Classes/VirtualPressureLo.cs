@@ -1,9 +1,4 @@
-using PrinoZa.Enums;
-using PrinoZa.Miscellaneous;
-using PrinoZa.NotifyChanged;
 using PrinoZa.Versioning;
-using DeraggerSoftware.Views.Components;
-using Modbus.Device;
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;

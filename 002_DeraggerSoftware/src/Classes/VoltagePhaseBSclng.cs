@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DeraggerSoftware.ZallanexDataClasses; 
 
 namespace DeraggerSoftware.Classes
 {

@@ -1,5 +1,4 @@
 using PrinoZa.Versioning;
-using PrinoZa.FileUtils;
 using DeraggerSoftware.Enums;
 using System.Collections.Generic;
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PrinoZa.Files;
-using PrinoZa.Debug;
-using DeraggerSoftware;
 
 namespace DeraggerSoftware.Classes
 {

@@ -1,4 +1,3 @@
-using PrinoZa.ErrorHandling;
 using PrinoZa.FileUtils;
 using PrinoZa.FirmwareUpload;
 using PrinoZa.KeyPadAndLogger;
@@ -16,6 +15,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using FirmwareUpload = PrinoZa.FirmwareUpload;
+using DeraggerSoftware.UserControls.Dialogs;
+using ComPortComboItem = PrinoZa.KeyPadAndLogger.ComPortComboItem;
+using COMPORTTYPE = PrinoZa.KeyPadAndLogger.COMPORTTYPE;
 
 namespace DeraggerSoftware.FirmwareUtilities
 {
@@ -185,7 +187,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     // and COM7 after it, so COM7 is chosen.
                     while (true)
                     {
-                        foreach (ComPortComboItem cpci in CWCCommsPortFinder.FindPorts(true))
+                        foreach (ComPortComboItem cpci in GALNOZOCommsPortFinder.FindPorts(true))
                         {
                             if (!ports.Keys.Contains(cpci.Port))
                             {
@@ -339,7 +341,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                foreach (ComPortComboItem cpci in CWCCommsPortFinder.FindPorts(true))
+                foreach (ComPortComboItem cpci in GALNOZOCommsPortFinder.FindPorts(true))
                 {
 
                     // Keypad uploads skip DPB ports and deragger uploads skip keypad ports, so a
@@ -347,13 +349,13 @@ namespace DeraggerSoftware.FirmwareUtilities
                     if (CWCDeviceType == FirmwareUpload.DeviceType.Keypad || CWCDeviceType == FirmwareUpload.DeviceType.AdvancedKeypad)
                     {
                         // Ignore DPB's for the Keypad fimrware upload
-                        if (cpci.PortType == COMPORTTYPE.DPB)
+                        if (cpci.PortType == COMPORTTYPE.GALNOZO_USB)
                             continue;
                     }
                     else if (CWCDeviceType == FirmwareUpload.DeviceType.Deragger)
                     {
                         // Ignore traditional keypad's for the deragger firmware upload
-                        if (cpci.PortType == COMPORTTYPE.Keypad)
+                        if (cpci.PortType == COMPORTTYPE.GALNOZO_KeyPad)
                             continue;
                     }
 
@@ -365,12 +367,12 @@ namespace DeraggerSoftware.FirmwareUtilities
                         if (Keypad.GetLoggerInformation(SessionData.DeraggerComms.Port, out completion.SerNum, out completion.HwID, out completion.PartID, out completion.VersionNo, out completion.HwVersion, 3))
                         {
                             // In the correct Type of equipment? Stop here then and exit
-                            if (!Keypad.CWCPartIdentifiers.Keys.Contains(completion.PartID))
+                            if (!Keypad.GALNOZOPartIdentifiers.Keys.Contains(completion.PartID))
                                 continue;
 
                             // The lookup cannot miss, because unknown part IDs were skipped just
                             // above.
-                            string type = Keypad.CWCPartIdentifiers[completion.PartID];
+                            string type = Keypad.GALNOZOPartIdentifiers[completion.PartID];
                             if (type == Keypad.KEYPAD_AND_DATALOGGER && CWCDeviceType == FirmwareUpload.DeviceType.Keypad)
                             {
                                 // Breaking here leaves SessionData.DeraggerComms open on the
@@ -694,7 +696,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         break;
                     }
 
-                    if(CWCCommsPortFinder.FindKeypadPort(out portName))
+                    if(GALNOZOCommsPortFinder.FindKeypadPort(out portName))
                     {
                         e.Result = portName;
                         break;

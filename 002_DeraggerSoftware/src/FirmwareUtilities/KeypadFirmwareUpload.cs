@@ -5,6 +5,9 @@ using System.IO.Ports;
 using System.ComponentModel;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.Utilities;
+using PrinoZa.FirmwareUpload;
+using PrinoZa.SerialIO;
+using PrinoZa.ThreadSafe;
 
 namespace DeraggerSoftware.FirmwareUtilities
 {
@@ -213,9 +216,10 @@ namespace DeraggerSoftware.FirmwareUtilities
                     ThreadSafe.SetControlProperty(labelInfo, "Text", "Uploading firmware. Please wait...");
                     UpdateFirmwareRequest.PortSelected = portNum;
                     UpdateFirmwareRequest.IsKeyPadFirmware = true;
+                    UpdateFirmwareRequest.Port = SessionData.DeraggerComms.Port;
                     // The outcome arrives through CommsCompletionHandler, which closes the form on
                     // success.
-                    SessionData.AddCommsRequest(UpdateFirmwareRequest, false, DeraggerCommsRequestPriority.Highest);
+                    SessionData.AddCommsRequest(new UpdateFWRequest(UpdateFirmwareRequest), false, DeraggerCommsRequestPriority.Highest);
                 }
             }
             else if (e.Result is Exception)
@@ -256,9 +260,9 @@ namespace DeraggerSoftware.FirmwareUtilities
                 if (!e.Cancelled && e.Error == null)
                 {
                     DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
-                    if (request is UpdateFirmwareRequest)
+                    if (request is UpdateFWRequest)
                     {
-                        UpdateFirmwareRequest firmwareReq = (UpdateFirmwareRequest)request;
+                        UpdateFWRequest firmwareReq = (UpdateFWRequest)request;
                         if (firmwareReq.Success)
                         {
                             this.Close();

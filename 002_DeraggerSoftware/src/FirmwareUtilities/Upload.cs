@@ -11,7 +11,7 @@ using System.Threading;
 using System.IO.Ports;
 using DeraggerSoftware.Settings;
 using DeraggerSoftware.Utilities;
-using DeraggerSoftware.Exceptions;
+using PrinoZa.FirmwareUpload;
 using System.Linq;
 using DeraggerSoftware.Classes;
 

@@ -647,22 +647,22 @@ namespace DeraggerSoftware.PDFReports
             // no unit.
             switch (regVar)
             {
-                case (int)DynamicSPIndexingType.Voltage:
+                case (int)SessionData.DynamicSetpointType.Voltage:
                     indexingType = "Voltage";
                     unit = "(Volts Ph-Neutral)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Voltage.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.Frequency:
+                case (int)SessionData.DynamicSetpointType.Frequency:
                     indexingType = "Frequency";
                     unit = "(Hz)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Frequency.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.AnalogInput1:
+                case (int)SessionData.DynamicSetpointType.Ana01:
                     indexingType = "Analogue IP 1";
                     unit = "(%)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.AnalogTrigger.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.AnalogInput2:
+                case (int)SessionData.DynamicSetpointType.Ana02:
                     indexingType = "Analogue IP 2";
                     unit = "(%)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.AnalogTrigger.ToList<UpperRange>();
@@ -736,22 +736,22 @@ namespace DeraggerSoftware.PDFReports
 
             switch (regVar)
             {
-                case (int)DynamicSPIndexingType.Voltage:
+                case (int)SessionData.DynamicSetpointType.Voltage:
                     indexingType = "Voltage";
                     unit = "(Volts)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Voltage.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.Frequency:
+                case (int)SessionData.DynamicSetpointType.Frequency:
                     indexingType = "Frequency";
                     unit = "(Hz)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Frequency.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.AnalogInput1:
+                case (int)SessionData.DynamicSetpointType.Ana01:
                     indexingType = "Analogue IP 1";
                     unit = "(%)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.AnalogTrigger.ToList<UpperRange>();
                     break;
-                case (int)DynamicSPIndexingType.AnalogInput2:
+                case (int)SessionData.DynamicSetpointType.Ana02:
                     indexingType = "Analogue IP 2";
                     unit = "(%)";
                     rangeList = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.AnalogTrigger.ToList<UpperRange>();

@@ -2,7 +2,6 @@ using DeraggerSoftware.Classes;
 using DeraggerSoftware.Utilities;
 using Newtonsoft.Json;
 using Spire.Pdf;
-using Spire.Pdf.Fields;
 using Spire.Pdf.Graphics;
 using System;
 using System.Data;

@@ -7,7 +7,6 @@ using Spire.Pdf.Bookmarks;
 using Spire.Pdf.General;
 using Spire.Pdf.Graphics;
 using Spire.Pdf.Tables;
-using Spire.Pdf.Widget;
 using System;
 using System.Data;
 using System.Drawing;

@@ -5,7 +5,6 @@ using PrinoZa;
 using DeraggerSoftware.Classes;
 using Spire.Pdf;
 using System.Windows;
-using Spire.Pdf.Grid;
 
 namespace DeraggerSoftware.PDFReports
 {

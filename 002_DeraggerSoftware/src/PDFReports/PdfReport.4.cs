@@ -1,10 +1,7 @@
 using PrinoZa.FileUtils;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Presenters.MainPresenters;
 using Spire.Pdf;
-using Spire.Pdf.Exporting.XPS.Schema;
-using Spire.Pdf.General.Find;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -119,7 +116,7 @@ namespace DeraggerSoftware.PDFReports
             int antiRaggingStartDelay = SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SoftStartDelayTime;
 
             // if CWC
-            if (LocalAppFiles.branding == LocalAppFiles.Branding.CWC)
+            if (LocalAppFiles.branding == LocalAppFiles.Branding.GALNOZO)
             {
                 summary.Rows.Add("All Anti-Clogging Cleaning Types", appAvailable);
                 summary.Rows.Add("Realtime Anti-Clogging Cleaning Types", userCanEnable);

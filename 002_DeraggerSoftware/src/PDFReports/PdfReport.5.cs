@@ -1,9 +1,7 @@
 using PrinoZa.FileUtils;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.User_Controls;
 using DeraggerSoftware.Utilities;
 using Spire.Pdf;
-using Spire.Pdf.Grid;
 using Spire.Pdf.Tables;
 using System;
 using System.Collections.Generic;
@@ -191,9 +189,9 @@ namespace DeraggerSoftware.PDFReports
                 // The mask is read from the V6 digital output assignment settings.
                 int bitmask = SessionData.DeraggerSetting.DigitalAssignmentSettings.V6DigitalOutputAssignment.OutputPolarizationBitMask;
 
-                string pol1 = (IsBitSet( bitmask, 0 )) ? "Low" : "High";
-                string pol2 = (IsBitSet( bitmask, 1 )) ? "Low" : "High";
-                string pol3 = (IsBitSet( bitmask, 2 )) ? "Low" : "High";
+                string pol1 = (DataHandling.IsBitSet( bitmask, 0 )) ? "Low" : "High";
+                string pol2 = (DataHandling.IsBitSet( bitmask, 1 )) ? "Low" : "High";
+                string pol3 = (DataHandling.IsBitSet( bitmask, 2 )) ? "Low" : "High";
 
                 outputPolarity.Rows.Add( pol1, pol2, pol3 );
             }

@@ -351,25 +351,25 @@ namespace DeraggerSoftware.PDFReports
             }
 
             // Set the border thickness
-            float borderThickness = PdfCWC_CoverImage.PhysicalDimension.Height / PdfCWC_CoverImage.Height;
+            float borderThickness = PdfGALNOZO_CoverImage.PhysicalDimension.Height / PdfGALNOZO_CoverImage.Height;
             // Border thickness is one image pixel in drawing units. For example, an image 100
             // units tall with 400 pixels gives 0.25.
             PdfPen penLightGray = new PdfPen(brushLightGray, borderThickness);
 
             // Calculate the template size
-            SizeF PDFtitleSize = editFont.MeasureString(PDFTitle, (PdfCWC_CoverImage.PhysicalDimension.Width - 2));
+            SizeF PDFtitleSize = editFont.MeasureString(PDFTitle, (PdfGALNOZO_CoverImage.PhysicalDimension.Width - 2));
             // The template holds the image, four border widths, padding and the measured title
             // height, so nothing drawn on it is clipped.
-            PdfTemplate tempTemplate = new PdfTemplate(((PdfCWC_CoverImage.PhysicalDimension.Width + 4 * borderThickness) + 4), PdfCWC_CoverImage.PhysicalDimension.Height + (4 * borderThickness) + 7 + PDFtitleSize.Height);
+            PdfTemplate tempTemplate = new PdfTemplate(((PdfGALNOZO_CoverImage.PhysicalDimension.Width + 4 * borderThickness) + 4), PdfGALNOZO_CoverImage.PhysicalDimension.Height + (4 * borderThickness) + 7 + PDFtitleSize.Height);
 
             x = y = borderThickness + 2;
 
             x = y = x + borderThickness;
             // The image is inset by twice the border thickness plus 2 on both axes.
-            tempTemplate.Graphics.DrawImage(PdfCWC_CoverImage, x, y);
+            tempTemplate.Graphics.DrawImage(PdfGALNOZO_CoverImage, x, y);
 
             x = x - 1;
-            y = y + PdfCWC_CoverImage.PhysicalDimension.Height + borderThickness + 2;
+            y = y + PdfGALNOZO_CoverImage.PhysicalDimension.Height + borderThickness + 2;
 
             // Draw the template at the location:
             float templatePositionX = (page.Canvas.ClientSize.Width - tempTemplate.Width) / 2;

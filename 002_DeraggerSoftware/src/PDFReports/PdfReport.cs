@@ -3,7 +3,6 @@ namespace DeraggerSoftware.PDFReports
     using DeraggerSoftware.Classes;
     using PrinoZa.DeviceUtils;
     using PrinoZa.FileUtils;
-    using PrinoZa.HelperUtils;
     using Spire.Pdf;
     using Spire.Pdf.Bookmarks;
     using Spire.Pdf.Graphics;
@@ -87,7 +86,7 @@ namespace DeraggerSoftware.PDFReports
 
                 // Any model not listed here, including the default device, gets the DeraggerPlus
                 // cover.
-                if (DeviceIdentifier == DeviceID.DeraggerPowerMntr)
+                if (DeviceIdentifier == DeviceID.PowerMonitor)
                 {
                     imageStream = theseResources.GetManifestResourceStream("DeraggerSoftware.Resources.PowerMonitor_Cover_Transparent.png");
                     this.PdfGALNOZO_CoverImage = PdfImage.FromStream(imageStream);
@@ -337,7 +336,7 @@ namespace DeraggerSoftware.PDFReports
                 // The power monitor gets no section 3, and the counter is only advanced inside
                 // this block. On that model Applications becomes section 3 and later sections move
                 // down by one. For example, Input/Output is 4 instead of 5.
-                if (DeviceIdentifier != DeviceID.DeraggerPowerMntr)
+                if (DeviceIdentifier != DeviceID.PowerMonitor)
                 {
                     //
                     // Section 3
@@ -420,7 +419,7 @@ namespace DeraggerSoftware.PDFReports
                 // power monitor, Lite and Meter. Dry well, volume control, pump analysis, analog
                 // input and flow settings are also shown for the power monitor, but not for Lite
                 // or Meter.
-                if (DeviceIdentifier != DeviceID.DeraggerPowerMntr
+                if (DeviceIdentifier != DeviceID.PowerMonitor
                     && DeviceIdentifier != DeviceID.DeraggerLite
                     && DeviceIdentifier != DeviceID.DeraggerMeter)
                 {
@@ -431,7 +430,7 @@ namespace DeraggerSoftware.PDFReports
                     secondLevelNumber++;
                 }
 
-                if (DeviceIdentifier != DeviceID.DeraggerPowerMntr
+                if (DeviceIdentifier != DeviceID.PowerMonitor
                     && DeviceIdentifier != DeviceID.DeraggerLite
                     && DeviceIdentifier != DeviceID.DeraggerMeter)
                 {

@@ -421,42 +421,42 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 // skipped rather than failing the send.
                 if (File.Exists(mDRGFileName))
                 {
-                    mDRGFileHash = CWC_MD5.GenerateFileHash(mDRGFileName);
+                    mDRGFileHash = GALNOZO_MD5.GenerateFileHash(mDRGFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mDRGFileName, mDRGFileHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
                 if (File.Exists(mDailyLogFileName))
                 {
-                    mDailyLogFileHash = CWC_MD5.GenerateFileHash(mDailyLogFileName);
+                    mDailyLogFileHash = GALNOZO_MD5.GenerateFileHash(mDailyLogFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mDailyLogFileName, mDailyLogFileHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
                 if (File.Exists(mPdfFileName))
                 {
-                    mPdfFileHash = CWC_MD5.GenerateFileHash(mPdfFileName);
+                    mPdfFileHash = GALNOZO_MD5.GenerateFileHash(mPdfFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mPdfFileName, mPdfFileHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
                 if(File.Exists(mControlPhilosophyPdfFileName))
                 {
-                    mControlPhilosophyHash = CWC_MD5.GenerateFileHash(mControlPhilosophyPdfFileName);
+                    mControlPhilosophyHash = GALNOZO_MD5.GenerateFileHash(mControlPhilosophyPdfFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mControlPhilosophyPdfFileName, mControlPhilosophyHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
                 if (File.Exists(mEventLogFileName))
                 {
-                    mEventLogFileHash = CWC_MD5.GenerateFileHash(mEventLogFileName);
+                    mEventLogFileHash = GALNOZO_MD5.GenerateFileHash(mEventLogFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mEventLogFileName, mEventLogFileHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
                 // The zip is hashed but not added to the attachments, so it is not sent.
                 if (File.Exists(mZipFileName))
                 {
-                    mZipFileHash = CWC_MD5.GenerateFileHash(mZipFileName);
+                    mZipFileHash = GALNOZO_MD5.GenerateFileHash(mZipFileName);
                 }
                 if (File.Exists(mDynSPFileName))
                 {
-                    mDynSPFileHash = CWC_MD5.GenerateFileHash(mDynSPFileName);
+                    mDynSPFileHash = GALNOZO_MD5.GenerateFileHash(mDynSPFileName);
                     fileAndMD5Hash = new FileAndMD5Hash(mDynSPFileName, mDynSPFileHash);
                     fileAttachments.Add(fileAndMD5Hash);
                 }
@@ -498,7 +498,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 {
                     try
                     {
-                        var sMail = new CWCMailMessage(recipientAddress, sSubject, sBody, fileAttachments, passCode);
+                        var sMail = new GALNOZOMailMessage(recipientAddress, sSubject, sBody, fileAttachments, passCode);
                         sMail.SendToServiceEmail();
                         MessageBox.Show("Message sent successfully.", "Sent email", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         SendConfirm = true;
@@ -574,7 +574,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mDRGFileName);
                         File.Copy(mDRGFileName, uniqueFile);
-                        mDRGFileHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mDRGFileHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mDRGFileHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }
@@ -582,7 +582,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mDailyLogFileName);
                         File.Copy(mDailyLogFileName, uniqueFile);
-                        mDailyLogFileHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mDailyLogFileHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mDailyLogFileHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }
@@ -590,7 +590,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mEventLogFileName);
                         File.Copy(mEventLogFileName, uniqueFile);
-                        mEventLogFileHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mEventLogFileHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mEventLogFileHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }
@@ -598,7 +598,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mPdfFileName);
                         File.Copy(mPdfFileName, uniqueFile);
-                        mPdfFileHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mPdfFileHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mPdfFileHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }
@@ -606,7 +606,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mControlPhilosophyPdfFileName);
                         File.Copy(mControlPhilosophyPdfFileName, uniqueFile);
-                        mControlPhilosophyHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mControlPhilosophyHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mControlPhilosophyHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }
@@ -614,7 +614,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     {
                         string uniqueFile = FileNamingCheck.GetUnusedFileName(mDynSPFileName);
                         File.Copy(mDynSPFileName, uniqueFile);
-                        mDynSPFileHash = CWC_MD5.GenerateFileHash(uniqueFile);
+                        mDynSPFileHash = GALNOZO_MD5.GenerateFileHash(uniqueFile);
                         fileAndMD5Hash = new FileAndMD5Hash(uniqueFile, mDynSPFileHash);
                         fileAttachments.Add(fileAndMD5Hash);
                     }

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using PrinoZa.Classes;
 using PrinoZa.FirmwareUpload;
 using PrinoZa.KeyPadAndLogger;
 using PrinoZa.SerialIO;
@@ -16,11 +15,13 @@ using PrinoZa.ThreadSafe;
 using PrinoZa.Versioning;
 
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.EnumData;
+using static DeraggerSoftware.EnumData;
 using DeraggerSoftware.Settings;
 using DeraggerSoftware.Utilities;
 
 using Modbus.Device;
+using ComPortComboItem = PrinoZa.KeyPadAndLogger.ComPortComboItem;
+using COMPORTTYPE = PrinoZa.KeyPadAndLogger.COMPORTTYPE;
 
 #endregion
 
@@ -1111,7 +1112,7 @@ namespace DeraggerSoftware.UserControls.Dialogs {
 
          // SelectedComPort must be set here. Connect stays disabled while PortsAvailable is false,
          // and Load and the scan call this only after ports were found.
-         if (SelectedComPort.PortType == COMPORTTYPE.KEYPAD) { // KeyPad
+         if (SelectedComPort.PortType == COMPORTTYPE.GALNOZO_KeyPad) { // KeyPad
             TryKeypadConnection();
          }
          else {
@@ -1307,7 +1308,7 @@ namespace DeraggerSoftware.UserControls.Dialogs {
 
       private void buttonConnect_KeyPress(object sender, KeyPressEventArgs e) {
          if (e.KeyChar == (char)Keys.Return) {
-            if (SelectedComPort.PortType == COMPORTTYPE.KEYPAD) { // KeyPad
+            if (SelectedComPort.PortType == COMPORTTYPE.GALNOZO_KeyPad) { // KeyPad
                TryKeypadConnection();
             }
             else {

@@ -1,4 +1,4 @@
-namespace DeraggerSoftware.FirmwareUtilities
+namespace PrinoZa.FirmwareUpload
 {
 	public class CRC24
 	{

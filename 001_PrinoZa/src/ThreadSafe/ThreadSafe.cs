@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using System.Reflection;
 
-namespace DeraggerSoftware
+namespace PrinoZa.ThreadSafe
 {
-    public class ThreadSafe
+    public static class ThreadSafe
     {
         private delegate void SetControlPropertyThreadSafeDelegate(Control control, string propertyName, object propertyValue);
 
@@ -11,7 +11,7 @@ namespace DeraggerSoftware
         /// Sets a public property by name through reflection. Invoke blocks the caller until the UI
         /// thread runs the setter, and a misspelled name only fails at run time.
         /// </summary>
-        public static void SetControlProperty(Control control, string propertyName, object propertyValue)
+        public static void SetControlProperty(this Control control, string propertyName, object propertyValue)
         {
 
             if (control.InvokeRequired)

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Threading;
 using log4net;
 
-namespace DeraggerSoftware.Classes
+namespace PrinoZa.SerialIO
 {
 	/// <summary>
 	/// Provide a stream connection over serial port
