@@ -331,7 +331,7 @@ namespace DeraggerSoftware.Classes
             bool ret = false;
             // Any status not listed here counts as connected, including statuses added to the enum
             // later.
-            if (ConnectionStatus == EnumData.ConnectionStatus.AttemptingConnection || ConnectionStatus == EnumData.ConnectionStatus.FileView || ConnectionStatus == EnumData.ConnectionStatus.Disconnected)
+            if (ConnectionStatus == EnumData.ConnectionStatus.AttemptingConnection || ConnectionStatus == EnumData.ConnectionStatus.FileView || ConnectionStatus == EnumData.ConnectionStatus.NotConnected)
             {
                 ret = false;
             }
