@@ -1,8 +1,5 @@
 using PrinoZa.DisplayUtils;
-using PrinoZa.FormsUtils;
-using DeraggerSoftware.UI;
 using DeraggerSoftware.Classes;
-using Statuses = DeraggerSoftware.Classes.Statuses;
 using System;
 using System.Windows.Forms;
 

@@ -1,6 +1,3 @@
-using PrinoZa.Structs;
-using PrinoZa.Utils;
-using Led;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -11,7 +8,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using static DeraggerSoftware.HelpForm;
 using Timer = System.Threading.Timer;
 
 

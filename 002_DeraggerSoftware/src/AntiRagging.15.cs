@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using AutoUpdaterDotNET;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Classes.Datalogs;
-using DeraggerSoftware.Modals;
 using DeraggerSoftware.Settings;
-using DeraggerSoftware.TestAutomation;
 
 namespace DeraggerSoftware
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Forms;
-using Led;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.Utilities;
 using DeraggerSoftware.UserControls.Dialogs;

@@ -1,5 +1,4 @@
 using PrinoZa.FileUtils;
-using PrinoZa.Modbus;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;

@@ -2,15 +2,12 @@ using PrinoZa.FileUtils;
 using PrinoZa.ThreadSafe;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using Led;
-using Spire.Pdf;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using DeraggerSoftware.Fonts;
 using DeraggerSoftware.UserControls.Dialogs;
 using DeraggerSoftware.Utilities;
 

@@ -5,12 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Dialogs;
 using PrinoZa.FileUtils;
 using PrinoZa.Versioning;
-using DeraggerSoftware.TestData;
-using PrinoZa.CommsMessaging;
-using PrinoZa.CommsManager;
 namespace DeraggerSoftware
 {
     public partial class AntiRagging : UserControl

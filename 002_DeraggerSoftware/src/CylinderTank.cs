@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Led;
 using PrinoZa.DisplayUtils;
 using PrinoZa.ThreadSafe;
-using DeraggerSoftware.Classes.SessionData;
+using static DeraggerSoftware.Classes.SessionData;
 using static DeraggerSoftware.AdjustAnalogueInput;
-using DeraggerSoftware.Classes.Device.InstructionSets;
 
 namespace DeraggerSoftware
 {

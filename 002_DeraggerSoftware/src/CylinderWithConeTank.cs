@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using PrinoZa.Forms;
 using DeraggerSoftware.Classes;
 using PrinoZa.DisplayUtils;
 using PrinoZa.ThreadSafe;

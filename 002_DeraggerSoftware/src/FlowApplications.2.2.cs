@@ -1,8 +1,5 @@
-using VCDu;
 using log4net;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Windows;
-using Modbus.Utility;
 using System;
 using System.IO.Ports;
 using System.Runtime.InteropServices;

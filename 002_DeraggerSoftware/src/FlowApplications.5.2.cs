@@ -7,9 +7,6 @@ namespace DeraggerSoftware
     using DeraggerSoftware.Classes;
     using log4net;
     using DeraggerSoftware.UserControls;
-    using Modbus.Device;
-    using ModbusClass;
-    using Modbus;
     using System.ComponentModel;
 
     public partial class FlowApplications : UserControl

@@ -1,10 +1,8 @@
-using Led.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
-using Modbus.Data;
 
 
 namespace DeraggerSoftware

@@ -11,8 +11,6 @@ namespace DeraggerSoftware
 		[STAThread]
 		static void Main(string[] args)
 		{
-			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new MainForm(args));
 		}
 	}

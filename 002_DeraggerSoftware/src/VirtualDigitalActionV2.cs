@@ -2,7 +2,6 @@ using PrinoZa.DisplayUtils;
 using PrinoZa.ThreadSafe;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using Led;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,7 @@
 // Stand-in for the deragger controller: its holding-register memory and the behaviours the program relies on
 // (login at wire 0/1, clock at 104-107, event/user/change logs and daily counters read through index registers,
-// reset via 47, licence registers that stay locked). Addresses here are wire addresses (the program's key - 1).
+// reset via 47, which also opens a window for its bootloader (Bootloader.cs), licence registers that stay locked).
+// Addresses here are wire addresses (the program's key - 1).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,7 +14,7 @@ namespace DeraggerDevice
 	{
 		public const int Size = 20019;             // wire 0..20018 = keys 1..20019
 		const int LoginMinutes = 30;
-		const int SilentMs = 3000;                 // quiet time after a reset, as a reboot
+		const int SilentMs = 3000;                 // quiet time after a reset, as a reboot; the bootloader waits as long for an upload
 
 		readonly object _lock = new object();
 		readonly ushort[] _mem = new ushort[Size];
@@ -23,6 +24,7 @@ namespace DeraggerDevice
 		DateTime _loginTime;
 		long _clockOffset;                          // device seconds - system seconds
 		DateTime _silentUntil = DateTime.MinValue;
+		public readonly Bootloader Boot;
 
 		// Its own log: entries newest last, and daily counters per date.
 		readonly List<Entry> _events = new List<Entry>(), _users = new List<Entry>(), _changes = new List<Entry>();
@@ -50,6 +52,7 @@ namespace DeraggerDevice
 			foreach (var r in initial)
 				_mem[r.Key] = r.Value;
 			_logins = logins;
+			Boot = new Bootloader("device", _mem[198], _mem[499], _mem[54], _mem[698]);   // ID: hardware revision, serial, firmware, device type
 			_logFile = logFile;
 			if (logFile != null && File.Exists(logFile))
 				Load(logFile);
@@ -61,7 +64,7 @@ namespace DeraggerDevice
 
 		DateTime Today { get { return DateTimeOffset.FromUnixTimeSeconds(Now).UtcDateTime.Date; } }
 
-		public bool Silent { get { return DateTime.UtcNow < _silentUntil; } }
+		public bool Silent { get { return DateTime.UtcNow < _silentUntil || Boot.Active; } }
 
 		/// <summary>Answers one request PDU (function code + data); null means no answer.</summary>
 		public byte[] Process(byte[] pdu)
@@ -210,6 +213,7 @@ namespace DeraggerDevice
 				_loggedIn = false;
 				Add(_events, 1);                    // "System reset event"
 				_silentUntil = DateTime.UtcNow.AddMilliseconds(SilentMs);
+				Boot.Enter(SilentMs);
 				Console.WriteLine("{0:HH:mm:ss} reset: silent for {1} ms", DateTime.Now, SilentMs);
 			}
 			Save();

@@ -11,7 +11,8 @@ namespace DeraggerDevice
 {
 	static class Links
 	{
-		public static void ServeRtu(Device device, string path, byte slave)
+		/// <summary>With a keypad, the line reaches the device only while the keypad is in gateway mode.</summary>
+		public static void ServeRtu(Device device, string path, byte slave, Keypad keypad)
 		{
 			using (var line = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
 			{
@@ -50,6 +51,19 @@ namespace DeraggerDevice
 					}
 					else
 						Thread.Sleep(2);
+					// In a bootloader, or at a keypad out of gateway mode, the line carries no Modbus.
+					Bootloader boot = keypad != null && keypad.Boot.Active ? keypad.Boot : device.Boot;
+					bool booting = boot.Active;
+					if (booting || (keypad != null && !keypad.Gateway))
+					{
+						byte[] output = booting ? boot.Serve(frame) : keypad.Serve(frame);
+						if (output != null && output.Length > 0)
+						{
+							line.Write(output, 0, output.Length);
+							line.Flush();
+						}
+						continue;
+					}
 					int length = FrameLength(frame);
 					bool quiet = frame.Count > 0 && DateTime.UtcNow - last > TimeSpan.FromMilliseconds(20);
 					if (frame.Count == 0 || (!quiet && (length < 0 || length > frame.Count)))
@@ -58,7 +72,13 @@ namespace DeraggerDevice
 					frame.RemoveRange(0, request.Length);
 					if (request.Length < 4 || Crc16(request, request.Length - 2) != (request[request.Length - 2] | request[request.Length - 1] << 8))
 					{
-						frame.Clear();                  // noise or a broken frame: start again at the next quiet
+						if (keypad != null && request[0] == '\n')
+						{
+							keypad.Gateway = false;         // a keypad command ends the gateway mode
+							frame.InsertRange(0, request);
+						}
+						else
+							frame.Clear();              // noise or a broken frame: start again at the next quiet
 						continue;
 					}
 					if (request[0] != slave && request[0] != 0)

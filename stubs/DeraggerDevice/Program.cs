@@ -12,6 +12,7 @@
 //   --reg ADDR=VALUE     initial value of any register (repeatable)
 //   --regs FILE          initial values, one "ADDR=VALUE" a line (# comments)
 //   --log FILE           the device's own log (events, logins, changes, daily counters): read at start, kept up to date
+//   --keypad "ID LINE"   a keypad sits on the serial line (Keypad.cs); its "id" reply line, e.g. "KP Keypad 01 1.4.7"
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +27,7 @@ namespace DeraggerDevice
 		{
 			var regs = new Dictionary<int, ushort> { { 54, Firmware("2.7.5") }, { 198, 2 }, { 499, 12345 } };
 			var logins = new List<KeyValuePair<ushort, ushort>>();
-			string rtu = null, log = null;
+			string rtu = null, log = null, keypad = null;
 			int tcp = 0;
 			byte slave = 1;
 			try
@@ -40,6 +41,7 @@ namespace DeraggerDevice
 						case "--tcp": tcp = int.Parse(value); break;
 						case "--slave": slave = byte.Parse(value); break;
 						case "--log": log = value; break;
+						case "--keypad": keypad = value; break;
 						case "--login":
 							string[] pair = value.Split(':');
 							logins.Add(new KeyValuePair<ushort, ushort>(ushort.Parse(pair[0]), ushort.Parse(pair[1])));
@@ -82,9 +84,9 @@ namespace DeraggerDevice
 			if (tcp != 0)
 				new Thread(() => Links.ServeTcp(device, tcp)) { IsBackground = true }.Start();
 			if (rtu != null)
-				new Thread(() => Links.ServeRtu(device, rtu, slave)) { IsBackground = true }.Start();
-			Console.WriteLine("DeraggerDevice: slave {0} on {1}, Modbus TCP on {2}, firmware word {3}",
-				slave, rtu ?? "-", tcp != 0 ? "127.0.0.1:" + tcp : "-", regs[54]);
+				new Thread(() => Links.ServeRtu(device, rtu, slave, keypad == null ? null : new Keypad(keypad))) { IsBackground = true }.Start();
+			Console.WriteLine("DeraggerDevice: slave {0} on {1}{4}, Modbus TCP on {2}, firmware word {3}",
+				slave, rtu ?? "-", tcp != 0 ? "127.0.0.1:" + tcp : "-", regs[54], keypad == null ? "" : " behind a keypad (" + keypad + ")");
 			while (true)
 			{
 				Thread.Sleep(2000);

@@ -999,7 +999,7 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                Frequency freqProtPage = new Frequency(DisplayPanel);
+                DeraggerSoftware.Frequency freqProtPage = new DeraggerSoftware.Frequency(DisplayPanel);
                 ShowPage(freqProtPage);
             }
 
@@ -1155,7 +1155,7 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                AntiRagging antiRaggingSettingsPage = new AntiRagging(DisplayPanel);
+                DeraggerSoftware.AntiRagging antiRaggingSettingsPage = new DeraggerSoftware.AntiRagging(DisplayPanel);
                 ShowPage(antiRaggingSettingsPage);
             }
 
@@ -1383,7 +1383,7 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                DryWellProtection PAgePage = new DryWellProtection(DisplayPanel);
+                DeraggerSoftware.DryWellProtection PAgePage = new DeraggerSoftware.DryWellProtection(DisplayPanel);
                 ShowPage(PAgePage);
             }
 
@@ -1416,7 +1416,7 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                WetWellCleanCycle PAgePage = new WetWellCleanCycle(DisplayPanel);
+                DeraggerSoftware.WetWellCleanCycle PAgePage = new DeraggerSoftware.WetWellCleanCycle(DisplayPanel);
                 ShowPage(PAgePage);
             }
 

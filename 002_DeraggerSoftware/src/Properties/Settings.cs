@@ -26,7 +26,7 @@ namespace DeraggerSoftware.Settings
 	/// </summary>
 	public sealed class SMTPEmailAccess : ApplicationSettingsBase
 	{
-		private static SMTPEmailAccess defaultInstance = (SMTPEmailAccess)Synchronized(new SMTPEmailAccess());
+		private static SMTPEmailAccess defaultInstance = new SMTPEmailAccess();
 
 		public static SMTPEmailAccess Default { get { return defaultInstance; } }
 
@@ -42,7 +42,7 @@ namespace DeraggerSoftware.Settings
 	/// </summary>
 	public sealed class DeraggerSiteInfo : ApplicationSettingsBase
 	{
-		private static DeraggerSiteInfo defaultInstance = (DeraggerSiteInfo)Synchronized(new DeraggerSiteInfo());
+		private static DeraggerSiteInfo defaultInstance = new DeraggerSiteInfo();
 
 		public static DeraggerSiteInfo Default { get { return defaultInstance; } }
 
@@ -60,18 +60,19 @@ namespace DeraggerSoftware.Settings
 	}
 
 	/// <summary>
-	/// Where Check for update reads the update XML (defaults are the addresses the tool names).
+	/// Where Check for update reads the update XML (defaults are the addresses the tool names;
+	/// DeraggerSoftware.exe.config can name another).
 	/// </summary>
 	public sealed class UpdateServer : ApplicationSettingsBase
 	{
-		private static UpdateServer defaultInstance = (UpdateServer)Synchronized(new UpdateServer());
+		private static UpdateServer defaultInstance = new UpdateServer();
 
 		public static UpdateServer Default { get { return defaultInstance; } }
 
-		[UserScopedSetting, DefaultSettingValue("https://updates.example/software/UpdateConfigTool.xml")]
-		public string ConfigToolUrl { get { return (string)this["ConfigToolUrl"]; } set { this["ConfigToolUrl"] = value; } }
+		[ApplicationScopedSetting, DefaultSettingValue("https://updates.example/software/UpdateConfigTool.xml")]
+		public string ConfigToolUrl { get { return (string)this["ConfigToolUrl"]; } }
 
-		[UserScopedSetting, DefaultSettingValue("https://updates.example/software/UpdateVelviriaConfigTool.xml")]
-		public string VelviriaConfigToolUrl { get { return (string)this["VelviriaConfigToolUrl"]; } set { this["VelviriaConfigToolUrl"] = value; } }
+		[ApplicationScopedSetting, DefaultSettingValue("https://updates.example/software/UpdateVelviriaConfigTool.xml")]
+		public string VelviriaConfigToolUrl { get { return (string)this["VelviriaConfigToolUrl"]; } }
 	}
 }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Led.LedLib;
 
 
 namespace DeraggerSoftware.UserControls.Dialogs

@@ -1,0 +1,50 @@
+namespace DeraggerSoftware.Enums
+{
+    /// <summary>
+    /// Debounce time registers of the virtual digital inputs, 2300 to 2340.
+    /// </summary>
+    public enum MotorProtectionConfigRegistersEnum
+    {
+        VirtualRunDebounce = 2300,
+        VirtualResetAlarmsDebounce = 2301,
+        VirtualExternalTripTriggerDebounce = 2302,
+        VirtualCleanTriggerDebounce = 2303,
+        VirtualSelectiveSPTriggerDebounce = 2304,
+        VirtualExternalAlarmTriggerDebounce = 2305,
+        VirtualAntiRaggingInhibitDebounce = 2306,
+        VirtualOutflowMeterDebounce = 2307,
+        VirtualCleanInhibitDebounce = 2308,
+        VirtualVolumeControlDebounce = 2309,
+        VirtualPumpOnDebounce = 2310,
+        VirtualEStopDebounce = 2311,
+        VirtualOverTempDebounce = 2312,
+        VirtualSealLeakDebounce = 2313,
+        VirtualPressureHiDebounce = 2314,
+        VirtualPressureLoDebounce = 2315,
+        VirtualFlowHiDebounce = 2316,
+        VirtualFlowLoDebounce = 2317,
+        VirtualPeriodicFlushDebounce = 2318,
+        VirtualStartDebounce = 2319,
+        VirtualStopDebounce = 2320,
+        VirtualPumpInhibitDebounce = 2321,
+        VirtualPumpUnInhibitDebounce = 2322,
+        VirtualSuperInhibitDebounce = 2323,
+        VirtualReverseTriggerDebounce = 2324,
+        VirtualFlowHiHiTripDebounce = 2325,
+        VirtualFlowHiTripDebounce = 2326,
+        VirtualFlowLoTripDebounce = 2327,
+        VirtualFlowLoLoTripDebounce = 2328,
+        VirtualFlowHiHiAlarmDebounce = 2329,
+        VirtualFlowHiAlarmDebounce = 2330,
+        VirtualFlowLoAlarmDebounce = 2331,
+        VirtualFlowLoLoAlarmDebounce = 2332,
+        VirtualLevelHiHiTripDebounce = 2333,
+        VirtualLevelHiTripDebounce = 2334,
+        VirtualLevelLoTripDebounce = 2335,
+        VirtualLevelLoLoTripDebounce = 2336,
+        VirtualLevelHiHiAlarmDebounce = 2337,
+        VirtualLevelHiAlarmDebounce = 2338,
+        VirtualLevelLoAlarmDebounce = 2339,
+        VirtualLevelLoLoAlarmDebounce = 2340,
+    }
+}
