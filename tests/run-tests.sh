@@ -7,7 +7,7 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 dll=tests/DeraggerSoftware.Tests/bin/Debug/net48/DeraggerSoftware.Tests.dll
 mkdir -p test-results
-export HOME="$PWD/test-results/home" MONO_IOMAP=all
+export HOME="$PWD/test-results/home" MONO_IOMAP=all LANG=en_GB.UTF-8
 mkdir -p "$HOME"
 xvfb-run -a mono "$runner" "$dll" -noshadow -xml test-results/results.xml
 rc=$?

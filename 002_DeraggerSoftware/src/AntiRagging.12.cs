@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.CodeDom;
-using System.Device.Location;
 using System.Drawing;
 using System.IO.Ports;
 using System.Threading;

@@ -1,4 +1,3 @@
-using PrinoZa;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

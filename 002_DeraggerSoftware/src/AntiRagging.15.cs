@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using PrinoZa.Versioning;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.Settings;
 
 namespace DeraggerSoftware
 {

@@ -56,7 +56,7 @@ namespace DeraggerSoftware
                 if (IsDynamicSetpointsEnabled)
                 {
                     // No form is shown for None or for any type not matched below.
-                    if (SPType == DynamicSetpointType.None) return;
+                    if (SPType == DynamicSetpointType.Uninitialized) return;
                     ushort spRegisterAddress;
                     // Setpoint register passed to DynamicSP: 71 or 72 for the analogue inputs, 20
                     // for voltage, 22 for frequency, and 0 for Disabled.
@@ -80,7 +80,7 @@ namespace DeraggerSoftware
                         ushort timedClean = 0;
                         ushort rtAntiRagging = 0;
 
-                        if (IsConnectedToDeragger() && !OfflineLogin)
+                        if (IsConnectedToDeragger() && !SessionData.OfflineLogin)
                         {
                             // Unsent timing edits are offered for writing before sampling starts.
                             // This lets the user write them before automatic cleans are paused for
@@ -140,7 +140,7 @@ namespace DeraggerSoftware
         /// </summary>
         private void buttonRegularSPAutoConfigure_Click(object sender, EventArgs e)
         {
-            if (IsConnectedToDeragger() && !OfflineLogin)
+            if (IsConnectedToDeragger() && !SessionData.OfflineLogin)
             {
                 if (PreTimingTestSettings.AnyTimingsChanged())
                 {

@@ -68,6 +68,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBPrimaryAmps
             // 
+            this.maskedTBPrimaryAmps.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBPrimaryAmps.Size = new System.Drawing.Size(100, 20);
             this.maskedTBPrimaryAmps.Name = "maskedTBPrimaryAmps";
             this.maskedTBPrimaryAmps.TabIndex = 1;
@@ -83,6 +84,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBSecondaryAmps
             // 
+            this.maskedTBSecondaryAmps.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBSecondaryAmps.Size = new System.Drawing.Size(100, 20);
             this.maskedTBSecondaryAmps.Name = "maskedTBSecondaryAmps";
             this.maskedTBSecondaryAmps.TabIndex = 3;
@@ -98,6 +100,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBPrimaryTurns
             // 
+            this.maskedTBPrimaryTurns.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBPrimaryTurns.Size = new System.Drawing.Size(100, 20);
             this.maskedTBPrimaryTurns.Name = "maskedTBPrimaryTurns";
             this.maskedTBPrimaryTurns.TabIndex = 5;
@@ -113,6 +116,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBMotorRatedCurrent
             // 
+            this.maskedTBMotorRatedCurrent.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBMotorRatedCurrent.Size = new System.Drawing.Size(100, 20);
             this.maskedTBMotorRatedCurrent.Name = "maskedTBMotorRatedCurrent";
             this.maskedTBMotorRatedCurrent.TabIndex = 7;
@@ -120,10 +124,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelCT
             // 
-            this.tableLayoutPanelCT.AutoSize = true;
             this.tableLayoutPanelCT.ColumnCount = 2;
-            this.tableLayoutPanelCT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelCT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelCT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelCT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelCT.Controls.Add(this.labelPrimaryAmps, 0, 0);
             this.tableLayoutPanelCT.Controls.Add(this.maskedTBPrimaryAmps, 1, 0);
             this.tableLayoutPanelCT.Controls.Add(this.labelSecondaryAmps, 0, 1);
@@ -135,15 +138,14 @@ namespace DeraggerSoftware
             this.tableLayoutPanelCT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelCT.Name = "tableLayoutPanelCT";
             this.tableLayoutPanelCT.RowCount = 4;
-            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelCT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelCT.TabIndex = 8;
             // 
             // groupBoxCurrentTransformer
             // 
-            this.groupBoxCurrentTransformer.AutoSize = true;
             this.groupBoxCurrentTransformer.Controls.Add(this.tableLayoutPanelCT);
             this.groupBoxCurrentTransformer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxCurrentTransformer.Name = "groupBoxCurrentTransformer";
@@ -162,6 +164,7 @@ namespace DeraggerSoftware
             // checkBoxInhibitAllCleans
             // 
             this.checkBoxInhibitAllCleans.AutoSize = true;
+            this.checkBoxInhibitAllCleans.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxInhibitAllCleans.Name = "checkBoxInhibitAllCleans";
             this.checkBoxInhibitAllCleans.TabIndex = 11;
             this.checkBoxInhibitAllCleans.Text = "";
@@ -179,6 +182,7 @@ namespace DeraggerSoftware
             // checkBoxWetWellClean
             // 
             this.checkBoxWetWellClean.AutoSize = true;
+            this.checkBoxWetWellClean.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxWetWellClean.Name = "checkBoxWetWellClean";
             this.checkBoxWetWellClean.TabIndex = 13;
             this.checkBoxWetWellClean.Text = "";
@@ -196,6 +200,7 @@ namespace DeraggerSoftware
             // checkBoxDryWell
             // 
             this.checkBoxDryWell.AutoSize = true;
+            this.checkBoxDryWell.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxDryWell.Name = "checkBoxDryWell";
             this.checkBoxDryWell.TabIndex = 15;
             this.checkBoxDryWell.Text = "";
@@ -213,6 +218,7 @@ namespace DeraggerSoftware
             // checkBoxOdourControl
             // 
             this.checkBoxOdourControl.AutoSize = true;
+            this.checkBoxOdourControl.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxOdourControl.Name = "checkBoxOdourControl";
             this.checkBoxOdourControl.TabIndex = 17;
             this.checkBoxOdourControl.Text = "";
@@ -230,6 +236,7 @@ namespace DeraggerSoftware
             // checkBoxVolumeControl
             // 
             this.checkBoxVolumeControl.AutoSize = true;
+            this.checkBoxVolumeControl.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxVolumeControl.Name = "checkBoxVolumeControl";
             this.checkBoxVolumeControl.TabIndex = 19;
             this.checkBoxVolumeControl.Text = "";
@@ -247,6 +254,7 @@ namespace DeraggerSoftware
             // checkBoxMeasuredFlow
             // 
             this.checkBoxMeasuredFlow.AutoSize = true;
+            this.checkBoxMeasuredFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxMeasuredFlow.Name = "checkBoxMeasuredFlow";
             this.checkBoxMeasuredFlow.TabIndex = 21;
             this.checkBoxMeasuredFlow.Text = "";
@@ -264,6 +272,7 @@ namespace DeraggerSoftware
             // checkBoxDerivedFlow
             // 
             this.checkBoxDerivedFlow.AutoSize = true;
+            this.checkBoxDerivedFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxDerivedFlow.Name = "checkBoxDerivedFlow";
             this.checkBoxDerivedFlow.TabIndex = 23;
             this.checkBoxDerivedFlow.Text = "";
@@ -281,6 +290,7 @@ namespace DeraggerSoftware
             // checkBoxPumpAnalysis
             // 
             this.checkBoxPumpAnalysis.AutoSize = true;
+            this.checkBoxPumpAnalysis.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxPumpAnalysis.Name = "checkBoxPumpAnalysis";
             this.checkBoxPumpAnalysis.TabIndex = 25;
             this.checkBoxPumpAnalysis.Text = "";
@@ -298,6 +308,7 @@ namespace DeraggerSoftware
             // checkBoxTimedEvents
             // 
             this.checkBoxTimedEvents.AutoSize = true;
+            this.checkBoxTimedEvents.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxTimedEvents.Name = "checkBoxTimedEvents";
             this.checkBoxTimedEvents.TabIndex = 27;
             this.checkBoxTimedEvents.Text = "";
@@ -315,6 +326,7 @@ namespace DeraggerSoftware
             // checkBoxPeriodicFlush
             // 
             this.checkBoxPeriodicFlush.AutoSize = true;
+            this.checkBoxPeriodicFlush.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxPeriodicFlush.Name = "checkBoxPeriodicFlush";
             this.checkBoxPeriodicFlush.TabIndex = 29;
             this.checkBoxPeriodicFlush.Text = "";
@@ -323,10 +335,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelApplications
             // 
-            this.tableLayoutPanelApplications.AutoSize = true;
             this.tableLayoutPanelApplications.ColumnCount = 2;
-            this.tableLayoutPanelApplications.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelApplications.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelApplications.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelApplications.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelApplications.Controls.Add(this.labelInhibitAllCleans, 0, 0);
             this.tableLayoutPanelApplications.Controls.Add(this.checkBoxInhibitAllCleans, 1, 0);
             this.tableLayoutPanelApplications.Controls.Add(this.labelWetWellClean, 0, 1);
@@ -350,21 +361,20 @@ namespace DeraggerSoftware
             this.tableLayoutPanelApplications.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelApplications.Name = "tableLayoutPanelApplications";
             this.tableLayoutPanelApplications.RowCount = 10;
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelApplications.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelApplications.TabIndex = 30;
             // 
             // groupBoxApplications
             // 
-            this.groupBoxApplications.AutoSize = true;
             this.groupBoxApplications.Controls.Add(this.tableLayoutPanelApplications);
             this.groupBoxApplications.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxApplications.Name = "groupBoxApplications";
@@ -374,7 +384,6 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelBasicFunction
             // 
-            this.tableLayoutPanelBasicFunction.AutoSize = true;
             this.tableLayoutPanelBasicFunction.ColumnCount = 1;
             this.tableLayoutPanelBasicFunction.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelBasicFunction.Controls.Add(this.groupBoxCurrentTransformer, 0, 0);
@@ -382,9 +391,9 @@ namespace DeraggerSoftware
             this.tableLayoutPanelBasicFunction.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelBasicFunction.Name = "tableLayoutPanelBasicFunction";
             this.tableLayoutPanelBasicFunction.RowCount = 2;
-            this.tableLayoutPanelBasicFunction.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelBasicFunction.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelBasicFunction.Size = new System.Drawing.Size(600, 560);
+            this.tableLayoutPanelBasicFunction.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanelBasicFunction.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 330F));
+            this.tableLayoutPanelBasicFunction.Size = new System.Drawing.Size(600, 486);
             this.tableLayoutPanelBasicFunction.TabIndex = 32;
             this.errorProviderBasicFunction.ContainerControl = this;
             // 
@@ -394,7 +403,7 @@ namespace DeraggerSoftware
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanelBasicFunction);
             this.Name = "BasicFunction";
-            this.Size = new System.Drawing.Size(620, 580);
+            this.Size = new System.Drawing.Size(620, 506);
             this.ParentChanged += new System.EventHandler(this.BasicFunction_ParentChanged);
             this.tableLayoutPanelApplications.ResumeLayout(false);
             this.groupBoxApplications.ResumeLayout(false);

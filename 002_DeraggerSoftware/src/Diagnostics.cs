@@ -265,24 +265,6 @@ namespace DeraggerSoftware
         private Button btnStop;
         private Label label27;
         private Label labelCheckCTInstructions;
-        private NumericTextBox numTBVoltageL3;
-        private NumericTextBox numTBVoltageL2;
-        private NumericTextBox numTBCurrentL3;
-        private NumericTextBox numTBCurrentL2;
-        private NumericTextBox numTBCurrentL1;
-        private NumericTextBox numTBVoltageL1;
-        private TabPage tabPageDiagnostics01;
-        private TabPage tabPageDiagnostics02;
-        private TableLayoutPanel tableLayoutPanel4;
-        private TableLayoutPanel tableLayoutPanel5;
-        private Label label15;
-        private Label label9;
-        private TabPage tabPageDiagnostics03;
-        private Label label21;
-        private Label label22;
-        private TableLayoutPanel tableLayoutPanel9;
-        private Label label32;
-        private Label label25;
 
         #endregion
 

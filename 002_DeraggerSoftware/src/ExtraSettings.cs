@@ -26,6 +26,9 @@ namespace DeraggerSoftware
         private System.Windows.Forms.Button buttonVirtualInputs;
         private System.Windows.Forms.Button buttonPeriodicReset;
         private System.Windows.Forms.Button buttonData;
+        private Button buttonFirmwareUtilities;
+        private Button buttonEnergySettings;
+        private bool IsProfibusEnabled;
         private bool IsAnalogueSetpointsEnabled { get; set; }
 
         /// <summary>
@@ -205,7 +208,10 @@ namespace DeraggerSoftware
 
         private void buttonProfibus_Click(object sender, EventArgs e)
         {
-
+            _panel.Controls.Clear();
+            ProfibusSettings profibusSettings = new ProfibusSettings(_panel);
+            SessionData.CurrentControl = profibusSettings;
+            _panel.Controls.Add(profibusSettings);
         }
 
         /// <summary>

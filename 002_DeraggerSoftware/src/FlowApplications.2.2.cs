@@ -514,7 +514,7 @@ namespace DeraggerSoftware
         /// Denominators 0 to 3 follow the item order in InitializeTimeDenominatorCombo. Other
         /// values give no unit text.
         /// </summary>
-        private string GetTimeStringFromDenominator(int numerator)
+        public static string GetTimeStringFromDenominator(int numerator)
         {
             string _time = string.Empty;
             try

@@ -6,7 +6,6 @@ namespace DeraggerSoftware
     using DeraggerSoftware.UserControls.Dialogs;
     using DeraggerSoftware.Classes;
     using log4net;
-    using DeraggerSoftware.UserControls;
     using System.ComponentModel;
 
     public partial class FlowApplications : UserControl

@@ -170,7 +170,7 @@ namespace DeraggerSoftware
                     // input rq stays null and nothing is queued.
                     if (SessionData.CurrentControl.GetType() == typeof(AdjustAnalogueInput))
                     {
-                        if (((AdjustAnalogueInput)SessionData.CurrentControl).AnaNumber == AnalogueInput.LevelInstrument)
+                        if (((AdjustAnalogueInput)SessionData.CurrentControl).AnaNumber == AdjustAnalogueInput.AnalogueNumber.One)
                         {
                             rq = new WriteLevelInstrumentTankSetup();
                         }

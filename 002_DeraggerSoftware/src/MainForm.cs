@@ -162,7 +162,7 @@ namespace DeraggerSoftware
 				// A match needs "-", one letter, at least one value character and a closing "#".
 				// The greedy value runs to the last "#", so "-CCOM7#" gives "COM7". A flag with no
 				// value, such as "-M#", does not match.
-				string argRegexPattern = @"-(?<argument>[a-zA-Z])(?<value>.+)#";
+				string argRegexPattern = @"-(?<argument>[a-zA-Z])(?<value>.+)\#";
 
 				SessionData.EnableAutoSetTimings = false;
 

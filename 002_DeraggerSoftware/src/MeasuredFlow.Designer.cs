@@ -52,6 +52,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxZeroOutFlow
             // 
+            this.maskedTextBoxZeroOutFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxZeroOutFlow.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxZeroOutFlow.Name = "maskedTextBoxZeroOutFlow";
             this.maskedTextBoxZeroOutFlow.TabIndex = 1;
@@ -67,6 +68,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxMaxOutFlow
             // 
+            this.maskedTextBoxMaxOutFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxMaxOutFlow.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxMaxOutFlow.Name = "maskedTextBoxMaxOutFlow";
             this.maskedTextBoxMaxOutFlow.TabIndex = 3;
@@ -82,6 +84,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxFullScaleOutFlowValue
             // 
+            this.maskedTextBoxFullScaleOutFlowValue.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxFullScaleOutFlowValue.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxFullScaleOutFlowValue.Name = "maskedTextBoxFullScaleOutFlowValue";
             this.maskedTextBoxFullScaleOutFlowValue.TabIndex = 5;
@@ -89,10 +92,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelOutFlowMeter
             // 
-            this.tableLayoutPanelOutFlowMeter.AutoSize = true;
             this.tableLayoutPanelOutFlowMeter.ColumnCount = 2;
-            this.tableLayoutPanelOutFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelOutFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelOutFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelOutFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelOutFlowMeter.Controls.Add(this.labelZeroOutFlow, 0, 0);
             this.tableLayoutPanelOutFlowMeter.Controls.Add(this.maskedTextBoxZeroOutFlow, 1, 0);
             this.tableLayoutPanelOutFlowMeter.Controls.Add(this.labelMaxOutFlow, 0, 1);
@@ -102,14 +104,13 @@ namespace DeraggerSoftware
             this.tableLayoutPanelOutFlowMeter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelOutFlowMeter.Name = "tableLayoutPanelOutFlowMeter";
             this.tableLayoutPanelOutFlowMeter.RowCount = 3;
-            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelOutFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelOutFlowMeter.TabIndex = 6;
             // 
             // groupBoxOutFlowMeter
             // 
-            this.groupBoxOutFlowMeter.AutoSize = true;
             this.groupBoxOutFlowMeter.Controls.Add(this.tableLayoutPanelOutFlowMeter);
             this.groupBoxOutFlowMeter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxOutFlowMeter.Name = "groupBoxOutFlowMeter";
@@ -127,6 +128,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxZeroInFlow
             // 
+            this.maskedTextBoxZeroInFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxZeroInFlow.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxZeroInFlow.Name = "maskedTextBoxZeroInFlow";
             this.maskedTextBoxZeroInFlow.TabIndex = 9;
@@ -142,6 +144,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxMaxInFlow
             // 
+            this.maskedTextBoxMaxInFlow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxMaxInFlow.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxMaxInFlow.Name = "maskedTextBoxMaxInFlow";
             this.maskedTextBoxMaxInFlow.TabIndex = 11;
@@ -157,6 +160,7 @@ namespace DeraggerSoftware
             // 
             // maskedTextBoxFullScaleInFlowValue
             // 
+            this.maskedTextBoxFullScaleInFlowValue.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTextBoxFullScaleInFlowValue.Size = new System.Drawing.Size(100, 20);
             this.maskedTextBoxFullScaleInFlowValue.Name = "maskedTextBoxFullScaleInFlowValue";
             this.maskedTextBoxFullScaleInFlowValue.TabIndex = 13;
@@ -164,10 +168,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelInFlowMeter
             // 
-            this.tableLayoutPanelInFlowMeter.AutoSize = true;
             this.tableLayoutPanelInFlowMeter.ColumnCount = 2;
-            this.tableLayoutPanelInFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelInFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelInFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelInFlowMeter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelInFlowMeter.Controls.Add(this.labelZeroInFlow, 0, 0);
             this.tableLayoutPanelInFlowMeter.Controls.Add(this.maskedTextBoxZeroInFlow, 1, 0);
             this.tableLayoutPanelInFlowMeter.Controls.Add(this.labelMaxInFlow, 0, 1);
@@ -177,14 +180,13 @@ namespace DeraggerSoftware
             this.tableLayoutPanelInFlowMeter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelInFlowMeter.Name = "tableLayoutPanelInFlowMeter";
             this.tableLayoutPanelInFlowMeter.RowCount = 3;
-            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelInFlowMeter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelInFlowMeter.TabIndex = 14;
             // 
             // groupBoxInFlowMeter
             // 
-            this.groupBoxInFlowMeter.AutoSize = true;
             this.groupBoxInFlowMeter.Controls.Add(this.tableLayoutPanelInFlowMeter);
             this.groupBoxInFlowMeter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxInFlowMeter.Name = "groupBoxInFlowMeter";
@@ -194,7 +196,6 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelMeasuredFlow
             // 
-            this.tableLayoutPanelMeasuredFlow.AutoSize = true;
             this.tableLayoutPanelMeasuredFlow.ColumnCount = 1;
             this.tableLayoutPanelMeasuredFlow.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelMeasuredFlow.Controls.Add(this.groupBoxOutFlowMeter, 0, 0);
@@ -202,9 +203,9 @@ namespace DeraggerSoftware
             this.tableLayoutPanelMeasuredFlow.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelMeasuredFlow.Name = "tableLayoutPanelMeasuredFlow";
             this.tableLayoutPanelMeasuredFlow.RowCount = 2;
-            this.tableLayoutPanelMeasuredFlow.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelMeasuredFlow.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelMeasuredFlow.Size = new System.Drawing.Size(600, 360);
+            this.tableLayoutPanelMeasuredFlow.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanelMeasuredFlow.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanelMeasuredFlow.Size = new System.Drawing.Size(600, 246);
             this.tableLayoutPanelMeasuredFlow.TabIndex = 16;
             this.errorProviderMeasuredFlow.ContainerControl = this;
             // 
@@ -214,7 +215,7 @@ namespace DeraggerSoftware
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanelMeasuredFlow);
             this.Name = "MeasuredFlow";
-            this.Size = new System.Drawing.Size(620, 380);
+            this.Size = new System.Drawing.Size(620, 266);
             this.ParentChanged += new System.EventHandler(this.MeasuredFlow_ParentChanged);
             this.tableLayoutPanelInFlowMeter.ResumeLayout(false);
             this.groupBoxInFlowMeter.ResumeLayout(false);

@@ -1,4 +1,3 @@
-using PrinoZa.DisplayUtils;
 using DeraggerSoftware.Classes;
 using System;
 using System.ComponentModel;

@@ -47,6 +47,7 @@ namespace DeraggerSoftware
             // checkBoxResetEnable
             // 
             this.checkBoxResetEnable.AutoSize = true;
+            this.checkBoxResetEnable.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxResetEnable.Name = "checkBoxResetEnable";
             this.checkBoxResetEnable.TabIndex = 1;
             this.checkBoxResetEnable.Text = "";
@@ -63,6 +64,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBResetDelay
             // 
+            this.maskedTBResetDelay.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBResetDelay.Size = new System.Drawing.Size(100, 20);
             this.maskedTBResetDelay.Name = "maskedTBResetDelay";
             this.maskedTBResetDelay.TabIndex = 3;
@@ -78,6 +80,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBResetPeriod
             // 
+            this.maskedTBResetPeriod.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBResetPeriod.Size = new System.Drawing.Size(100, 20);
             this.maskedTBResetPeriod.Name = "maskedTBResetPeriod";
             this.maskedTBResetPeriod.TabIndex = 5;
@@ -93,6 +96,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBResetAttempts
             // 
+            this.maskedTBResetAttempts.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBResetAttempts.Size = new System.Drawing.Size(100, 20);
             this.maskedTBResetAttempts.Name = "maskedTBResetAttempts";
             this.maskedTBResetAttempts.TabIndex = 7;
@@ -108,6 +112,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBResetTimeFrame
             // 
+            this.maskedTBResetTimeFrame.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBResetTimeFrame.Size = new System.Drawing.Size(100, 20);
             this.maskedTBResetTimeFrame.Name = "maskedTBResetTimeFrame";
             this.maskedTBResetTimeFrame.TabIndex = 9;
@@ -115,10 +120,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelResetSettings
             // 
-            this.tableLayoutPanelResetSettings.AutoSize = true;
             this.tableLayoutPanelResetSettings.ColumnCount = 2;
-            this.tableLayoutPanelResetSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelResetSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelResetSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelResetSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelResetSettings.Controls.Add(this.labelResetEnable, 0, 0);
             this.tableLayoutPanelResetSettings.Controls.Add(this.checkBoxResetEnable, 1, 0);
             this.tableLayoutPanelResetSettings.Controls.Add(this.labelResetDelay, 0, 1);
@@ -132,16 +136,15 @@ namespace DeraggerSoftware
             this.tableLayoutPanelResetSettings.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelResetSettings.Name = "tableLayoutPanelResetSettings";
             this.tableLayoutPanelResetSettings.RowCount = 5;
-            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelResetSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelResetSettings.TabIndex = 10;
             // 
             // groupBoxPeriodicReset
             // 
-            this.groupBoxPeriodicReset.AutoSize = true;
             this.groupBoxPeriodicReset.Controls.Add(this.tableLayoutPanelResetSettings);
             this.groupBoxPeriodicReset.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxPeriodicReset.Name = "groupBoxPeriodicReset";
@@ -151,15 +154,14 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelPeriodicReset
             // 
-            this.tableLayoutPanelPeriodicReset.AutoSize = true;
             this.tableLayoutPanelPeriodicReset.ColumnCount = 1;
             this.tableLayoutPanelPeriodicReset.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelPeriodicReset.Controls.Add(this.groupBoxPeriodicReset, 0, 0);
             this.tableLayoutPanelPeriodicReset.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelPeriodicReset.Name = "tableLayoutPanelPeriodicReset";
             this.tableLayoutPanelPeriodicReset.RowCount = 1;
-            this.tableLayoutPanelPeriodicReset.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelPeriodicReset.Size = new System.Drawing.Size(600, 220);
+            this.tableLayoutPanelPeriodicReset.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 180F));
+            this.tableLayoutPanelPeriodicReset.Size = new System.Drawing.Size(600, 186);
             this.tableLayoutPanelPeriodicReset.TabIndex = 12;
             this.errorProviderPeriodicReset.ContainerControl = this;
             // 
@@ -169,7 +171,7 @@ namespace DeraggerSoftware
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanelPeriodicReset);
             this.Name = "PeriodicReset";
-            this.Size = new System.Drawing.Size(620, 240);
+            this.Size = new System.Drawing.Size(620, 206);
             this.ParentChanged += new System.EventHandler(this.PeriodicReset_ParentChanged);
             this.tableLayoutPanelResetSettings.ResumeLayout(false);
             this.groupBoxPeriodicReset.ResumeLayout(false);

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
-using PrinoZa.Versioning;
 using PrinoZa.DeviceUtils;
-using PrinoZa.DisplayUtils;
 
 namespace DeraggerSoftware
 {

@@ -65,6 +65,7 @@ namespace DeraggerSoftware
             // 
             // buttonRun
             // 
+            this.buttonRun.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonRun.Size = new System.Drawing.Size(150, 40);
             this.buttonRun.UseVisualStyleBackColor = true;
             this.buttonRun.Name = "buttonRun";
@@ -82,6 +83,7 @@ namespace DeraggerSoftware
             // 
             // buttonStop
             // 
+            this.buttonStop.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonStop.Size = new System.Drawing.Size(150, 40);
             this.buttonStop.UseVisualStyleBackColor = true;
             this.buttonStop.Name = "buttonStop";
@@ -99,6 +101,7 @@ namespace DeraggerSoftware
             // 
             // buttonReset
             // 
+            this.buttonReset.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonReset.Size = new System.Drawing.Size(150, 40);
             this.buttonReset.UseVisualStyleBackColor = true;
             this.buttonReset.Name = "buttonReset";
@@ -116,6 +119,7 @@ namespace DeraggerSoftware
             // 
             // buttonTrip
             // 
+            this.buttonTrip.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonTrip.Size = new System.Drawing.Size(150, 40);
             this.buttonTrip.UseVisualStyleBackColor = true;
             this.buttonTrip.Name = "buttonTrip";
@@ -133,6 +137,7 @@ namespace DeraggerSoftware
             // 
             // buttonClean
             // 
+            this.buttonClean.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonClean.Size = new System.Drawing.Size(150, 40);
             this.buttonClean.UseVisualStyleBackColor = true;
             this.buttonClean.Name = "buttonClean";
@@ -150,6 +155,7 @@ namespace DeraggerSoftware
             // 
             // buttonEStop
             // 
+            this.buttonEStop.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonEStop.Size = new System.Drawing.Size(150, 40);
             this.buttonEStop.UseVisualStyleBackColor = true;
             this.buttonEStop.Name = "buttonEStop";
@@ -167,6 +173,7 @@ namespace DeraggerSoftware
             // 
             // buttonOverTemp
             // 
+            this.buttonOverTemp.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonOverTemp.Size = new System.Drawing.Size(150, 40);
             this.buttonOverTemp.UseVisualStyleBackColor = true;
             this.buttonOverTemp.Name = "buttonOverTemp";
@@ -184,6 +191,7 @@ namespace DeraggerSoftware
             // 
             // buttonSealLeak
             // 
+            this.buttonSealLeak.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonSealLeak.Size = new System.Drawing.Size(150, 40);
             this.buttonSealLeak.UseVisualStyleBackColor = true;
             this.buttonSealLeak.Name = "buttonSealLeak";
@@ -201,6 +209,7 @@ namespace DeraggerSoftware
             // 
             // buttonInhibitOn
             // 
+            this.buttonInhibitOn.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonInhibitOn.Size = new System.Drawing.Size(150, 40);
             this.buttonInhibitOn.UseVisualStyleBackColor = true;
             this.buttonInhibitOn.Name = "buttonInhibitOn";
@@ -218,6 +227,7 @@ namespace DeraggerSoftware
             // 
             // buttonInhibitOff
             // 
+            this.buttonInhibitOff.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.buttonInhibitOff.Size = new System.Drawing.Size(150, 40);
             this.buttonInhibitOff.UseVisualStyleBackColor = true;
             this.buttonInhibitOff.Name = "buttonInhibitOff";
@@ -227,10 +237,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelRemoteButtons
             // 
-            this.tableLayoutPanelRemoteButtons.AutoSize = true;
             this.tableLayoutPanelRemoteButtons.ColumnCount = 2;
-            this.tableLayoutPanelRemoteButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelRemoteButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelRemoteButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelRemoteButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelRemoteButtons.Controls.Add(this.labelRun, 0, 0);
             this.tableLayoutPanelRemoteButtons.Controls.Add(this.buttonRun, 1, 0);
             this.tableLayoutPanelRemoteButtons.Controls.Add(this.labelStop, 0, 1);
@@ -254,21 +263,20 @@ namespace DeraggerSoftware
             this.tableLayoutPanelRemoteButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelRemoteButtons.Name = "tableLayoutPanelRemoteButtons";
             this.tableLayoutPanelRemoteButtons.RowCount = 10;
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelRemoteButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelRemoteButtons.TabIndex = 20;
             // 
             // groupBoxRemoteControl
             // 
-            this.groupBoxRemoteControl.AutoSize = true;
             this.groupBoxRemoteControl.Controls.Add(this.tableLayoutPanelRemoteButtons);
             this.groupBoxRemoteControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxRemoteControl.Name = "groupBoxRemoteControl";
@@ -278,15 +286,14 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelRemoteControl
             // 
-            this.tableLayoutPanelRemoteControl.AutoSize = true;
             this.tableLayoutPanelRemoteControl.ColumnCount = 1;
             this.tableLayoutPanelRemoteControl.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelRemoteControl.Controls.Add(this.groupBoxRemoteControl, 0, 0);
             this.tableLayoutPanelRemoteControl.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelRemoteControl.Name = "tableLayoutPanelRemoteControl";
             this.tableLayoutPanelRemoteControl.RowCount = 1;
-            this.tableLayoutPanelRemoteControl.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelRemoteControl.Size = new System.Drawing.Size(500, 520);
+            this.tableLayoutPanelRemoteControl.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 330F));
+            this.tableLayoutPanelRemoteControl.Size = new System.Drawing.Size(500, 336);
             this.tableLayoutPanelRemoteControl.TabIndex = 22;
             // 
             // RemoteControl
@@ -295,7 +302,7 @@ namespace DeraggerSoftware
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanelRemoteControl);
             this.Name = "RemoteControl";
-            this.Size = new System.Drawing.Size(520, 540);
+            this.Size = new System.Drawing.Size(520, 356);
             this.tableLayoutPanelRemoteButtons.ResumeLayout(false);
             this.groupBoxRemoteControl.ResumeLayout(false);
             this.tableLayoutPanelRemoteControl.ResumeLayout(false);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using PrinoZa;
 
 namespace DeraggerSoftware
 {

@@ -77,6 +77,7 @@ namespace DeraggerSoftware
             // checkBoxUVEnable
             // 
             this.checkBoxUVEnable.AutoSize = true;
+            this.checkBoxUVEnable.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxUVEnable.Name = "checkBoxUVEnable";
             this.checkBoxUVEnable.TabIndex = 1;
             this.checkBoxUVEnable.Text = "";
@@ -110,7 +111,8 @@ namespace DeraggerSoftware
             // 
             // flowLayoutPanelUVAction
             // 
-            this.flowLayoutPanelUVAction.AutoSize = true;
+            this.flowLayoutPanelUVAction.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanelUVAction.Margin = new System.Windows.Forms.Padding(0);
             this.flowLayoutPanelUVAction.Controls.Add(this.radioButtonUVAlarm);
             this.flowLayoutPanelUVAction.Controls.Add(this.radioButtonUVTrip);
             this.flowLayoutPanelUVAction.Name = "flowLayoutPanelUVAction";
@@ -126,6 +128,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBUVLevel
             // 
+            this.maskedTBUVLevel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBUVLevel.Size = new System.Drawing.Size(100, 20);
             this.maskedTBUVLevel.Name = "maskedTBUVLevel";
             this.maskedTBUVLevel.TabIndex = 7;
@@ -141,6 +144,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBUVDebounce
             // 
+            this.maskedTBUVDebounce.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBUVDebounce.Size = new System.Drawing.Size(100, 20);
             this.maskedTBUVDebounce.Name = "maskedTBUVDebounce";
             this.maskedTBUVDebounce.TabIndex = 9;
@@ -157,6 +161,7 @@ namespace DeraggerSoftware
             // checkBoxUVAutoReset
             // 
             this.checkBoxUVAutoReset.AutoSize = true;
+            this.checkBoxUVAutoReset.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxUVAutoReset.Name = "checkBoxUVAutoReset";
             this.checkBoxUVAutoReset.TabIndex = 11;
             this.checkBoxUVAutoReset.Text = "";
@@ -165,10 +170,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutUVPanel
             // 
-            this.tableLayoutUVPanel.AutoSize = true;
             this.tableLayoutUVPanel.ColumnCount = 2;
-            this.tableLayoutUVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutUVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutUVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutUVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutUVPanel.Controls.Add(this.labelUVEnable, 0, 0);
             this.tableLayoutUVPanel.Controls.Add(this.checkBoxUVEnable, 1, 0);
             this.tableLayoutUVPanel.Controls.Add(this.labelUVAction, 0, 1);
@@ -182,16 +186,15 @@ namespace DeraggerSoftware
             this.tableLayoutUVPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutUVPanel.Name = "tableLayoutUVPanel";
             this.tableLayoutUVPanel.RowCount = 5;
-            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutUVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutUVPanel.TabIndex = 12;
             // 
             // groupBoxUnderVoltage
             // 
-            this.groupBoxUnderVoltage.AutoSize = true;
             this.groupBoxUnderVoltage.Controls.Add(this.tableLayoutUVPanel);
             this.groupBoxUnderVoltage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxUnderVoltage.Name = "groupBoxUnderVoltage";
@@ -210,6 +213,7 @@ namespace DeraggerSoftware
             // checkBoxOVEnable
             // 
             this.checkBoxOVEnable.AutoSize = true;
+            this.checkBoxOVEnable.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxOVEnable.Name = "checkBoxOVEnable";
             this.checkBoxOVEnable.TabIndex = 15;
             this.checkBoxOVEnable.Text = "";
@@ -243,7 +247,8 @@ namespace DeraggerSoftware
             // 
             // flowLayoutPanelOVAction
             // 
-            this.flowLayoutPanelOVAction.AutoSize = true;
+            this.flowLayoutPanelOVAction.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanelOVAction.Margin = new System.Windows.Forms.Padding(0);
             this.flowLayoutPanelOVAction.Controls.Add(this.radioButtonOVAlarm);
             this.flowLayoutPanelOVAction.Controls.Add(this.radioButtonOVTrip);
             this.flowLayoutPanelOVAction.Name = "flowLayoutPanelOVAction";
@@ -259,6 +264,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBOVLevel
             // 
+            this.maskedTBOVLevel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBOVLevel.Size = new System.Drawing.Size(100, 20);
             this.maskedTBOVLevel.Name = "maskedTBOVLevel";
             this.maskedTBOVLevel.TabIndex = 21;
@@ -274,6 +280,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBOVDebounce
             // 
+            this.maskedTBOVDebounce.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBOVDebounce.Size = new System.Drawing.Size(100, 20);
             this.maskedTBOVDebounce.Name = "maskedTBOVDebounce";
             this.maskedTBOVDebounce.TabIndex = 23;
@@ -290,6 +297,7 @@ namespace DeraggerSoftware
             // checkBoxOVAutoReset
             // 
             this.checkBoxOVAutoReset.AutoSize = true;
+            this.checkBoxOVAutoReset.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxOVAutoReset.Name = "checkBoxOVAutoReset";
             this.checkBoxOVAutoReset.TabIndex = 25;
             this.checkBoxOVAutoReset.Text = "";
@@ -298,10 +306,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutOVPanel
             // 
-            this.tableLayoutOVPanel.AutoSize = true;
             this.tableLayoutOVPanel.ColumnCount = 2;
-            this.tableLayoutOVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutOVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutOVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutOVPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutOVPanel.Controls.Add(this.labelOVEnable, 0, 0);
             this.tableLayoutOVPanel.Controls.Add(this.checkBoxOVEnable, 1, 0);
             this.tableLayoutOVPanel.Controls.Add(this.labelOVAction, 0, 1);
@@ -315,16 +322,15 @@ namespace DeraggerSoftware
             this.tableLayoutOVPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutOVPanel.Name = "tableLayoutOVPanel";
             this.tableLayoutOVPanel.RowCount = 5;
-            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutOVPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutOVPanel.TabIndex = 26;
             // 
             // groupBoxOverVoltage
             // 
-            this.groupBoxOverVoltage.AutoSize = true;
             this.groupBoxOverVoltage.Controls.Add(this.tableLayoutOVPanel);
             this.groupBoxOverVoltage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxOverVoltage.Name = "groupBoxOverVoltage";
@@ -342,6 +348,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBMotorRatedVoltage
             // 
+            this.maskedTBMotorRatedVoltage.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBMotorRatedVoltage.Size = new System.Drawing.Size(100, 20);
             this.maskedTBMotorRatedVoltage.Name = "maskedTBMotorRatedVoltage";
             this.maskedTBMotorRatedVoltage.TabIndex = 29;
@@ -357,6 +364,7 @@ namespace DeraggerSoftware
             // 
             // maskedTBMeasuredVoltage
             // 
+            this.maskedTBMeasuredVoltage.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.maskedTBMeasuredVoltage.Size = new System.Drawing.Size(100, 20);
             this.maskedTBMeasuredVoltage.Name = "maskedTBMeasuredVoltage";
             this.maskedTBMeasuredVoltage.TabIndex = 31;
@@ -373,6 +381,7 @@ namespace DeraggerSoftware
             // checkBoxVoltageADCDisabled
             // 
             this.checkBoxVoltageADCDisabled.AutoSize = true;
+            this.checkBoxVoltageADCDisabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxVoltageADCDisabled.Name = "checkBoxVoltageADCDisabled";
             this.checkBoxVoltageADCDisabled.TabIndex = 33;
             this.checkBoxVoltageADCDisabled.Text = "";
@@ -381,10 +390,9 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelVoltagePoll
             // 
-            this.tableLayoutPanelVoltagePoll.AutoSize = true;
             this.tableLayoutPanelVoltagePoll.ColumnCount = 2;
-            this.tableLayoutPanelVoltagePoll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanelVoltagePoll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanelVoltagePoll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tableLayoutPanelVoltagePoll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelVoltagePoll.Controls.Add(this.labelMotorRatedVoltage, 0, 0);
             this.tableLayoutPanelVoltagePoll.Controls.Add(this.maskedTBMotorRatedVoltage, 1, 0);
             this.tableLayoutPanelVoltagePoll.Controls.Add(this.labelMeasuredVoltage, 0, 1);
@@ -394,14 +402,13 @@ namespace DeraggerSoftware
             this.tableLayoutPanelVoltagePoll.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelVoltagePoll.Name = "tableLayoutPanelVoltagePoll";
             this.tableLayoutPanelVoltagePoll.RowCount = 3;
-            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanelVoltagePoll.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanelVoltagePoll.TabIndex = 34;
             // 
             // groupBoxVoltagePoll
             // 
-            this.groupBoxVoltagePoll.AutoSize = true;
             this.groupBoxVoltagePoll.Controls.Add(this.tableLayoutPanelVoltagePoll);
             this.groupBoxVoltagePoll.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxVoltagePoll.Name = "groupBoxVoltagePoll";
@@ -411,7 +418,6 @@ namespace DeraggerSoftware
             // 
             // tableLayoutPanelVoltageProtection
             // 
-            this.tableLayoutPanelVoltageProtection.AutoSize = true;
             this.tableLayoutPanelVoltageProtection.ColumnCount = 1;
             this.tableLayoutPanelVoltageProtection.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelVoltageProtection.Controls.Add(this.groupBoxUnderVoltage, 0, 0);
@@ -420,10 +426,10 @@ namespace DeraggerSoftware
             this.tableLayoutPanelVoltageProtection.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelVoltageProtection.Name = "tableLayoutPanelVoltageProtection";
             this.tableLayoutPanelVoltageProtection.RowCount = 3;
-            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelVoltageProtection.Size = new System.Drawing.Size(700, 520);
+            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 180F));
+            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 180F));
+            this.tableLayoutPanelVoltageProtection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanelVoltageProtection.Size = new System.Drawing.Size(700, 486);
             this.tableLayoutPanelVoltageProtection.TabIndex = 36;
             this.errorProviderVoltageProtection.ContainerControl = this;
             // 
@@ -433,7 +439,7 @@ namespace DeraggerSoftware
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanelVoltageProtection);
             this.Name = "Voltage";
-            this.Size = new System.Drawing.Size(720, 540);
+            this.Size = new System.Drawing.Size(720, 506);
             this.ParentChanged += new System.EventHandler(this.Voltage_ParentChanged);
             this.tableLayoutPanelVoltagePoll.ResumeLayout(false);
             this.groupBoxVoltagePoll.ResumeLayout(false);

@@ -32,21 +32,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public ChartAreaCollection ChartAreas { get; private set; }
-
 		public SeriesCollection Series { get; private set; }
-
 		public LegendCollection Legends { get; private set; }
-
 		public TitleCollection Titles { get; private set; }
-
 		public AnnotationCollection Annotations { get; private set; }
-
 		public event EventHandler<CustomizeLegendEventArgs> CustomizeLegend;
-
 		public event EventHandler<AnnotationPositionChangingEventArgs> AnnotationPositionChanging;
-
 		public event EventHandler AnnotationPositionChanged;
-
 		public event EventHandler AnnotationSelectionChanged;
 
 		public void ResetAutoValues()

@@ -56,15 +56,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		readonly Dictionary<string, string> custom = new Dictionary<string, string>();
 
 		public Color Color { get; set; }
-
 		public int BorderWidth { get; set; } = 1;
-
 		public bool IsValueShownAsLabel { get; set; }
-
 		public Color MarkerColor { get; set; }
-
 		public int MarkerSize { get; set; } = 5;
-
 		public MarkerStyle MarkerStyle { get; set; }
 
 		/// <summary>Custom properties such as "PointWidth".</summary>
@@ -84,7 +79,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public double XValue { get; set; }
-
 		public double[] YValues { get; set; }
 	}
 
@@ -129,11 +123,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public string ChartArea { get; set; }
-
 		public SeriesChartType ChartType { get; set; }
-
 		public ChartValueType XValueType { get; set; }
-
 		public DataPointCollection Points { get; private set; }
 
 		public void Sort(PointSortOrder pointSortOrder, string sortBy)
@@ -157,9 +148,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class Grid
 	{
 		public bool Enabled { get; set; } = true;
-
 		public Color LineColor { get; set; } = Color.Black;
-
 		public ChartDashStyle LineDashStyle { get; set; }
 	}
 
@@ -171,13 +160,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class LabelStyle
 	{
 		public bool Enabled { get; set; } = true;
-
 		public int Angle { get; set; }
-
 		public string Format { get; set; }
-
 		public DateTimeIntervalType IntervalType { get; set; }
-
 		public bool IsStaggered { get; set; }
 	}
 
@@ -198,11 +183,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class Cursor
 	{
 		public double Interval { get; set; }
-
 		public DateTimeIntervalType IntervalType { get; set; }
-
 		public bool IsUserEnabled { get; set; }
-
 		public bool IsUserSelectionEnabled { get; set; }
 	}
 
@@ -229,39 +211,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public double Minimum { get; set; }
-
 		public double Maximum { get; set; }
-
 		public double Interval { get; set; }
-
 		public double IntervalOffset { get; set; }
-
 		public IntervalAutoMode IntervalAutoMode { get; set; }
-
 		public DateTimeIntervalType IntervalType { get; set; }
-
 		public bool IsMarginVisible { get; set; } = true;
-
 		public LabelStyle LabelStyle { get; private set; }
-
 		public Grid MajorGrid { get; private set; }
-
 		public Grid MinorGrid { get; private set; }
-
 		public TickMark MajorTickMark { get; private set; }
-
 		public TickMark MinorTickMark { get; private set; }
-
 		public AxisScaleView ScaleView { get; private set; }
-
 		public AxisScrollBar ScrollBar { get; private set; }
-
 		public string Title { get; set; }
-
 		public StringAlignment TitleAlignment { get; set; }
-
 		public Font TitleFont { get; set; }
-
 		public Color TitleForeColor { get; set; } = Color.Black;
 
 		/// <summary>The range shown: the set minimum and maximum, else the data's (with 0 on a value axis).</summary>
@@ -330,11 +295,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public Axis AxisX { get; private set; }
-
 		public Axis AxisY { get; private set; }
-
 		public Cursor CursorX { get; private set; }
-
 		public Cursor CursorY { get; private set; }
 
 		/// <summary>The scales are worked out from the data each time they are used.</summary>
@@ -399,7 +361,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public LegendItemsCollection CustomItems { get; private set; }
-
 		public Docking Docking { get; set; }
 	}
 
@@ -435,35 +396,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 
 		public double X { get; set; }
-
 		public double Y { get; set; }
-
 		public double Width { get; set; }
-
 		public double Height { get; set; }
-
 		public bool Visible { get; set; } = true;
-
 		public bool IsSelected { get; set; }
-
 		public bool AllowMoving { get; set; }
-
 		public bool AllowResizing { get; set; }
-
 		public bool AllowSelecting { get; set; }
-
 		public bool IsSizeAlwaysRelative { get; set; } = true;
-
 		public ContentAlignment AnchorAlignment { get; set; }
-
 		public string ClipToChartArea { get; set; }
-
 		public Color BackColor { get; set; }
-
 		public Color LineColor { get; set; } = Color.Black;
-
 		public ChartDashStyle LineDashStyle { get; set; }
-
 		public int LineWidth { get; set; } = 1;
 	}
 
@@ -478,22 +424,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class AnnotationPositionChangingEventArgs : EventArgs
 	{
 		public Annotation Annotation { get; internal set; }
-
 		public double NewLocationX { get; set; }
-
 		public double NewLocationY { get; set; }
-
 		public double NewSizeWidth { get; set; }
-
 		public double NewSizeHeight { get; set; }
 	}
 
 	public class HitTestResult
 	{
 		public ChartArea ChartArea { get; internal set; }
-
 		public ChartElementType ChartElementType { get; internal set; }
-
 		public object Object { get; internal set; }
 	}
 }

@@ -11,9 +11,7 @@ namespace Spire.Pdf.AutomaticFields
 	public abstract class PdfAutomaticField
 	{
 		public PdfFontBase Font { get; set; }
-
 		public PdfBrush Brush { get; set; }
-
 		public PdfStringFormat StringFormat { get; set; }
 
 		internal abstract string Value(PageInfo page);
@@ -59,7 +57,6 @@ namespace Spire.Pdf.AutomaticFields
 		}
 
 		public PdfAutomaticField[] AutomaticFields { get; set; }
-
 		public string Text { get; set; }
 
 		internal override string Value(PageInfo page)

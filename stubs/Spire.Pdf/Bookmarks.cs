@@ -51,11 +51,8 @@ namespace Spire.Pdf.Bookmarks
 		}
 
 		internal string Title { get; private set; }
-
 		public PdfRGBColor Color { get; set; }
-
 		public PdfTextStyle DisplayStyle { get; set; }
-
 		public PdfAction Action { get; set; }
 	}
 }
@@ -71,7 +68,6 @@ namespace Spire.Pdf.General
 		}
 
 		internal PdfPageBase Page { get; private set; }
-
 		internal PointF Location { get; private set; }
 	}
 }

@@ -107,9 +107,7 @@ namespace Spire.Pdf.Graphics
 		}
 
 		public float Width { get; private set; }
-
 		public float Height { get; private set; }
-
 		public PdfCanvas Graphics { get; private set; }
 
 		public void Draw(PdfCanvas canvas, float x, float y)
@@ -146,7 +144,6 @@ namespace Spire.Pdf.Graphics
 		}
 
 		public int Width { get; private set; }
-
 		public int Height { get; private set; }
 
 		/// <summary>The size in points.</summary>
@@ -210,7 +207,6 @@ namespace Spire.Pdf.Graphics
 		}
 
 		internal Color Color { get; private set; }
-
 		public float Width { get; private set; }
 
 		/// <summary>A pen of no width or no colour draws nothing (null).</summary>
@@ -238,9 +234,7 @@ namespace Spire.Pdf.Graphics
 		}
 
 		public PdfTextAlignment Alignment { get; set; }
-
 		internal PdfVerticalAlignment LineAlignment { get; set; }
-
 		public bool MeasureTrailingSpaces { get; set; }
 
 		internal static PdfStringFormat Copy(PdfStringFormat f)

@@ -30,9 +30,7 @@ namespace Spire.Pdf
 		}
 
 		public PdfSectionCollection Sections { get; private set; }
-
 		public PdfBookmarkCollection Bookmarks { get; private set; }
-
 		public PdfViewerPreferences ViewerPreferences { get; private set; }
 
 		/// <summary>Lays every recorded page out through PDFsharp: stamps and bands behind or over
@@ -99,11 +97,8 @@ namespace Spire.Pdf
 		}
 
 		internal SizeF PageSize { get; set; }
-
 		public PdfSectionPageCollection Pages { get; private set; }
-
 		public PdfSectionTemplate Template { get; private set; }
-
 		public PdfPageNumber PageNumber { get; set; }
 
 		/// <summary>The page content starts inside the left and top bands.</summary>
@@ -198,7 +193,6 @@ namespace Spire.Pdf
 		}
 
 		internal PdfSection Section { get; private set; }
-
 		public PdfCanvas Canvas { get; private set; }
 
 		public SizeF GetClientSize()
@@ -222,13 +216,9 @@ namespace Spire.Pdf
 		}
 
 		public PdfPageTemplateElement Top { get; set; }
-
 		public PdfPageTemplateElement Bottom { get; set; }
-
 		public PdfPageTemplateElement Left { get; set; }
-
 		public PdfPageTemplateElement Right { get; set; }
-
 		public PdfStampCollection Stamps { get; private set; }
 	}
 
@@ -258,13 +248,9 @@ namespace Spire.Pdf
 		}
 
 		internal PointF Location { get; private set; }
-
 		internal float Width { get; private set; }
-
 		public float Height { get; private set; }
-
 		public bool Foreground { get; set; }
-
 		public PdfCanvas Graphics { get; private set; }
 	}
 
@@ -276,11 +262,8 @@ namespace Spire.Pdf
 	public class PdfMargins
 	{
 		public float Top { get; set; }
-
 		public float Bottom { get; set; }
-
 		public float Left { get; set; }
-
 		public float Right { get; set; }
 	}
 

@@ -27,20 +27,15 @@ namespace Spire.Pdf.Tables
 		}
 
 		public int RowIndex { get; private set; }
-
 		public PdfCellStyle CellStyle { get; private set; }
-
 		public float MinimalHeight { get; set; }
 	}
 
 	public class PdfCellStyle
 	{
 		public PdfBrush BackgroundBrush { get; set; }
-
 		public PdfPen BorderPen { get; set; }
-
 		public PdfFontBase Font { get; set; }
-
 		public PdfStringFormat StringFormat { get; set; }
 
 		internal PdfCellStyle Copy()
@@ -58,17 +53,11 @@ namespace Spire.Pdf.Tables
 		}
 
 		public PdfPen BorderPen { get; set; }
-
 		public float CellPadding { get; set; }
-
 		public PdfCellStyle DefaultStyle { get; private set; }
-
 		public PdfCellStyle HeaderStyle { get; private set; }
-
 		public PdfHeaderSource HeaderSource { get; set; }
-
 		public bool ShowHeader { get; set; }
-
 		public bool RepeatHeader { get; set; }
 	}
 
@@ -77,7 +66,6 @@ namespace Spire.Pdf.Tables
 		internal string Caption;
 
 		public float Width { get; set; }
-
 		public PdfStringFormat StringFormat { get; set; }
 	}
 
@@ -99,7 +87,6 @@ namespace Spire.Pdf.Tables
 	public class PdfTableLayoutFormat
 	{
 		public PdfLayoutType Layout { get; set; }
-
 		public PdfLayoutBreakType Break { get; set; }
 	}
 
@@ -115,11 +102,8 @@ namespace Spire.Pdf.Tables
 		}
 
 		public PdfTableStyle Style { get; private set; }
-
 		public PdfColumnCollection Columns { get; private set; }
-
 		public PdfTableDataSourceType DataSourceType { get; set; }
-
 		public event BeginRowLayoutEventHandler BeginRowLayout;
 
 		/// <summary>Binds the rows of a DataTable: one column per data column, captioned with its caption.</summary>

@@ -76,6 +76,9 @@ namespace PrinoZa.Common
         Outflow_Average_24_Hr = 453,
         PerKW_Average_24_Hr = 454,
         OutFlowRunningAverage = 455,
+        // Not shown by the code: the input and output polarity bit masks (V6 digital assignment).
+        Input_Data_Status = 700,
+        Output_Data_Status = 710,
         OutFlowScale = 782,
         EnergyScale = 783,
     }

@@ -5,7 +5,7 @@ namespace PrinoZa.Versioning
     /// <summary>
     /// A major.minor.micro version. Versions compare part by part, major first.
     /// </summary>
-    public class VersionNumber
+    public class VersionNumber : IComparable<VersionNumber>
     {
         public VersionNumber(int major, int minor, int micro)
         {
@@ -29,6 +29,11 @@ namespace PrinoZa.Versioning
         public override string ToString()
         {
             return AsString;
+        }
+
+        public int CompareTo(VersionNumber other)
+        {
+            return Compare(this, other);
         }
 
         private static int Compare(VersionNumber a, VersionNumber b)

@@ -856,8 +856,8 @@ namespace DeraggerSoftware.Classes
          TemperatureMonitorSettings.LoadSessionDataFromDeragger();
          PeriodicResetSettings.LoadSessionDataFromDeragger();
          ProfibusValuesSettings.LoadSessionDataFromDeragger();
-         DeraggerCounters.LoadSessionDataFromDeragger();
          DeraggerTestDocumentation.LoadSessionDataFromDeragger();
+         DeraggerCounters.LoadSessionDataFromDeragger();
       }
 
       public void CopyValuesToDefaults()

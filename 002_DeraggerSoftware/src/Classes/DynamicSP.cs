@@ -117,7 +117,7 @@ namespace DeraggerSoftware.Classes
         /// </summary>
         public DynamicSP()
         {
-            this.SetPointCollection = new Dictionary<int, DynamicSPRange>();
+            this.SetPointCollection = new List<DynamicSPRange>();
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace DeraggerSoftware.Classes
         /// </summary>
         public DynamicSP(ushort _XAxisRegister, ushort _YAxisRegister, SessionData.DynamicSetpointType _IndexType, List<UpperRange> _IndexWorkingSet, List<SetPointPair> _setPoints, List<SetPointPair> _altSetPoints)
         {
-            this.SetPointCollection = new Dictionary<int, DynamicSPRange>();   //everytime new list is supplied, we need a new collection
+            this.SetPointCollection = new List<DynamicSPRange>();   //everytime new list is supplied, we need a new collection
             this.XAxisRegister = _XAxisRegister;
             this.YAxisRegister = _YAxisRegister;
             this.IndexType = _IndexType;
@@ -159,7 +159,7 @@ namespace DeraggerSoftware.Classes
         /// <summary>
         /// Index = slot (e.g. 7 max values, 7 mins, 7 high sp, 7 low sp)
         /// </summary>
-        public Dictionary<int, DynamicSPRange> SetPointCollection { get; set; } 
+        public List<DynamicSPRange> SetPointCollection { get; set; } 
         public ushort XAxisRegister { get; set; }
         public ushort YAxisRegister { get; set; }
         public SessionData.DynamicSetpointType IndexType { get; set; }

@@ -217,7 +217,7 @@ namespace DeraggerSoftware.Classes
 
                 // Only the closing text depends on branding. It points to different menus for
                 // making later changes.
-                if (FileUtils.LocalAppFiles.branding == FileUtils.LocalAppFiles.Branding.Velviria)
+                if (LocalAppFiles.branding == LocalAppFiles.Branding.Velviria)
                 {
                     notes = "That completes the guided commissioning pages. Click the 'Next >>' button to page to the Home' page. " +
                                                                         Environment.NewLine + Environment.NewLine +
@@ -436,7 +436,7 @@ namespace DeraggerSoftware.Classes
             mWriteSettingsOnNext = bWriteSettings;
             try
             {
-                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.Offline ||
+                if (SessionData.ConnectionStatus == EnumData.ConnectionStatus.NotConnected ||
                     SessionData.ConnectionStatus == EnumData.ConnectionStatus.FileView)
                 {
                     PageAfterWriteCompletion();
@@ -862,7 +862,7 @@ namespace DeraggerSoftware.Classes
                         {
                             //DONT DO ANYTHING
                         }
-                        else if (drgType.DRGType == DRG_SelectionType.DRGSelectionTypeEnum.POWERMON_VSD)
+                        else if (drgType.DRGType == DRG_SelectionType.DRGSelectionTypeEnum.POWERMON_MOTOR)
                         {
                             //DONT DO ANYTHING
                         }

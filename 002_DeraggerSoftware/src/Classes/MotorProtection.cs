@@ -1451,6 +1451,8 @@ namespace DeraggerSoftware.Classes
         public int DebounceDefault;
 
         public string HelpTripOrAlarm = "If the virtual E-Stop digital is triggered the device will initiate an alarm or trip depending on this choice.";
+        public String HelpTrip = "If the virtual E-Stop digital is triggered this selection will trip the Deragger.";
+        public String HelpAlarm = "If the virtual E-Stop digital is triggered this selection will initiate an alarm.";
 
 
         /// <summary>
@@ -1532,6 +1534,8 @@ namespace DeraggerSoftware.Classes
         public int DebounceDefault;
 
         public string HelpTripOrAlarm = "If the virtual E-Stop digital is triggered the device will initiate an alarm or trip depending on this choice.";
+        public String HelpTrip = "If the virtual Over Temp digital is triggered this selection will trip the Deragger.";
+        public String HelpAlarm = "If the virtual Over Temp digital is triggered this selection will initiate an alarm.";
 
 
         /// <summary>
@@ -1610,6 +1614,8 @@ namespace DeraggerSoftware.Classes
         public int DebounceDefault;
 
         public string HelpTripOrAlarm = "If the virtual E-Stop digital is triggered the device will initiate an alarm or trip depending on this choice.";
+        public String HelpTrip = "If the virtual Seal Leak digital is triggered this selection will trip the Deragger.";
+        public String HelpAlarm = "If the virtual Seal Leak digital is triggered this selection will initiate an alarm.";
 
 
         /// <summary>

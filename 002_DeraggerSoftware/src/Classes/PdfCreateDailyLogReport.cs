@@ -1420,7 +1420,7 @@ namespace DeraggerSoftware.Classes
                     retVal.Rows.Add("Timed Cleans", SessionData.DeraggerSetting.DeraggerCounters.TimedCleans.ToString());
                 }
 
-                ushort regVal = SessionData.GetRegisterValue((int)RegisterName.Loggers_AntiRagLastDrawDownTime);
+                ushort regVal = SessionData.GetRegisterValue((int)PrinoZa.Common.RegisterName.Loggers_AntiRagLastDrawDownTime);
                 retVal.Rows.Add("Last Draw Down Time (Secs)", regVal.ToString());
 
             }

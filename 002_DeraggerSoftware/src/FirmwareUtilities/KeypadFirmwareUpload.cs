@@ -154,7 +154,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         break;
                     }
 
-                    isKeypad = GALNOZOCommsCombo.FindKeypadPort(out port);
+                    isKeypad = PrinoZa.KeyPadAndLogger.GALNOZOCommsPortFinder.FindKeypadPort(out port);
                     //reuse code from firmware update
                     if (isKeypad)
                     {

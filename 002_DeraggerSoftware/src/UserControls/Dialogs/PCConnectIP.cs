@@ -140,12 +140,9 @@ namespace DeraggerSoftware.UserControls.Dialogs
             AddRow(this.labelPort, this.textBoxPort, "Port", 1);
             this.textBoxPort.Text = "502";
             AddRow(this.labelUserID, this.maskedTBUserID, "User ID", 2);
-            this.maskedTBUserID.Mask = "00000";
             AddRow(this.labelPassword, this.maskedTBPassword, "Password", 3);
-            this.maskedTBPassword.Mask = "00000";
-            this.maskedTBPassword.UseSystemPasswordChar = true;
+            this.maskedTBPassword.PasswordChar = '*';
             AddRow(this.labelSlave, this.maskedTextBoxSlaveAddress, "Slave ID", 4);
-            this.maskedTextBoxSlaveAddress.Mask = "000";
             this.maskedTextBoxSlaveAddress.Text = "1";
             this.buttonConnect.Location = new System.Drawing.Point(102, 145);
             this.buttonConnect.Size = new System.Drawing.Size(75, 23);
