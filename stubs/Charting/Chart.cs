@@ -129,7 +129,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		/// <summary>Grid line values: every Interval (about ten at most), else about six nice steps.</summary>
 		static IEnumerable<double> Ticks(Axis axis, double min, double max)
 		{
-			double step = axis.Interval;
+			double step = axis.Step;
 			if (step <= 0 || (max - min) / step > 12)
 			{
 				double raw = (max - min) / 6;

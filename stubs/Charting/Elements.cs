@@ -238,17 +238,30 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			if (double.IsNaN(min))
 			{
 				min = values.Count == 0 ? 0 : values.Min();
-				min = vertical ? Math.Min(0, min) : min - (IsMarginVisible ? 0.5 : 0);
+				min = vertical ? Math.Min(0, min) : min - Margin(values);
 			}
 			if (double.IsNaN(max))
 			{
 				max = values.Count == 0 ? 1 : values.Max();
-				max = vertical ? max * 1.1 : max + (IsMarginVisible ? 0.5 : 0);
+				max = vertical ? max * 1.1 : max + Margin(values);
 			}
 			if (max <= min)
 			{
 				max = min + 1;
 			}
+		}
+
+		/// <summary>The interval in axis units (a date axis counts in days).</summary>
+		internal double Step
+		{
+			get { return Interval * (IntervalType == DateTimeIntervalType.Seconds ? 1 / 86400.0 : 1); }
+		}
+
+		/// <summary>Room left beside the data: half an interval, else a twentieth of the data's span.</summary>
+		double Margin(List<double> values)
+		{
+			double span = values.Count == 0 ? 0 : values.Max() - values.Min();
+			return !IsMarginVisible ? 0 : Step > 0 ? Step / 2 : span > 0 ? span / 20 : 0.5;
 		}
 
 		public double ValueToPixelPosition(double axisValue)

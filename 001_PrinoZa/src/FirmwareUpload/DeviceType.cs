@@ -32,17 +32,18 @@ namespace PrinoZa.FirmwareUpload
         AdvancedKeypadBootloaderFTP,
 
         // Other names the callers use for the members above: Any and Firmware are the controller
-        // firmware looked up both locally and on FTP, as Deragger is.
+        // firmware looked up both locally and on FTP, as Deragger is. The upload dialog's list
+        // (DeraggerFirmware, KeypadFirmware, AdvancedKeypadFirmware) is of the local folder's files.
         Any = Deragger,
         Firmware = Deragger,
-        DeraggerFirmware = Deragger,
+        DeraggerFirmware = DeraggerLocal,
         DeraggerPlus = Deragger,
         MiniKeypad = Keypad,
         KeyPad = Keypad,
         AdvKeyPad = AdvancedKeypad,
-        KeypadFirmware = Keypad,
+        KeypadFirmware = KeypadLocal,
         Header_Advanced_Keypad = AdvancedKeypad,
-        AdvancedKeypadFirmware = AdvancedKeypad,
+        AdvancedKeypadFirmware = AdvancedKeypadLocal,
         STM32Deragger = Deragger,
         STM32KeypadType1 = Keypad,
 
