@@ -813,6 +813,10 @@ namespace DeraggerSoftware
                 {
                     FirmwareFileVersionInfo.GetLatestFirmware("*", DeviceType.WiZnetBootloader, out fw);
                 }
+                else if (dType == DeviceType.Keypad)
+                {
+                    FirmwareFileVersionInfo.GetLatestFirmware("0", DeviceType.Keypad, out fw);
+                }
                 e.Result = fw;
             }
             catch (Exception)

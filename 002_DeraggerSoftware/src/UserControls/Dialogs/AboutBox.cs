@@ -45,6 +45,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.Name = "okButton";
             this.okButton.Text = "&OK";
+            // The main window shows this box modeless (Show), where DialogResult alone does not close it.
+            this.okButton.Click += delegate { Close(); };
             this.AcceptButton = this.okButton;
             this.CancelButton = this.okButton;
             this.ClientSize = new System.Drawing.Size(304, 160);

@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using PrinoZa.FileUtils;
+using PrinoZa.FirmwareUpload;
+using PrinoZa.MD5Utils;
+using PrinoZa.Versioning;
+using Xunit;
+
+namespace DeraggerSoftware.Tests
+{
+    /// <summary>
+    /// The firmware-version rules the firmware jobs rest on, through the program's own code: which
+    /// configuration tool a firmware version needs, the newest file the upgrade picks, the MD5 check
+    /// and the keypad's version reply.
+    /// </summary>
+    public class FirmwareTests
+    {
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+
+        private static void WriteFirmware(string folder, string name, bool withHash)
+        {
+            string image = Path.Combine(folder, name + ".galnozo_2");
+            File.WriteAllBytes(image, Enumerable.Range(0, 2000).Select(i => (byte)(i * 7 + name.Length)).ToArray());
+            if (withHash)
+            {
+                File.WriteAllBytes(Path.Combine(folder, name + ".md5_2"), GALNOZO_MD5.GenerateFileHash(image));
+            }
+        }
+
+        [Theory]
+        [InlineData(1, 3, 9, false)]
+        [InlineData(1, 5, 2, false)]
+        [InlineData(1, 6, 1, true)]
+        [InlineData(2, 7, 5, true)]
+        public void FirmwareVersionPicksTheConfigurationToolItNeeds(int major, int minor, int micro, bool thisBuild)
+        {
+            // As PostLoginVersionCheck reads the table: the last key at or below the firmware
+            // version wins, and firmware older than every key takes the 1.4.0 entry.
+            var table = (SortedDictionary<VersionNumber, string>)typeof(MainForm).GetField("RequiredConfigToolVersion", Hidden).GetValue(null);
+            VersionNumber firmware = new VersionNumber(major, minor, micro);
+            string tool = table[new VersionNumber(1, 4, 0)];
+            foreach (var item in table)
+            {
+                if (firmware >= item.Key)
+                {
+                    tool = item.Value;
+                }
+            }
+
+            Assert.Equal(thisBuild ? (string)typeof(MainForm).GetField("THIS_VERSION", Hidden).GetValue(null) : "V1_7_5_DeraggerSoftware.exe", tool);
+        }
+
+        [Fact]
+        public void NewestLocalFileWithItsHashFileIsChosen()
+        {
+            string folder = LocalAppFiles.GetDeraggerAppFilesLocation();
+            Directory.CreateDirectory(folder);
+            string[] names = { "FF_43_010900", "FF_43_021000", "FF_43_020300", "FF_43_030000", "FF_42_040000" };
+            try
+            {
+                WriteFirmware(folder, "FF_43_010900", true);
+                WriteFirmware(folder, "FF_43_021000", true);
+                WriteFirmware(folder, "FF_43_020300", true);
+                WriteFirmware(folder, "FF_43_030000", false);  // newest, but without its hash file
+                WriteFirmware(folder, "FF_42_040000", true);   // another hardware revision
+
+                FirmwareFileVersionInfo latest;
+                List<FirmwareFileVersionInfo> files = FirmwareFileVersionInfo.GetLatestFirmware("43", DeviceType.DeraggerLocal, out latest);
+
+                Assert.Equal(3, files.Count);
+                Assert.Equal("FF_43_021000.galnozo_2", latest.FileName);
+                Assert.Equal("FF_43_021000.md5_2", latest.MD5FileName);
+                Assert.Equal("2.10.0", latest.Version.AsString);
+
+                // The upload dialog's list ("*") holds the local files of every hardware revision.
+                files = FirmwareFileVersionInfo.GetLatestFirmware("*", DeviceType.DeraggerFirmware, out latest);
+                Assert.Contains(files, f => f.FileName == "FF_42_040000.galnozo_2");
+                Assert.Contains(files, f => f.FileName == "FF_43_020300.galnozo_2");
+                Assert.DoesNotContain(files, f => f.FileName == "FF_43_030000.galnozo_2");
+            }
+            finally
+            {
+                foreach (string name in names)
+                {
+                    File.Delete(Path.Combine(folder, name + ".galnozo_2"));
+                    File.Delete(Path.Combine(folder, name + ".md5_2"));
+                }
+            }
+        }
+
+        [Fact]
+        public void Md5CheckAcceptsTheImageItsHashFileNamesAndRefusesAnAlteredOne()
+        {
+            // The folder CheckMD5HashCodes reads for this branding.
+            string folder = LocalAppFiles.GetVelviriaDTCAppFilesLocation();
+            Directory.CreateDirectory(folder);
+            string image = Path.Combine(folder, "FF_44_020900.galnozo_2");
+            try
+            {
+                WriteFirmware(folder, "FF_44_020900", true);
+                FirmwareFileVersionInfo info = new FirmwareFileVersionInfo("FF_44_020900.galnozo_2", 44, DeviceType.Deragger);
+                info.MD5FileName = "FF_44_020900.md5_2";
+                Assert.True(info.CheckMD5HashCodes());
+
+                byte[] bytes = File.ReadAllBytes(image);
+                bytes[100] ^= 0x01;
+                File.WriteAllBytes(image, bytes);
+                Assert.False(info.CheckMD5HashCodes());
+            }
+            finally
+            {
+                File.Delete(image);
+                File.Delete(Path.Combine(folder, "FF_44_020900.md5_2"));
+            }
+        }
+
+        [Fact]
+        public void KeypadIdReplyGivesTheKeypadFirmwareVersion()
+        {
+            MethodInfo parse = typeof(Keypad).GetMethod("FirmwareVersionFromIDString", Hidden);
+
+            // The keypad echoes the command, then gives "PART NAME [HWREV] MAJOR.MINOR.BUILD".
+            object[] args = { "\r\n\r\nid\r\nKP Keypad 01 1.4.7\r\n", null };
+            Assert.True((bool)parse.Invoke(null, args));
+            Assert.Equal("1.4.7", ((VersionNumber)args[1]).AsString);
+
+            args = new object[] { "\r\nid\r\nKP 1.4.7\r\n", null };
+            Assert.False((bool)parse.Invoke(null, args));
+            Assert.Equal("0.0.0", ((VersionNumber)args[1]).AsString);
+        }
+    }
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DeraggerSoftware.Classes;
+using DeraggerSoftware.UserControls.Dialogs;
+using Xunit;
+
+namespace DeraggerSoftware.Tests
+{
+    /// <summary>
+    /// The motor protection, basic function, remote control and application screens, driven
+    /// through their own load, edit and completion code (run under Xvfb). They share the static
+    /// SessionData, so they run one at a time.
+    /// </summary>
+    [Collection("SessionData screens")]
+    public class ScreensGTests : IDisposable
+    {
+        private readonly Panel panel = new Panel();
+
+        public ScreensGTests()
+        {
+            SessionData.DeraggerSetting = new DeraggerSettings();
+            SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
+            SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
+            for (ushort r = 1; r < 3000; r++)
+            {
+                SessionData.RegisterReadAllCollection[r] = 0;
+            }
+            SessionData.SuspendCommsRequests = false;
+            SessionData.FirmwareVersion = new PrinoZa.Versioning.VersionNumber(2, 6, 0);
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
+            while (SessionData.DeQueueCommsRequest() != null) { }
+        }
+
+        public void Dispose()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
+            while (SessionData.DeQueueCommsRequest() != null) { }
+            panel.Dispose();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static void Complete(object screen, object request)
+        {
+            Call(screen, "CommsCompletionHandler", null, new RunWorkerCompletedEventArgs(request, null, false));
+        }
+
+        private static object WriteValue(GeneralPurposeWrite write, ushort register)
+        {
+            return write.WriteInfo.Single(w => w.Register == register).Value;
+        }
+
+        [Fact]
+        public void VoltageShowsTheDeviceValuesAndEditsReachItsWrite()
+        {
+            SessionData.RegisterReadAllCollection[153] = 1;   // under voltage enable
+            SessionData.RegisterReadAllCollection[154] = 15;  // under voltage level
+            SessionData.RegisterReadAllCollection[158] = 20;  // over voltage level
+            SessionData.RegisterReadAllCollection[152] = 400; // motor rated voltage
+            Voltage screen = new Voltage(panel);
+            Complete(screen, new ReadMotorProtectionVoltageData());
+
+            Assert.True(Field<CheckBox>(screen, "checkBoxUVEnable").Checked);
+            Assert.Equal("15", Field<MaskedTextBox>(screen, "maskedTBUVLevel").Text);
+            Assert.Equal("400", Field<MaskedTextBox>(screen, "maskedTBMotorRatedVoltage").Text);
+
+            Field<MaskedTextBox>(screen, "maskedTBOVLevel").Text = "25";
+            Field<MaskedTextBox>(screen, "maskedTBMotorRatedVoltage").Text = "415";
+            Field<CheckBox>(screen, "checkBoxOVEnable").Checked = true;
+            WriteMotorProtectionVoltageData write = new WriteMotorProtectionVoltageData();
+            Assert.Equal(25, WriteValue(write, 158));
+            Assert.Equal(415, WriteValue(write, 152));
+            Assert.Equal(true, WriteValue(write, 157));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void PeriodicResetLoadsRegisters739To743AndWritesTheEdits()
+        {
+            SessionData.RegisterReadAllCollection[739] = 1;
+            SessionData.RegisterReadAllCollection[742] = 7;
+            PeriodicReset screen = new PeriodicReset(panel);
+            Complete(screen, new ReadPeriodicResetSettings());
+            Assert.True(Field<CheckBox>(screen, "checkBoxResetEnable").Checked);
+            Assert.Equal("7", Field<MaskedTextBox>(screen, "maskedTBResetAttempts").Text);
+
+            Field<MaskedTextBox>(screen, "maskedTBResetDelay").Text = "30";
+            Field<MaskedTextBox>(screen, "maskedTBResetAttempts").Text = "99"; // above the 50 allowed
+            WritePeriodicResetSettings write = new WritePeriodicResetSettings();
+            Assert.Equal((ushort)30, WriteValue(write, 740));
+            Assert.Equal(-1, SessionData.DeraggerSetting.PeriodicResetSettings.PeriodicResetAttempts);
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void BasicFunctionEditsTheTransformerAndApplicationEnables()
+        {
+            BasicFunction screen = new BasicFunction(panel);
+            Field<MaskedTextBox>(screen, "maskedTBPrimaryAmps").Text = "200";
+            Field<MaskedTextBox>(screen, "maskedTBMotorRatedCurrent").Text = "12.5";
+            Field<CheckBox>(screen, "checkBoxDryWell").Checked = true;
+            WriteBasicFunctionParameters write = new WriteBasicFunctionParameters();
+            Assert.Equal(200, WriteValue(write, 191));
+            Assert.Equal(125, WriteValue(write, 135));
+            Assert.Equal(true, WriteValue(write, 264));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void MeasuredFlowEditsTheMeterCalibration()
+        {
+            SessionData.RegisterReadAllCollection[789] = 410;
+            MeasuredFlow screen = new MeasuredFlow(panel);
+            Complete(screen, new ReadFlowAppParameters());
+            Assert.Equal("410", Field<MaskedTextBox>(screen, "maskedTextBoxZeroOutFlow").Text);
+            Field<MaskedTextBox>(screen, "maskedTextBoxFullScaleInFlowValue").Text = "1234";
+            Assert.Equal(1234, WriteValue(new WritePumpEfficiencyParameters(), 788));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void RemoteControlQueuesTheVirtualInputs()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            RemoteControl screen = new RemoteControl(panel);
+            Call(screen, "buttonReset_Click", null, EventArgs.Empty);
+            ToggleVirtualInput reset = Assert.IsType<ToggleVirtualInput>(SessionData.DeQueueCommsRequest());
+            Assert.Equal(13, reset.Register);
+            Call(screen, "buttonRun_Click", null, EventArgs.Empty);
+            SetVirtualInput run = Assert.IsType<SetVirtualInput>(SessionData.DeQueueCommsRequest());
+            Assert.Equal(12, run.Register);
+            Assert.Equal(1, run.State);
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void EnableAppPassesTheCodeToTheDeviceAndAcceptsOnlyWhatItAccepts()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            SessionData.LoggedInUserID = 1;
+            SessionData.LoggedInUserPWD = 5;
+            AntiRaggingSetupInfo info = new AntiRaggingSetupInfo();
+            using (EnableApp dialog = new EnableApp(info))
+            {
+                Field<MaskedTextBox>(dialog, "maskedTextBoxEnableCode").Text = "4321";
+                Call(dialog, "buttonEnable_Click", null, EventArgs.Empty);
+                WriteLoginMessageToDeragger appLogin = Assert.IsType<WriteLoginMessageToDeragger>(SessionData.DeQueueCommsRequest());
+                Assert.Equal(info.UserID, appLogin.UserName);
+                Assert.Equal(4321, appLogin.Password);
+
+                Complete(dialog, null); // the device refused the login
+                WriteLoginMessageToDeragger relogin = Assert.IsType<WriteLoginMessageToDeragger>(SessionData.DeQueueCommsRequest());
+                Assert.Equal(1, relogin.UserName);
+                Assert.Null(SessionData.DeQueueCommsRequest());
+                Assert.False(info.IsEnabled);
+            }
+            SessionData.SuspendCommsRequests = false;
+        }
+
+        [Fact]
+        public void FlowApplicationsLookupsUsedByOtherScreens()
+        {
+            Assert.Equal(778, (int)FlowApplications.Eig.FLOWRATE_DIVISOR_INDEX);
+            Assert.Equal("Cuboid", FlowApplications.GetTankShapeFromCode(1));
+            Assert.Equal("Level Sensor", FlowApplications.GetAnalogueAssignmentFromCode(2));
+            Assert.Equal("Hour", FlowApplications.GetTimeStringFromDenominator(2));
+        }
+
+        [Fact]
+        public void RegularSetpointsArePlacedAroundTheSampledCurrent()
+        {
+            using (RegularSPAutoForm form = new RegularSPAutoForm())
+            {
+                Call(form, "buttonStartSample_Click", null, EventArgs.Empty);
+                foreach (ushort tenths in new ushort[] { 100, 120, 110 })
+                {
+                    SessionData.RegisterReadAllCollection[21] = tenths;
+                    Complete(form, new ReadMeasuredAndMotorRatedCurrent());
+                }
+                Call(form, "buttonApply_Click", null, EventArgs.Empty);
+            }
+            // range 10.0-12.0 A, 20 % of the 2 A range above and below
+            Assert.Equal(124, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPoint);
+            Assert.Equal(96, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPoint);
+        }
+    }
+}
