@@ -385,9 +385,6 @@ namespace DeraggerSoftware
             try
             {
                 Log(MethodInfo.GetCurrentMethod(), "User:" + SessionData.LoggedInUserID.ToString() + " logged in. Firmware : " + SessionData.FirmwareVersion.AsString);
-                // ReInitialize runs here and again in PostLoginDataRead, which follows directly
-                // after a connect.
-                SessionData.ReInitialize();
                 EnableToolStripMenuItem(menuStripMain, openToolStripMenuItem, true);
                 EnableToolStripMenuItem(menuStripMain, saveToolStripMenuItem, true);
                 if (SessionData.FirmwareVersionInitialized)
@@ -478,6 +475,9 @@ namespace DeraggerSoftware
                     }
 
                 }
+                // ReInitialize runs after the check (it forgets the firmware version) and again in
+                // PostLoginDataRead, which follows directly after a connect.
+                SessionData.ReInitialize();
             }
             catch (Exception)
             {
