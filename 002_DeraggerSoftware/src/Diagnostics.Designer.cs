@@ -124,6 +124,8 @@ namespace DeraggerSoftware
             this.dgvErrorLog.AllowUserToAddRows = false;
             this.dgvErrorLog.RowHeadersVisible = false;
             Table(this.tableLayoutPanel2, 1, 2, new Control[] { Caption(labelSystemEvents, "System events"), dgvErrorLog });
+            this.tableLayoutPanel2.AutoSize = false;
+            this.tableLayoutPanel2.Size = new Size(430, 180);
             Page(this.tabPageDiagnosticsStatus, "Status", tableLayoutOVPanel, tableLayoutPanel1, tableLayoutPanel3, tableLayoutPanel2);
 
             // Counters tab

@@ -161,11 +161,13 @@ namespace DeraggerSoftware
                 comboBoxAnaIP1Assignment.Items.Add(new DeraggerComboItem(NORMAL, "Not Allocated"));
                 comboBoxAnaIP1Assignment.Items.Add(new DeraggerComboItem(OUTFLOWRATEMETER, "Flow Meter (Out)"));
                 comboBoxAnaIP1Assignment.Items.Add(new DeraggerComboItem(INFLOWRATEMETER, "Flow Meter (In)"));
+                comboBoxAnaIP1Assignment.Items.Add(new DeraggerComboItem(LEVELMETER, LEVELMETER_STR));
 
                 comboBoxAnaIP2Assignment.Items.Clear();
                 comboBoxAnaIP2Assignment.Items.Add(new DeraggerComboItem(NORMAL, "Not Allocated"));
                 comboBoxAnaIP2Assignment.Items.Add(new DeraggerComboItem(OUTFLOWRATEMETER, "Flow Meter (Out)"));
                 comboBoxAnaIP2Assignment.Items.Add(new DeraggerComboItem(INFLOWRATEMETER, "Flow Meter (In)"));
+                comboBoxAnaIP2Assignment.Items.Add(new DeraggerComboItem(LEVELMETER, LEVELMETER_STR));
             }
             catch (Exception)
             { }

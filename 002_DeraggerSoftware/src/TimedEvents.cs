@@ -104,6 +104,7 @@ namespace DeraggerSoftware
         private void TimedEvents_Load(object sender, EventArgs e)
         {
             InitializeDGV();
+            LoadInitialValues(false);
             CreateTimer();
         }
         /// <summary>

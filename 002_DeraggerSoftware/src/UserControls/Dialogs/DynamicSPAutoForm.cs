@@ -357,6 +357,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
         /// </summary>
         private void DynamicSPAutoForm_SizeChanged(object sender, EventArgs e)
         {
+            // Auto-scaling can resize the form inside InitializeComponent, before InitChart has run.
+            if (myChartArea == null) return;
             myChartArea.RecalculateAxesScale();
             myChart.Invalidate();
             myChart.Refresh();

@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DeraggerSoftware.Classes;
+using Xunit;
+
+namespace DeraggerSoftware.Tests
+{
+    /// <summary>
+    /// Current, Frequency, phase protection, virtual inputs, the Applications menu and the
+    /// anti-ragging set-point table, each driven through the screen's own load, edit and
+    /// completion code (run under Xvfb), with the static SessionData of ScreensGTests.
+    /// </summary>
+    [Collection("SessionData screens")]
+    public class ScreensMotorAndAntiRaggingTests : IDisposable
+    {
+        private readonly Panel panel = new Panel();
+
+        public ScreensMotorAndAntiRaggingTests()
+        {
+            SessionData.DeraggerSetting = new DeraggerSettings();
+            SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
+            SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
+            for (ushort r = 1; r < 3000; r++)
+            {
+                SessionData.RegisterReadAllCollection[r] = 0;
+            }
+            SessionData.SuspendCommsRequests = false;
+            SessionData.FirmwareVersion = new PrinoZa.Versioning.VersionNumber(2, 6, 0);
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
+            while (SessionData.DeQueueCommsRequest() != null) { }
+        }
+
+        public void Dispose()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
+            while (SessionData.DeQueueCommsRequest() != null) { }
+            panel.Dispose();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static T Property<T>(object o, string name)
+        {
+            return (T)o.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static void Complete(object screen, object request)
+        {
+            Call(screen, "CommsCompletionHandler", null, new RunWorkerCompletedEventArgs(request, null, false));
+        }
+
+        private static object WriteValue(GeneralPurposeWrite write, ushort register)
+        {
+            return write.WriteInfo.First(w => w.Register == register).Value;
+        }
+
+        [Fact]
+        public void CurrentShowsTheDeviceValuesAndEditsReachItsWrite()
+        {
+            SessionData.RegisterReadAllCollection[140] = 1;   // over current enable
+            SessionData.RegisterReadAllCollection[141] = 100; // over current level (% above MRC)
+            SessionData.RegisterReadAllCollection[135] = 125; // motor rated current, tenths of an amp
+            Current screen = new Current(panel);
+            Complete(screen, new ReadMotorProtectionCurrentData());
+
+            Assert.True(Field<CheckBox>(screen, "checkBoxOCEnable").Checked);
+            Assert.Equal("12.5", Field<MaskedTextBox>(screen, "maskedTBMotorRatedCurrent").Text);
+            Assert.Equal("25.0 A", Field<MaskedTextBox>(screen, "maskedTBOCDeviationAsValue").Text.Trim());
+
+            Field<CheckBox>(screen, "checkBoxUCEnable").Checked = true;
+            Field<MaskedTextBox>(screen, "maskedTBUCDebounce").Text = "7";
+            Field<MaskedTextBox>(screen, "maskedTBMotorRatedCurrent").Text = "20";
+            WriteMotorProtectionCurrentData write = new WriteMotorProtectionCurrentData();
+            Assert.Equal(true, WriteValue(write, 144));
+            Assert.Equal(7, WriteValue(write, 146));
+            Assert.Equal(200, WriteValue(write, 135));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void FrequencyShowsTheBandAroundTheRatedFrequencyAndWritesTheEdits()
+        {
+            SessionData.RegisterReadAllCollection[165] = 1;   // enable
+            SessionData.RegisterReadAllCollection[166] = 500; // rated frequency, tenths of a hertz
+            SessionData.RegisterReadAllCollection[167] = 10;  // deviation %
+            Frequency screen = new Frequency(panel);
+            Complete(screen, new ReadMotorProtectionFrequencyData());
+
+            Assert.True(Field<CheckBox>(screen, "checkBoxFrequencyEnable").Checked);
+            Assert.Equal("50.0", Field<MaskedTextBox>(screen, "maskedTBMotorRatedFrequency").Text);
+            Assert.Contains("45.0", Field<MaskedTextBox>(screen, "maskedTBFrequencyDeviationLoAsValue").Text);
+            Assert.Contains("55.0", Field<MaskedTextBox>(screen, "maskedTBFrequencyDeviationHiAsValue").Text);
+
+            Field<MaskedTextBox>(screen, "maskedTBFrequencyDebounce").Text = "4";
+            Field<CheckBox>(screen, "checkBoxFreqOORAutoReset").Checked = true;
+            WriteMotorProtectionFrequencyData write = new WriteMotorProtectionFrequencyData();
+            Assert.Equal(4, WriteValue(write, 168));
+            Assert.Equal(true, WriteValue(write, 216));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void PhaseProtectionShowsPhaseLossAndImbalanceAndWritesTheEdits()
+        {
+            SessionData.RegisterReadAllCollection[161] = 1;  // phase loss enable
+            SessionData.RegisterReadAllCollection[163] = 5;  // phase loss debounce
+            SessionData.RegisterReadAllCollection[137] = 15; // current imbalance deviation
+            PhaseProtection screen = new PhaseProtection(panel);
+            Complete(screen, new ReadMotorProtectionPhaseData());
+
+            Assert.True(Field<CheckBox>(screen, "checkBoxPhaseLossEnable").Checked);
+            Assert.Equal("5", Field<MaskedTextBox>(screen, "maskedTBPhaseLossDebounce").Text);
+            Assert.Equal("15", Field<MaskedTextBox>(screen, "maskedTBCurrentImbalanceDeviation").Text);
+
+            Field<CheckBox>(screen, "checkBoxCurrentImbalanceEnable").Checked = true;
+            Field<MaskedTextBox>(screen, "maskedTBCurrentImbalanceDebounce").Text = "9";
+            WriteMotorProtectionPhaseData write = new WriteMotorProtectionPhaseData();
+            Assert.Equal(true, WriteValue(write, 136));
+            Assert.Equal(9, WriteValue(write, 138));
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void VirtualInputTestButtonPulsesTheInputWithItsDebounceRegister()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            SessionData.AutoReadEnabled = false;
+            VirtualDigitalActionV2 screen = new VirtualDigitalActionV2(panel);
+            DataGridView grid = Field<DataGridView>(screen, "dataGridViewVirtualInputs");
+            DataGridViewRow estop = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.Tag as VirtualInput)?.InputName == "E-Stop triggered");
+
+            Call(screen, "dataGridViewVirtualInputs_CellClick", grid, new DataGridViewCellEventArgs(5, estop.Index));
+            ToggleVirtualInput toggle = Assert.IsType<ToggleVirtualInput>(SessionData.DeQueueCommsRequest());
+            Assert.Equal(704, toggle.Register);
+            Assert.Equal(2311, toggle.DebounceRegister);
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void ApplicationsShowEachAppLockedOrUnlockedFromItsEnableRegister()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            SessionData.RegisterReadAllCollection[PumpRegisters.MACH_CFG_AR] = 0;
+            SessionData.RegisterReadAllCollection[PumpRegisters.MACH_CFG_ODOUR] = 1;
+            Applications screen = new Applications(panel);
+            Complete(screen, new ReadMainAPPSettings());
+
+            Assert.Equal(1, Field<Button>(screen, "buttonAntiRagging").ImageIndex);   // cross: locked
+            Assert.Equal(0, Field<Button>(screen, "buttonOdourControl").ImageIndex);  // tick: enabled
+            screen.Dispose();
+        }
+
+        private AntiRagging LoadAntiRaggingOnVoltageIndexing()
+        {
+            AntiRagging screen = new AntiRagging(panel);
+            Call(screen, "AntiRagging_Load", null, EventArgs.Empty);
+            Call(screen, "SetIndexingVoltage");
+            return screen;
+        }
+
+        private static void AddRow(AntiRagging screen, string volts, string low, string high)
+        {
+            Field<MaskedTextBox>(screen, "maskedTextBoxNewThreshold").Text = volts;
+            Field<MaskedTextBox>(screen, "maskedTextBoxSPLow").Text = low;
+            Field<MaskedTextBox>(screen, "maskedTextBoxSPHigh").Text = high;
+            Call(screen, "buttonAdd_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void AntiRaggingSetpointTableAddEditDeleteKeepsTheDrgModelSorted()
+        {
+            AntiRagging screen = LoadAntiRaggingOnVoltageIndexing();
+            DynamicSetPoints model = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints;
+
+            AddRow(screen, "400", "4.5", "12.5");
+            AddRow(screen, "200", "3", "8");      // a lower threshold goes in front
+            Assert.Equal(new[] { 2000, 4000 }, model.Voltage.Select(u => (int)u.Threshold).ToArray());
+            Assert.Equal(30, model.Current[0].Low);
+            Assert.Equal(125, model.Current[1].High);
+
+            // edit the second row's high set point and confirm it
+            Button edit = Property<List<Button>>(screen, "EditButtons")[1];
+            Call(screen, "buttonEdit_Click", edit, EventArgs.Empty);
+            Property<List<MaskedTextBox>>(screen, "HighSetPointTextBoxes")[1].Text = "14";
+            Call(screen, "buttonConfirm_Click", Property<List<Button>>(screen, "ConfirmButtons")[1], EventArgs.Empty);
+            Assert.Equal(140, SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Current[1].High);
+
+            // delete the first row: the 400 V row moves up
+            Call(screen, "buttonDelete_Click", Property<List<Button>>(screen, "DeleteButtons")[0], EventArgs.Empty);
+            model = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints;
+            Assert.Equal(new[] { 4000 }, model.Voltage.Select(u => (int)u.Threshold).ToArray());
+            Assert.Equal(140, model.Current[0].High);
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void AntiRaggingWriteSendsTheVoltageTableAndItsCurrentPairs()
+        {
+            AntiRagging screen = LoadAntiRaggingOnVoltageIndexing();
+            Field<ComboBox>(screen, "comboBoxDynamicSPType").SelectedIndex = 1;
+            Field<ComboBox>(screen, "comboBoxDynamicSPType").SelectedIndex = 0; // voltage indexing
+            AddRow(screen, "230", "5", "9.5");
+
+            AntiRaggingAppWriteRequest write = new AntiRaggingAppWriteRequest();
+            Assert.Equal(1, WriteValue(write, 320));     // set-point type: voltage
+            Assert.Equal(2300, WriteValue(write, 361));  // first voltage threshold
+            Assert.Equal(0, WriteValue(write, 362));
+            Assert.Equal((ushort)50, WriteValue(write, 321));   // its low current set point
+            Assert.Equal((ushort)95, WriteValue(write, 322));   // its high current set point
+            screen.Dispose();
+        }
+    }
+}
