@@ -37,7 +37,9 @@ namespace DeraggerSoftware
 				else if (DiagnosticTabControl == DiagnosticsTabID.ShowOnlyPumpAnalysisPowerTab)
 				{
 					// These pages are removed from the control, not hidden, so no other branch can
-					// select them afterwards on this instance.
+					// select them afterwards on this instance. Selected first: Mono leaves the page
+					// that ends up first hidden when the selected page is removed.
+					tabDiagnostics.SelectedTab = tabPageDiagnosticsPumpAnalysisPower;
 					tabDiagnostics.TabPages.Remove(tabPageDiagnosticsStatus);
 					tabDiagnostics.TabPages.Remove(tabPageDiagnosticsCounters);
 					tabDiagnostics.TabPages.Remove(tabPageDiagnosticsDailyCounters);

@@ -176,12 +176,23 @@ namespace DeraggerSoftware
                 Caption(label16, "Reactive power"), maskedTextBoxReactivePowerL1, maskedTextBoxReactivePowerL2, maskedTextBoxReactivePowerL3,
                 Caption(label24, "Apparent power"), maskedTextBoxApparentPowerL1, maskedTextBoxApparentPowerL2, maskedTextBoxApparentPowerL3,
                 Caption(labelRMSVolatge, "RMS voltage (V)"), maskedTBRMSVoltageL1, maskedTBRMSVoltageL2, maskedTBRMSVoltageL3 });
+            // Fixed cells, so the rows that the CT check hides keep their place for the instructions.
+            this.tableLayoutPanel8.AutoSize = false;
+            this.tableLayoutPanel8.Size = new Size(400, 130);
+            this.tableLayoutPanel8.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
+            for (int i = 0; i < 3; i++)
+            {
+                this.tableLayoutPanel8.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 88F));
+            }
+            for (int i = 0; i < 5; i++)
+            {
+                this.tableLayoutPanel8.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
+            }
             Caption(this.labelCheckCTInstructions, "Run the pump: a negative active power on a phase means its current sensor is fitted the wrong way round.");
             this.labelCheckCTInstructions.AutoSize = false;
-            this.labelCheckCTInstructions.Dock = DockStyle.Fill;
+            this.labelCheckCTInstructions.Size = new Size(390, 46);
             this.labelCheckCTInstructions.Visible = false;
             this.labelCheckCTInstructions.Click += new System.EventHandler(this.labelCheckCTInstructions_Click);
-            this.tableLayoutPanel8.Controls.Add(this.labelCheckCTInstructions, 0, 5);
             Caption(this.labelCTWarning, string.Empty);
             this.btnRun.Text = "Run";
             this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
