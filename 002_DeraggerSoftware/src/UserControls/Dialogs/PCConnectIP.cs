@@ -95,6 +95,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 SessionData.LoggedInSlaveID = slaveAddress;
                 SessionData.MBUSMasterDeraggerIP = master;
                 SessionData.CommsTransportType = SessionData.ModbusTransportType.ModbusTCP;
+                // Send a Screen Update Request, as PCConnect does when it closes
+                SessionData.AddCommsRequest(new RefreshScreenRequest(), false, 1);
                 Close();
             }
             catch (Exception ex)
