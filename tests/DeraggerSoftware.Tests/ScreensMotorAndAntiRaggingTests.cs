@@ -136,8 +136,10 @@ namespace DeraggerSoftware.Tests
         public void VirtualInputTestButtonPulsesTheInputWithItsDebounceRegister()
         {
             SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            bool autoRead = SessionData.AutoReadEnabled;
             SessionData.AutoReadEnabled = false;
             VirtualDigitalActionV2 screen = new VirtualDigitalActionV2(panel);
+            SessionData.AutoReadEnabled = autoRead;
             DataGridView grid = Field<DataGridView>(screen, "dataGridViewVirtualInputs");
             DataGridViewRow estop = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.Tag as VirtualInput)?.InputName == "E-Stop triggered");
 
