@@ -51,6 +51,10 @@ namespace DeraggerSoftware.Tests
 				registers[(ushort)address] = 0;
 			}
 			SessionData.RegisterReadAllCollection = registers;
+			// Other test classes may leave a session behind: the reports are made from the file alone.
+			SessionData.ConnectionStatus = EnumData.ConnectionStatus.NotConnected;
+			SessionData.FirmwareVersion = null;
+			SessionData.FirmwareVersionInitialized = false;
 			return SessionData.DeraggerSetting;
 		}
 
