@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
 using Xunit;
+using static DeraggerSoftware.Tests.ScreenTestSupport;
 
 namespace DeraggerSoftware.Tests
 {
@@ -22,44 +23,13 @@ namespace DeraggerSoftware.Tests
 
         public ScreensGTests()
         {
-            SessionData.DeraggerSetting = new DeraggerSettings();
-            SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
-            SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
-            for (ushort r = 1; r < 3000; r++)
-            {
-                SessionData.RegisterReadAllCollection[r] = 0;
-            }
-            SessionData.SuspendCommsRequests = false;
-            SessionData.FirmwareVersion = new PrinoZa.Versioning.VersionNumber(2, 6, 0);
-            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
-            while (SessionData.DeQueueCommsRequest() != null) { }
+            StartFileViewSession();
         }
 
         public void Dispose()
         {
-            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
-            while (SessionData.DeQueueCommsRequest() != null) { }
+            EndSession();
             panel.Dispose();
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        private static void Complete(object screen, object request)
-        {
-            Call(screen, "CommsCompletionHandler", null, new RunWorkerCompletedEventArgs(request, null, false));
-        }
-
-        private static object WriteValue(GeneralPurposeWrite write, ushort register)
-        {
-            return write.WriteInfo.Single(w => w.Register == register).Value;
         }
 
         [Fact]
