@@ -46,7 +46,7 @@ namespace DeraggerSoftware
                         if (fw.FileName != string.Empty)
                         {
 
-                            if (fw.DeviceType == DeviceType.STM32Deragger)
+                            if (fw.DeviceType == DeviceType.Deragger)
                             {
                                 // A unit reporting major version 16 is always offered the upgrade,
                                 // even when the file is not newer. Any other unit is offered it
@@ -105,7 +105,7 @@ namespace DeraggerSoftware
                                 }
 
                             }
-                            else if (fw.DeviceType == DeviceType.STM32KeypadType1)
+                            else if (fw.DeviceType == DeviceType.Keypad)
                             {
                                 // Keypad firmware follows the same rule as the integrator: no
                                 // version check, only the PIN.
@@ -123,7 +123,7 @@ namespace DeraggerSoftware
                         {
                             // With an empty file name, a Deragger upgrade still runs, but only
                             // after the PIN is accepted and without any version check.
-                            if (fw.DeviceType == DeviceType.STM32Deragger)
+                            if (fw.DeviceType == DeviceType.Deragger)
                             {
                                 IntegratorPassword PasswordForm = new IntegratorPassword();  // Enter Pin.
                                 PasswordForm.ShowDialog();
@@ -161,7 +161,7 @@ namespace DeraggerSoftware
                 {
                     // Only a Deragger upgrade suspends requests and takes the open port. Other
                     // device types fall through to the integrator path below.
-                    if ((fvi != null) && (fvi.DeviceType == DeviceType.STM32Deragger))
+                    if ((fvi != null) && (fvi.DeviceType == DeviceType.Deragger))
                     {
                         // Holds off polling and queued comms while the upload owns the open port.
                         // ShowDialog is modal, so the flag is cleared only after the upload window
@@ -178,7 +178,7 @@ namespace DeraggerSoftware
                     DisconnectionReason = CommsDisconnectionReason.FirmwareUpgrade;
                     DisconnectFromDeragger();
 
-                    if (fvi.DeviceType == DeviceType.STM32Deragger)
+                    if (fvi.DeviceType == DeviceType.Deragger)
                     {
                         DeraggerFwUpload = new DeviceFirmwareUpload(fvi, null);
                     }
@@ -186,7 +186,7 @@ namespace DeraggerSoftware
 
                 // Integrator and keypad uploads always get no port and never suspend comms
                 // requests, whether or not a unit is connected.
-                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.STM32KeypadType1))
+                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.Keypad))
                 {
                     IntegratorFwUpload = new DeviceFirmwareUpload(fvi, null);
                 }
@@ -228,8 +228,8 @@ namespace DeraggerSoftware
             // receives no firmware info from this worker.
             FirmwareFileVersionInfo ffvi;
 
-            FirmwareFileVersionInfo.GetLatestFirmware("0", DeviceType.STM32Deragger, out ffvi);
-            FirmwareFileVersionInfo.GetLatestFirmware("1", DeviceType.STM32Deragger, out ffvi);
+            FirmwareFileVersionInfo.GetLatestFirmware("0", DeviceType.Deragger, out ffvi);
+            FirmwareFileVersionInfo.GetLatestFirmware("1", DeviceType.Deragger, out ffvi);
             FirmwareFileVersionInfo.GetLatestFirmware("0", DeviceType.STM32Integrator, out ffvi);
 
         }

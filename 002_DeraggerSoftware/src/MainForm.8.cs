@@ -567,7 +567,7 @@ namespace DeraggerSoftware
                             // result. A failed backup read nulls the result, so no update follows.
                             if (!UpdateFirmwareBGW.IsBusy)
                             {
-                                UpdateFirmwareBGW.RunWorkerAsync(DeviceType.DeraggerPlus);
+                                UpdateFirmwareBGW.RunWorkerAsync(DeviceType.Deragger);
                             }
                         }
                         else

@@ -85,7 +85,7 @@ namespace DeraggerSoftware
                     // upload is ignored.
                     if (!UpdateFirmwareBGW.IsBusy)
                     {
-                        UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Firmware);
+                        UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Deragger);
                     }
                 }
             }
@@ -116,7 +116,7 @@ namespace DeraggerSoftware
 
                 if (!UpdateFirmwareBGW.IsBusy)
                 {
-                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.MiniKeypad);
+                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Keypad);
                 }
             }
             catch (Exception)
@@ -146,7 +146,7 @@ namespace DeraggerSoftware
 
                 if (!UpdateFirmwareBGW.IsBusy)
                 {
-                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.MiniKeypad);
+                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Keypad);
                 }
             }
             catch (Exception)
@@ -156,7 +156,7 @@ namespace DeraggerSoftware
         }
 
         /// <summary>
-        /// Same steps as the keypad handlers, but uploads with DeviceType.Header_Advanced_Keypad.
+        /// Same steps as the keypad handlers, but uploads with DeviceType.AdvancedKeypad.
         /// </summary>
         private void advancedKeypadToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -175,7 +175,7 @@ namespace DeraggerSoftware
 
                 if (!UpdateFirmwareBGW.IsBusy)
                 {
-                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Header_Advanced_Keypad);
+                    UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.AdvancedKeypad);
                 }
             }
             catch (Exception)
@@ -209,7 +209,7 @@ namespace DeraggerSoftware
                 {
                     if (!UpdateFirmwareBGW.IsBusy)
                     {
-                        UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Firmware);
+                        UpdateFirmwareBGW.RunWorkerAsync(FirmwareUpload.DeviceType.Deragger);
                     }
                 }
             }
@@ -250,7 +250,7 @@ namespace DeraggerSoftware
                 while (true)
                 {
                     //for some reason the comms object fails after being reconfigured. so resetting it as a workaround.
-                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Firmware || uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Header_Basic_Keypad)
+                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Deragger || uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Header_Basic_Keypad)
                     {
                         ResetHW(uf);
                     }
@@ -318,15 +318,15 @@ namespace DeraggerSoftware
 
                     // For these two keypad types every result that reaches this point ends the
                     // loop, including after Retry was chosen above.
-                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.MiniKeypad ||
-                        uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Header_Advanced_Keypad)
+                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Keypad ||
+                        uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.AdvancedKeypad)
                     {
                         DeraggerMsgBox.Show(this, "Keypad update failed ! Code " + resultInfo.Result.ToString(), "Firmware upload fail", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         okResult = false;
                         break;
                     }
                     // A controller upload loops again unless CancelUpload is set.
-                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Firmware && uf.FWInfo.CancelUpload)
+                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Deragger && uf.FWInfo.CancelUpload)
                     {
                         okResult = false;
                         break;

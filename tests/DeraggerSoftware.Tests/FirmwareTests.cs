@@ -75,7 +75,7 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal("2.10.0", latest.Version.AsString);
 
                 // The upload dialog's list ("*") holds the local files of every hardware revision.
-                files = FirmwareFileVersionInfo.GetLatestFirmware("*", DeviceType.DeraggerFirmware, out latest);
+                files = FirmwareFileVersionInfo.GetLatestFirmware("*", DeviceType.DeraggerLocal, out latest);
                 Assert.Contains(files, f => f.FileName == "FF_42_040000.galnozo_2");
                 Assert.Contains(files, f => f.FileName == "FF_43_020300.galnozo_2");
                 Assert.DoesNotContain(files, f => f.FileName == "FF_43_030000.galnozo_2");

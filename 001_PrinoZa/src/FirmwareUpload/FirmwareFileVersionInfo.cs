@@ -179,11 +179,11 @@ namespace PrinoZa.FirmwareUpload
                 // Based on the device type, we can do the below
                 FirmwareFileVersionInfo tempFirmwareLocal = null;
                 FirmwareFileVersionInfo tempFirmwareOnline = null;
-                if (devType == DeviceType.Any || devType == DeviceType.DeraggerLocal)
+                if (devType == DeviceType.Deragger || devType == DeviceType.DeraggerLocal)
                 {
                     firmwareFiles = GetLocalFirmwareFiles(hwRevNumber, devType, out tempFirmwareLocal);
                 }
-                if (devType == DeviceType.Any || devType == DeviceType.DeraggerFTP)
+                if (devType == DeviceType.Deragger || devType == DeviceType.DeraggerFTP)
                 {
                     firmwareFiles = GetFTPFirmwareFiles(hwRevNumber, devType, out tempFirmwareOnline);
                 }
@@ -358,7 +358,7 @@ namespace PrinoZa.FirmwareUpload
             string prefix = "FF_";
             try
             {
-                if ((devType == DeviceType.Any) || (devType == DeviceType.DeraggerLocal || devType == DeviceType.DeraggerFTP))
+                if ((devType == DeviceType.Deragger) || (devType == DeviceType.DeraggerLocal || devType == DeviceType.DeraggerFTP))
                 {
                     prefix = "FF_";
                 }

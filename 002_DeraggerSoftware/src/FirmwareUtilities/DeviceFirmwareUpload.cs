@@ -1021,19 +1021,19 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 if (this.CWCDeviceType == FirmwareUpload.DeviceType.Keypad)
                 {
-                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.KeypadFirmware, out fw);
+                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.KeypadLocal, out fw);
                     error = "No Keypad firmware files found in folder " + fwlocation + Environment.NewLine  + Environment.NewLine + " Copy firmware files to this folder and try again.";
                     errorshort = "No Keypad firmware files found.";
                 }
                 else if (this.CWCDeviceType == FirmwareUpload.DeviceType.AdvancedKeypad)
                 {
-                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.AdvancedKeypadFirmware, out fw);
+                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.AdvancedKeypadLocal, out fw);
                     error = "No Advanced Keypad firmware files found in folder " + fwlocation + Environment.NewLine  + Environment.NewLine + " Copy firmware files to this folder and try again.";
                     errorshort = "No Advanced Keypad firmware files found.";
                 }
                 else if (this.CWCDeviceType == FirmwareUpload.DeviceType.Deragger)
                 {
-                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.DeraggerFirmware, out fw);
+                    files = FirmwareFileVersionInfo.GetLatestFirmware("*", FirmwareUpload.DeviceType.DeraggerLocal, out fw);
                     error = "No firmware files found in folder " + fwlocation + Environment.NewLine  + Environment.NewLine + " Copy firmware files to this folder and try again.";
                     errorshort = "No firmware files found.";
                 }

@@ -654,11 +654,11 @@ namespace DeraggerSoftware.UserControls.Dialogs {
                         "Serial Connection is not supported yet !");
                   }
 
-                  DeviceType KeyPadDeviceType = DeviceType.KeyPad;
+                  DeviceType KeyPadDeviceType = DeviceType.Keypad;
                   string statusStr = "Keypad firmware version ( ";
 
                   if (s == Keypad.ADVANCED_KEYPAD_AND_DATALOGGER) {
-                     KeyPadDeviceType = DeviceType.AdvKeyPad;
+                     KeyPadDeviceType = DeviceType.AdvancedKeypad;
                      statusStr = "Advanced Keypad firmware version ( ";
                   }
 
