@@ -198,6 +198,7 @@ namespace DeraggerSoftware.Tests
             Assert.Equal(840, grid.Rows[1].Cells["HourOfDay"].Value);
             Assert.Equal(30, grid.Rows[1].Cells["MinOfDay"].Value);
 
+            // A pick sets the cell to the item's ValueMember value (as here); Mono drops picks (README).
             grid.CurrentCell = grid.Rows[4].Cells["EventType"];
             grid.Rows[4].Cells["HourOfDay"].Value = 60;  // 01:00
             grid.Rows[4].Cells["EventType"].Value = 1;   // start
