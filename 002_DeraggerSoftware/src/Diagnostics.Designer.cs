@@ -507,6 +507,7 @@ namespace DeraggerSoftware
             flowLayoutPanelStatus.AutoScroll = true;
             flowLayoutPanelStatus.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutPanelStatus.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            flowLayoutPanelStatus.WrapContents = false;
             flowLayoutPanelStatus.Controls.AddRange(new System.Windows.Forms.Control[] { this.tableLayoutOVPanel, this.tableLayoutPanel1, this.tableLayoutPanel3, this.tableLayoutPanel2 });
             // tabPageDiagnosticsStatus
             this.tabPageDiagnosticsStatus.Name = "tabPageDiagnosticsStatus";
@@ -751,6 +752,7 @@ namespace DeraggerSoftware
             flowLayoutPanelCounters.AutoScroll = true;
             flowLayoutPanelCounters.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutPanelCounters.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            flowLayoutPanelCounters.WrapContents = false;
             flowLayoutPanelCounters.Controls.AddRange(new System.Windows.Forms.Control[] { this.tableLayoutPanelCounters01, this.tableLayoutPanelCounters02, this.tableLayoutPanelCounters03, this.maskedTextBoxDateTime, this.tableLayoutPanel6 });
             // tabPageDiagnosticsCounters
             this.tabPageDiagnosticsCounters.Name = "tabPageDiagnosticsCounters";
@@ -892,6 +894,7 @@ namespace DeraggerSoftware
             this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.tableLayoutPanel8.Size = new System.Drawing.Size(400, 130);
+            this.tableLayoutPanel8.Controls.Add(this.labelCheckCTInstructions, 0, 0);
             this.tableLayoutPanel8.Controls.Add(this.label18, 1, 0);
             this.tableLayoutPanel8.Controls.Add(this.label19, 2, 0);
             this.tableLayoutPanel8.Controls.Add(this.label23, 3, 0);
@@ -948,6 +951,7 @@ namespace DeraggerSoftware
             flowLayoutPanelPumpAnalysisPower.AutoScroll = true;
             flowLayoutPanelPumpAnalysisPower.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutPanelPumpAnalysisPower.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            flowLayoutPanelPumpAnalysisPower.WrapContents = false;
             flowLayoutPanelPumpAnalysisPower.Controls.AddRange(new System.Windows.Forms.Control[] { this.tableLayoutPanel7, this.tableLayoutPanel8, this.labelCTWarning, this.tableLayoutPanel19 });
             // tabPageDiagnosticsPumpAnalysisPower
             this.tabPageDiagnosticsPumpAnalysisPower.Name = "tabPageDiagnosticsPumpAnalysisPower";
@@ -1002,6 +1006,7 @@ namespace DeraggerSoftware
             flowLayoutPanelDailyCounters.AutoScroll = true;
             flowLayoutPanelDailyCounters.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutPanelDailyCounters.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            flowLayoutPanelDailyCounters.WrapContents = false;
             flowLayoutPanelDailyCounters.Controls.AddRange(new System.Windows.Forms.Control[] { this.tableLayoutPanelReadDailyCounters, this.panelDailyCounterLogs });
             // tabPageDiagnosticsDailyCounters
             this.tabPageDiagnosticsDailyCounters.Name = "tabPageDiagnosticsDailyCounters";
@@ -1173,12 +1178,12 @@ namespace DeraggerSoftware
             this.maskedTextBoxRunTimeMonitorDaysToAverage.TextChanged += new System.EventHandler(this.maskedTextBoxRunTimeMonitorDaysToAverage_TextChanged);
             // maskedTextBoxRunTimeMonitorLoSetpointHour
             this.maskedTextBoxRunTimeMonitorLoSetpointHour.Name = "maskedTextBoxRunTimeMonitorLoSetpointHour";
-            this.maskedTextBoxRunTimeMonitorLoSetpointHour.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorLoSetpointHour.Size = new System.Drawing.Size(40, 20);
             this.maskedTextBoxRunTimeMonitorLoSetpointHour.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.maskedTextBox_KeyPress);
             this.maskedTextBoxRunTimeMonitorLoSetpointHour.TextChanged += new System.EventHandler(this.maskedTextBoxRunTimeMonitorLoSetpointHour_TextChanged);
             // maskedTextBoxRunTimeMonitorLoSetpointMin
             this.maskedTextBoxRunTimeMonitorLoSetpointMin.Name = "maskedTextBoxRunTimeMonitorLoSetpointMin";
-            this.maskedTextBoxRunTimeMonitorLoSetpointMin.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorLoSetpointMin.Size = new System.Drawing.Size(40, 20);
             this.maskedTextBoxRunTimeMonitorLoSetpointMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.maskedTextBox_KeyPress);
             this.maskedTextBoxRunTimeMonitorLoSetpointMin.TextChanged += new System.EventHandler(this.maskedTextBoxRunTimeMonitorLoSetpointMin_TextChanged);
             // tableLayoutPanel11
@@ -1191,12 +1196,12 @@ namespace DeraggerSoftware
             this.tableLayoutPanel11.Controls.Add(this.maskedTextBoxRunTimeMonitorLoSetpointMin, 1, 0);
             // maskedTextBoxRunTimeMonitorHiSetpointHour
             this.maskedTextBoxRunTimeMonitorHiSetpointHour.Name = "maskedTextBoxRunTimeMonitorHiSetpointHour";
-            this.maskedTextBoxRunTimeMonitorHiSetpointHour.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorHiSetpointHour.Size = new System.Drawing.Size(40, 20);
             this.maskedTextBoxRunTimeMonitorHiSetpointHour.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.maskedTextBox_KeyPress);
             this.maskedTextBoxRunTimeMonitorHiSetpointHour.TextChanged += new System.EventHandler(this.maskedTextBoxRunTimeMonitorHiSetpointHour_TextChanged);
             // maskedTextBoxRunTimeMonitorHiSetpointMin
             this.maskedTextBoxRunTimeMonitorHiSetpointMin.Name = "maskedTextBoxRunTimeMonitorHiSetpointMin";
-            this.maskedTextBoxRunTimeMonitorHiSetpointMin.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorHiSetpointMin.Size = new System.Drawing.Size(40, 20);
             this.maskedTextBoxRunTimeMonitorHiSetpointMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.maskedTextBox_KeyPress);
             this.maskedTextBoxRunTimeMonitorHiSetpointMin.TextChanged += new System.EventHandler(this.maskedTextBoxRunTimeMonitorHiSetpointMin_TextChanged);
             // tableLayoutPanel12
@@ -1210,11 +1215,11 @@ namespace DeraggerSoftware
             // maskedTextBoxRunTimeMonitorHourAverage
             this.maskedTextBoxRunTimeMonitorHourAverage.Name = "maskedTextBoxRunTimeMonitorHourAverage";
             this.maskedTextBoxRunTimeMonitorHourAverage.ReadOnly = true;
-            this.maskedTextBoxRunTimeMonitorHourAverage.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorHourAverage.Size = new System.Drawing.Size(40, 20);
             // maskedTextBoxRunTimeMonitorMinutesAverage
             this.maskedTextBoxRunTimeMonitorMinutesAverage.Name = "maskedTextBoxRunTimeMonitorMinutesAverage";
             this.maskedTextBoxRunTimeMonitorMinutesAverage.ReadOnly = true;
-            this.maskedTextBoxRunTimeMonitorMinutesAverage.Size = new System.Drawing.Size(80, 20);
+            this.maskedTextBoxRunTimeMonitorMinutesAverage.Size = new System.Drawing.Size(40, 20);
             // tableLayoutPanel10
             this.tableLayoutPanel10.AutoSize = true;
             this.tableLayoutPanel10.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -1374,6 +1379,7 @@ namespace DeraggerSoftware
             flowLayoutPanelDailyLogMonitors.AutoScroll = true;
             flowLayoutPanelDailyLogMonitors.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutPanelDailyLogMonitors.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            flowLayoutPanelDailyLogMonitors.WrapContents = false;
             flowLayoutPanelDailyLogMonitors.Controls.AddRange(new System.Windows.Forms.Control[] { this.tableLayoutPanelDailyLogsMonitor });
             // tabPageDailyLogMonitors
             this.tabPageDailyLogMonitors.Name = "tabPageDailyLogMonitors";

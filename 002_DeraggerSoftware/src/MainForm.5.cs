@@ -524,6 +524,30 @@ namespace DeraggerSoftware
                         }
                     }
 
+                    // Read block of 2 registers starting at addr 899. Relocating start register in 2mA Switches
+                    if (SessionData.FirmwareVersion >= new VersionNumber(1, 8, 6))
+                    {
+                        // Keys 900-901 (Profibus module present, Profibus address), above the flow block.
+                        newReadRange = 2;
+                        try
+                        {
+                            startRegister = 899;
+                            oldReadRange8 = ReadHoldingRegisters(SessionData.LoggedInSlaveID, startRegister, newReadRange);
+
+                            registerAddress = 900;
+                            foreach (ushort value in oldReadRange8)
+                            {
+                                deraggerRegisterData.Add(registerAddress, value);
+                                registerAddress++;
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            Log(MethodBase.GetCurrentMethod(), "Error reading daily log registers.");
+                            throw;
+                        }
+                    }
+
                     // 2.7.5 changed the release version number from 16.x to 2.x
                     // for now we dont want to change any logic which checks the
                     // firmware version, but we need to overwrite the firmware version number
@@ -651,6 +675,22 @@ namespace DeraggerSoftware
                             Log(MethodBase.GetCurrentMethod(), "Error reading register block 1600.1609");
                             throw;
                             // We will retry entire read so don't catch this
+                        }
+                    }
+
+                    // Timed licence key, sequence index, licence entry and clock: keys 1800-1818,
+                    // from the version the licence writes require.
+                    if (SessionData.FirmwareVersion >= new VersionNumber(2, 2, 4))
+                    {
+                        newReadRange = 19;
+                        startRegister = 1799;
+                        oldReadRange8 = ReadHoldingRegisters(SessionData.LoggedInSlaveID, startRegister, newReadRange);
+
+                        registerAddress = 1800;
+                        foreach (ushort value in oldReadRange8)
+                        {
+                            deraggerRegisterData.Add(registerAddress, value);
+                            registerAddress++;
                         }
                     }
 
@@ -948,9 +988,12 @@ namespace DeraggerSoftware
         }
 
         /// <summary>
-        /// Samples the device clock back to back, with no delay, until StopSample is set, the
+        /// Every TimeInterval ms reads the device clock and the registers of RegistersToLog (by
+        /// their 1-based number) into Values under the clock time, until StopSample is set, the
         /// worker is cancelled, or MaxSampleTime seconds have passed; a MaxSampleTime of 5 stops
-        /// after 5000 ms. Any exception ends sampling silently, and the result is always true.
+        /// after 5000 ms. The clock counts whole seconds, so a later value read in the same
+        /// second replaces the earlier one. Any exception ends sampling silently, and the result
+        /// is always true.
         /// </summary>
         private bool FastScanRead(BackgroundWorker worker, FastScanRead fsr)
         {
@@ -960,6 +1003,7 @@ namespace DeraggerSoftware
             {
                 System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
                 stopWatch.Start();
+                fsr.Values = new Dictionary<DateTime, ushort>();
 
                 do
                 {
@@ -970,6 +1014,13 @@ namespace DeraggerSoftware
                     // new DateTime(Ticks) gives Kind Unspecified, so the Utc kind set by
                     // FromUnixTime is not carried over.
                     var currentDateTime = new DateTime(rtcRead.RTC.Ticks);
+                    foreach (ushort register in fsr.RegistersToLog)
+                    {
+                        ushort value;
+                        if (ReadSingleRegister(worker, register, out value))
+                            fsr.Values[currentDateTime] = value;
+                    }
+                    System.Threading.Thread.Sleep(fsr.TimeInterval);
 
                     isAbort = worker.CancellationPending;
                 } while (!fsr.StopSample && !isAbort && (stopWatch.ElapsedMilliseconds < (fsr.MaxSampleTime * 1000)));

@@ -1,6 +1,7 @@
 // Stand-in for the deragger controller: its holding-register memory and the behaviours the program relies on
 // (login at wire 0/1, clock at 104-107, event/user/change logs and daily counters read through index registers,
-// reset via 47, which also opens a window for its bootloader (Bootloader.cs), licence registers that stay locked).
+// reset via 47, which also opens a window for its bootloader (Bootloader.cs), application enable registers that stay
+// locked, a licence key check that refuses every key and a licence table with no licence in it).
 // Addresses here are wire addresses (the program's key - 1).
 using System;
 using System.Collections.Generic;
@@ -36,9 +37,11 @@ namespace DeraggerDevice
 		static readonly int[][] Windows = { new[] { 48, 49, 5 }, new[] { 591, 592, 5 }, new[] { 639, 640, 5 },
 			new[] { 429, 430, 1 }, new[] { 431, 432, 1 }, new[] { 433, 434, 1 }, new[] { 435, 436, 1 }, new[] { 437, 438, 1 }, new[] { 439, 440, 1 } };
 		const int DailyErase = 428, DailyAverage = 449, Reset = 47, Clock = 104, MotorRunning = 2;
+		// Licence key (keys 1800-1807), licence slot index (key 1808, slots 0-509) and the slot's licence number (key 1809).
+		const int LicenceKey = 1799, LicenceIndex = 1807, LicenceEntry = 1808, LastLicenceSlot = 509;
 
-		// Application enable registers (keys 610-617, 1100-1104) and licence key registers (keys 1800-1807): never written.
-		static bool Locked(int a) { return (a >= 609 && a <= 616) || (a >= 1099 && a <= 1103) || (a >= 1799 && a <= 1806); }
+		// Application enable registers (keys 610-617, 1100-1104): never written.
+		static bool Locked(int a) { return (a >= 609 && a <= 616) || (a >= 1099 && a <= 1103); }
 
 		// Enable-code logins (the application user IDs 63000-63012) are refused whatever the options say.
 		static bool EnableCodeUser(ushort id) { return id >= 63000 && id <= 63012; }
@@ -144,6 +147,13 @@ namespace DeraggerDevice
 					v[first + i - start] = entry[i];
 				_mem[index]--;
 			}
+			// No slot holds a licence (0xFFFF: empty); after a read of the slot the index moves on to the next
+			// slot holding one, which is none, so to the last slot.
+			if (has(LicenceEntry))
+			{
+				v[LicenceEntry - start] = 0xFFFF;
+				_mem[LicenceIndex] = LastLicenceSlot;
+			}
 			return v;
 		}
 
@@ -198,6 +208,13 @@ namespace DeraggerDevice
 				ushort hi = has(Clock + 2) ? _mem[Clock + 2] : (ushort)(clock >> 16);
 				ushort lo = has(Clock + 3) ? _mem[Clock + 3] : (ushort)clock;
 				_clockOffset = ((long)hi << 16 | lo) - DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			}
+			// Every licence key is refused: the key registers then read non-zero (all zero would mean accepted).
+			if (Enumerable.Range(LicenceKey, 8).Any(has))
+			{
+				for (int i = 0; i < 8; i++)
+					_mem[LicenceKey + i] = 0xFFFF;
+				Console.WriteLine("{0:HH:mm:ss} licence key refused", DateTime.Now);
 			}
 			foreach (var c in ChangeIds)
 				if (has(c.Key))

@@ -3,20 +3,25 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using DeraggerSoftware.Classes;
 using Modbus.Device;
 using PrinoZa.Versioning;
 using Xunit;
+using static DeraggerSoftware.Tests.ScreenTestSupport;
 
 namespace DeraggerSoftware.Tests
 {
     /// <summary>
-    /// The main window's own comms code (read-all, login, keep-alive read, GP-write) against the
-    /// device stand-in, reached over Modbus TCP as the TCP Connect dialog leaves it.
+    /// The main window's own comms code (read-all, login, keep-alive read, GP-write) and the screens
+    /// that show what it reads against the device stand-in, reached over Modbus TCP as the TCP
+    /// Connect dialog leaves it.
     /// </summary>
     public class ConnectionTests
     {
@@ -26,7 +31,7 @@ namespace DeraggerSoftware.Tests
             private readonly Process process;
             private readonly TcpClient client;
 
-            public Device(string firmware)
+            public Device(string firmware, string options = "")
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
@@ -35,7 +40,7 @@ namespace DeraggerSoftware.Tests
                 // Test assembly: tests/DeraggerSoftware.Tests/bin/Debug/net48; the stand-in is built beside it in the solution.
                 string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                     "../../../../../stubs/DeraggerDevice/bin/Debug/net48/DeraggerDevice.exe"));
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp " + port + " --fw " + firmware)
+                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp " + port + " --fw " + firmware + " " + options)
                     { UseShellExecute = false, RedirectStandardOutput = true });
                 for (int i = 0; client == null; i++)
                 {
@@ -52,6 +57,9 @@ namespace DeraggerSoftware.Tests
                 SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
                 SessionData.FirmwareVersionInitialized = false;
                 SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
+                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker(); // both as the main window's Load leaves them
+                SessionData.AutoReadEnabled = true;
+                while (SessionData.DeQueueCommsRequest() != null) { }
             }
 
             public void Dispose()
@@ -64,9 +72,39 @@ namespace DeraggerSoftware.Tests
             }
         }
 
-        private static object Call(MainForm form, string method, params object[] args)
+        private static object Call(object o, string method, params object[] args)
         {
-            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Runs the queued requests as the comms worker does: the main window's worker code, then
+        /// every completion handler on the shared worker, at most 20. Returns the message boxes they open (answered).
+        /// </summary>
+        private static List<string> RunQueued(MainForm form)
+        {
+            List<string> seen = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    seen.Add(box.Text + "|" + string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            Field<System.Windows.Forms.Timer>(form, "DeraggerCommsMessageTimer").Stop(); // this loop stands in for its ticks
+            object request;
+            for (int i = 0; i < 20 && (request = SessionData.DeQueueCommsRequest()) != null; i++)
+            {
+                DoWorkEventArgs work = new DoWorkEventArgs(request);
+                Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, work);
+                Call(SessionData.DeraggerCommsManagerBGW, "OnRunWorkerCompleted", new RunWorkerCompletedEventArgs(work.Result, null, false));
+            }
+            timer.Dispose();
+            return seen;
         }
 
         private static bool ReadAll(MainForm form)
@@ -152,6 +190,67 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal(65531, SessionData.GetRegisterValue(420));
                 Assert.Equal(80, SessionData.GetRegisterValue(421));
                 Assert.Equal(30, SessionData.GetRegisterValue(424));
+            }
+        }
+
+        [Fact]
+        public void ProfibusShowsTheDeviceAddressAndAWrittenAddressReadsBack()
+        {
+            using (Device device = new Device("2.7.5", "--reg 900=10"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.DeraggerSetting = new DeraggerSettings();
+                ProfibusSettings screen = new ProfibusSettings(new Panel());
+                RunQueued(form);
+                MaskedTextBox address = Field<MaskedTextBox>(screen, "maskedTBAddress");
+                Assert.Equal("10", address.Text);
+
+                address.Text = "9";
+                SessionData.CurrentControl = screen;
+                Call(form, "buttonWrite_Click", null, EventArgs.Empty);
+                Call(form, "buttonRead_Click", null, EventArgs.Empty);
+                RunQueued(form);
+                Assert.Equal(9, SessionData.GetRegisterValue(901));
+                screen.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheLicenceScreenShowsThatTheDeviceRefusedAnAllZeroKey()
+        {
+            using (Device device = new Device("2.7.5"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SubscriptionLicencing screen = new SubscriptionLicencing(new Panel());
+                RunQueued(form); // the slot index, then the slots: the device holds no licence
+                Field<MaskedTextBox>(screen, "maskedTextBoxActivationCode").Text = new string('0', 32);
+                Call(screen, "buttonNewCode_Click", null, EventArgs.Empty);
+
+                string shown = Assert.Single(RunQueued(form).Where(m => m.Contains("key")));
+                Assert.StartsWith("Invalid key", shown);
+                Assert.Contains("Register 1800", shown);
+                screen.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CurrentTrendingDrawsTheValuesItScansFromTheDevice()
+        {
+            using (Device device = new Device("2.7.5", "--reg 87=150"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                CurrentTrending screen = new CurrentTrending(new Panel());
+                SessionData.CurrentControl = screen;
+                Call(screen, "button2_Click", null, EventArgs.Empty);
+                FastScanRead scan = Assert.IsType<FastScanRead>(SessionData.DeQueueCommsRequest());
+                scan.MaxSampleTime = 2; // of 30 s
+                SessionData.AddCommsRequest(scan);
+                RunQueued(form);
+
+                Series series = Field<Series>(screen, "series1");
+                Assert.Equal(2, series.Points.Count); // one a second
+                Assert.All(series.Points, p => Assert.Equal(15.0, p.YValues[0]));
+                screen.Dispose();
             }
         }
 

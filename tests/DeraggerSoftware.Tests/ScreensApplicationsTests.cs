@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
@@ -41,29 +39,6 @@ namespace DeraggerSoftware.Tests
             form.Show();
             Application.DoEvents();
             return screen;
-        }
-
-        /// <summary>Runs the action and answers the message box it opens, returning the box's caption and text.</summary>
-        private static string AnswerMessageBox(Action action)
-        {
-            string seen = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box != null)
-                {
-                    timer.Stop();
-                    IEnumerable<string> texts = box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box) as string);
-                    seen = box.Text + "|" + string.Join("|", texts);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            return seen;
         }
 
         [Fact]
@@ -254,28 +229,6 @@ namespace DeraggerSoftware.Tests
             AnalogueInputSetPtsWriteRequest write = new AnalogueInputSetPtsWriteRequest();
             Assert.Equal(1000, WriteValue(write, 170));
             Assert.Equal(0x100, Convert.ToInt32(WriteValue(write, 171)));
-            screen.Dispose();
-        }
-
-        [Fact]
-        public void SubscriptionKeyIsWrittenToTheDeviceAndItsRefusalShown()
-        {
-            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
-            SubscriptionLicencing screen = new SubscriptionLicencing(panel);
-            Assert.IsType<SetLicencingIndex>(SessionData.DeQueueCommsRequest());
-
-            Field<MaskedTextBox>(screen, "maskedTextBoxActivationCode").Text = "1A2B0000000000000000000000000000";
-            Call(screen, "buttonNewCode_Click", null, EventArgs.Empty);
-            GeneralPurposeWrite write = Assert.IsType<GeneralPurposeWrite>(SessionData.DeQueueCommsRequest());
-            Assert.Equal(Enumerable.Range(1800, 8), write.WriteInfo.Select(w => (int)w.Register));
-            Assert.Equal((ushort)0x1A2B, write.WriteInfo[0].Value);
-
-            Complete(screen, write);
-            ReadTimedLicenceAppEnableRegisters readBack = Assert.IsType<ReadTimedLicenceAppEnableRegisters>(SessionData.DeQueueCommsRequest());
-            SessionData.RegisterReadAllCollection[1800] = 0x1A2B; // the device did not take the key
-            string shown = AnswerMessageBox(() => Complete(screen, readBack));
-            Assert.StartsWith("Invalid key", shown);
-            Assert.Contains("Register 1800", shown);
             screen.Dispose();
         }
 
