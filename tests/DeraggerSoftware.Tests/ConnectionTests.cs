@@ -83,28 +83,17 @@ namespace DeraggerSoftware.Tests
         /// </summary>
         private static List<string> RunQueued(MainForm form)
         {
-            List<string> seen = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    seen.Add(box.Text + "|" + string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-                    box.Close();
-                }
-            };
-            timer.Start();
             Field<System.Windows.Forms.Timer>(form, "DeraggerCommsMessageTimer").Stop(); // this loop stands in for its ticks
-            object request;
-            for (int i = 0; i < 20 && (request = SessionData.DeQueueCommsRequest()) != null; i++)
+            return Answering(() =>
             {
-                DoWorkEventArgs work = new DoWorkEventArgs(request);
-                Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, work);
-                Call(SessionData.DeraggerCommsManagerBGW, "OnRunWorkerCompleted", new RunWorkerCompletedEventArgs(work.Result, null, false));
-            }
-            timer.Dispose();
-            return seen;
+                object request;
+                for (int i = 0; i < 20 && (request = SessionData.DeQueueCommsRequest()) != null; i++)
+                {
+                    DoWorkEventArgs work = new DoWorkEventArgs(request);
+                    Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, work);
+                    Call(SessionData.DeraggerCommsManagerBGW, "OnRunWorkerCompleted", new RunWorkerCompletedEventArgs(work.Result, null, false));
+                }
+            });
         }
 
         private static bool ReadAll(MainForm form)

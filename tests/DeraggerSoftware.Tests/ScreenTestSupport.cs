@@ -1,14 +1,16 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 
 namespace DeraggerSoftware.Tests
 {
     /// <summary>
-    /// What the screen tests share: a file-view session over an all-zero register cache, and
-    /// reaching a screen's own handlers and a write request's registers.
+    /// What the screen tests share: a file-view session over an all-zero register cache,
+    /// reaching a screen's own handlers and a write request's registers, and answering its dialogs.
     /// </summary>
     internal static class ScreenTestSupport
     {
@@ -33,19 +35,60 @@ namespace DeraggerSoftware.Tests
             while (SessionData.DeQueueCommsRequest() != null) { }
         }
 
+        internal const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>A field of the object or of a base class, else a property.</summary>
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            return (T)o.GetType().GetProperty(name, Any).GetValue(o);
         }
 
         internal static void Call(object o, string name, params object[] args)
         {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
         internal static void Complete(object screen, object request)
         {
             Call(screen, "CommsCompletionHandler", null, new RunWorkerCompletedEventArgs(request, null, false));
+        }
+
+        /// <summary>
+        /// Runs the action while answering what it opens: a file dialog gets the name saveAs, a message
+        /// box the answer. Returns the message boxes' texts.
+        /// </summary>
+        internal static List<string> Answering(Action action, string saveAs = null, DialogResult answer = DialogResult.OK)
+        {
+            List<string> seen = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        object dialog = f.GetType().GetField("owner", Any).GetValue(f);
+                        seen.Add("file dialog " + f.Text);
+                        Field<ComboBox>(dialog, "fileNameComboBox").Text = saveAs;
+                        Field<Button>(dialog, "openSaveButton").PerformClick();
+                    }
+                    else if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        seen.Add(f.Text + "|" + string.Join("|", f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                        f.DialogResult = answer;
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return seen;
         }
 
         internal static object WriteValue(GeneralPurposeWrite write, ushort register)

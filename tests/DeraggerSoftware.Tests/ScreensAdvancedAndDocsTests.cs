@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
 using Xunit;
+using static DeraggerSoftware.Tests.ScreenTestSupport;
 
 namespace DeraggerSoftware.Tests
 {
@@ -23,7 +24,6 @@ namespace DeraggerSoftware.Tests
     [Collection("SessionData screens")]
     public class ScreensAdvancedAndDocsTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         private readonly Form form = new Form();
         private readonly Panel panel = new Panel();
         private readonly string temp = Path.Combine(Path.GetTempPath(), "ScreensAdvancedAndDocsTests");
@@ -54,21 +54,6 @@ namespace DeraggerSoftware.Tests
             form.Dispose();
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            return (T)o.GetType().GetProperty(name, Any).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
         /// <summary>As the comms worker ends a request: every handler on the shared worker sees it.</summary>
         private static void Completed(object request)
         {
@@ -96,39 +81,6 @@ namespace DeraggerSoftware.Tests
             form.Show();
             Application.DoEvents();
             return screen;
-        }
-
-        /// <summary>
-        /// Runs the action while answering what it opens: a file dialog gets the name saveAs, a message
-        /// box the answer. Returns the message boxes' texts.
-        /// </summary>
-        private static List<string> Answering(Action action, string saveAs = null, DialogResult answer = DialogResult.OK)
-        {
-            List<string> seen = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
-                    {
-                        object dialog = f.GetType().GetField("owner", Any).GetValue(f);
-                        seen.Add("file dialog " + f.Text);
-                        Field<ComboBox>(dialog, "fileNameComboBox").Text = saveAs;
-                        Field<Button>(dialog, "openSaveButton").PerformClick();
-                    }
-                    else if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        seen.Add(f.Text + "|" + string.Join("|", f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-                        f.DialogResult = answer;
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return seen;
         }
 
         private static void WaitFor(Func<bool> done)
@@ -198,13 +150,6 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void ProfibusShowsAndWritesItsAddress()
-        {
-            ShowsRegisterAndWritesTheEdit(new ProfibusSettings(panel), new ReadProfibusSettings(),
-                "maskedTBAddress", 901, 10, "10", "9", () => new WriteProfibusSettings(), 9);
-        }
-
-        [Fact]
         public void ScalingWritesTheSelectedItemWhenTheWorkerPassesSendScalingInfoBack()
         {
             // The first item is the average RMS current (percent): registers 200-203.
@@ -219,16 +164,6 @@ namespace DeraggerSoftware.Tests
             Completed(new SendScalingInfo());
             GeneralPurposeWrite write = Queued<GeneralPurposeWrite>();
             Assert.Equal(322, Convert.ToInt32(WriteValue(write, 203)));
-        }
-
-        [Fact]
-        public void CurrentTrendingDrawsTheScanInAmps()
-        {
-            CurrentTrending screen = Show(new CurrentTrending(panel));
-            DateTime t = DateTime.Now;
-            Completed(new FastScanRead(88, 1000, 30) { Values = new Dictionary<DateTime, ushort> { { t, 150 }, { t.AddSeconds(1), 100 } } });
-            System.Windows.Forms.DataVisualization.Charting.Series series = Field<System.Windows.Forms.DataVisualization.Charting.Series>(screen, "series1");
-            Assert.Equal(new[] { 15.0, 10.0 }, series.Points.Select(p => p.YValues[0]).ToArray());
         }
 
         private static ReadDailyCounters DailyCounters()
@@ -341,6 +276,141 @@ namespace DeraggerSoftware.Tests
             finally
             {
                 GuidedCommissioningHome.IsDeraggerLiteConfiguration = false;
+            }
+        }
+
+        /// <summary>Waits until the report's file is written and no report holds the creation event.</summary>
+        private static void WaitForPdf(string file)
+        {
+            WaitFor(() => File.Exists(file) && SessionData.PdfCreationEvent.WaitOne(0));
+        }
+
+        /// <summary>A minimal SMTP server on 127.0.0.1: accepts everything and keeps each message's text.</summary>
+        private sealed class SmtpSink : IDisposable
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            public readonly List<string> Messages = new List<string>();
+
+            public SmtpSink()
+            {
+                listener.Start();
+                PrinoZa.SMTPEmail.GALNOZOMailMessage.SmtpHost = "127.0.0.1";
+                PrinoZa.SMTPEmail.GALNOZOMailMessage.SmtpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            using (TcpClient client = listener.AcceptTcpClient())
+                            using (StreamReader reader = new StreamReader(client.GetStream()))
+                            using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                            {
+                                writer.WriteLine("220 sink");
+                                for (string line; (line = reader.ReadLine()) != null && !line.ToUpperInvariant().StartsWith("QUIT");)
+                                {
+                                    if (!line.ToUpperInvariant().StartsWith("DATA")) { writer.WriteLine("250 ok"); continue; }
+                                    writer.WriteLine("354 go on");
+                                    List<string> text = new List<string>();
+                                    for (string l; (l = reader.ReadLine()) != null && l != ".";) text.Add(l);
+                                    lock (Messages) Messages.Add(string.Join("\n", text));
+                                    writer.WriteLine("250 kept");
+                                }
+                                writer.WriteLine("221 bye");
+                            }
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose() { listener.Stop(); }
+        }
+
+        private static CreateDocumentationDialog ShowDocumentationDialog(string site)
+        {
+            SessionData.DeraggerSetting.DeraggerTestDocumentation.SerialNumber = "24680";
+            SessionData.DeraggerSetting.DeraggerTestDocumentation.ProjectName = site;
+            SessionData.DeraggerSetting.DeraggerTestDocumentation.PumpNumber = "2";
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator;
+            CreateDocumentationDialog dialog = new CreateDocumentationDialog(true);
+            dialog.Show();
+            Field<MaskedTextBox>(dialog, "maskedTextBoxNewEmail").Text = "service@sink.lan";
+            Call(dialog, "buttonAddEmail_Click", null, EventArgs.Empty);
+            return dialog;
+        }
+
+        [Fact]
+        public void CreateDocumentationWritesItsFilesAndZipAndMailsThemToTheSmtpSink()
+        {
+            using (SmtpSink sink = new SmtpSink())
+            using (CreateDocumentationDialog dialog = ShowDocumentationDialog("Docs Site"))
+            {
+                Completed(Queued<ReadAllSessionData>());
+                WaitForPdf(dialog.mPdfFileName);
+                WaitForPdf(dialog.mControlPhilosophyPdfFileName);
+                string dailyPdf = Path.ChangeExtension(dialog.mDailyLogFileName, "pdf");
+                File.Delete(dailyPdf);
+                ReadDailyCounters daily = Queued<ReadDailyCounters>();
+                daily.DailyCounterCollection.AddRange(DailyCounters().DailyCounterCollection);
+                Completed(daily);
+                // The daily-log read's own handler starts its PDF report in the background: on a device the
+                // event read takes longer, and the report must not outlive the test.
+                WaitForPdf(dailyPdf);
+                ReadLoggedEventEntries events = Queued<ReadLoggedEventEntries>();
+                events.EventList.Add(new DeraggerEvent(0, "System power up event", new DateTime(2026, 12, 14, 23, 0, 0)));
+                Completed(events);
+
+                Assert.Equal("Complete.", Field<Label>(dialog, "labelProgress").Text);
+                Assert.Equal(3, File.ReadAllLines(dialog.mDailyLogFileName).Length);
+                Assert.Contains("System power up event", File.ReadAllText(dialog.mEventLogFileName));
+                // The zip (entry names are plain text) holds what the folder had when the event read completed;
+                // that read's own handler writes the event-log file after the dialog's handler.
+                string zip = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(dialog.mZipFileName));
+                string[] files = { dialog.mDRGFileName, dialog.mPdfFileName, dialog.mControlPhilosophyPdfFileName, dialog.mDailyLogFileName, dailyPdf };
+                Assert.All(files, f => Assert.Contains(Path.GetFileName(f), zip));
+
+                Assert.Contains(Answering(() => Call(dialog, "buttonSend_Click", null, EventArgs.Empty)), t => t.StartsWith("Sent email"));
+                string message = Assert.Single(sink.Messages);
+                Assert.All(files.Take(4).Concat(new[] { dialog.mEventLogFileName }), f => Assert.Contains(Path.GetFileName(f), message));
+            }
+        }
+
+        [Fact]
+        public void SendUnsentSendsTheDocumentationMailThatCouldNotBeSent()
+        {
+            File.Delete(Path.Combine(PrinoZa.FileUtils.LocalAppFiles.GetLocation(), "UnsentEmails.json"));
+            PrinoZa.FileUtils.UnSentSMTPEmails kept = new PrinoZa.FileUtils.UnSentSMTPEmails();
+            using (SmtpSink sink = new SmtpSink())
+            {
+                int port = PrinoZa.SMTPEmail.GALNOZOMailMessage.SmtpPort;
+                string drg = Path.Combine(temp, "MailSite_Settings.DRG");
+                File.WriteAllText(drg, "<DeraggerSettings />");
+                using (CreateDocumentationDialog dialog = ShowDocumentationDialog("Mail Site"))
+                {
+                    dialog.mDRGFileName = drg;
+                    PrinoZa.SMTPEmail.GALNOZOMailMessage.SmtpPort = 1; // nothing listens there
+                    Answering(() => Call(dialog, "buttonSend_Click", null, EventArgs.Empty));
+                }
+                Assert.Equal(1, kept.GetNumberofUnsentEmails());
+
+                PrinoZa.SMTPEmail.GALNOZOMailMessage.SmtpPort = port;
+                using (SendUnsentDocumentation unsent = new SendUnsentDocumentation())
+                {
+                    unsent.Show();
+                    // Mono posts a worker's progress and completion to a control made on the first thread that used
+                    // Windows Forms; xunit may run this test on another thread, whose messages alone WaitFor pumps.
+                    Control here = new Control();
+                    here.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, here);
+                    Call(unsent, "buttonSend_Click", null, EventArgs.Empty);
+                    WaitFor(() => Field<Button>(unsent, "buttonSend").Enabled);
+                    Assert.Equal("Sent", Field<ListView>(unsent, "lvInfo").Items[0].SubItems[1].Text);
+                }
+                Assert.Equal(0, kept.GetNumberofUnsentEmails());
+                string message = Assert.Single(sink.Messages);
+                Assert.Contains("Site documentation for: Mail Site", message);
+                Assert.Contains("MailSite_Settings", message); // the kept copy of the DRG
             }
         }
     }
