@@ -674,37 +674,6 @@ namespace DeraggerSoftware
         }
 
         /// <summary>
-        /// This reinterprets a raw register as signed 16-bit, multiplies it by the divisor and
-        /// divides by 1000, giving three decimals. For example, a raw 65036 is read as -500, and
-        /// with a divisor of 10 it is shown as -5.000. If anything throws, an empty string is
-        /// returned.
-        /// </summary>
-        private String GetPowerDisplayValue(UInt16 value, Double divisor)
-        {
-            String retStr = String.Empty;
-
-            try
-            {
-                Double powerValue = 0;
-
-                Int16 convertedValue;
-                // The cast keeps the bit pattern, so values above 32767 become negative, which
-                // lets power readings go below zero.
-                convertedValue = (Int16)value;
-                powerValue = Convert.ToDouble(convertedValue);
-
-                powerValue = (powerValue * divisor)/1000;
-
-                retStr = String.Format("{0:0.000}", powerValue);
-            }
-            catch (Exception)
-            {
-            }
-
-            return retStr;
-        }
-
-        /// <summary>
         /// A right click on a column header opens the erase menu for that column's log, but only
         /// after six clicks within 5 seconds. Ordinary right clicks on headers therefore do
         /// nothing.

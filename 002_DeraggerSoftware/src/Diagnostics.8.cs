@@ -302,26 +302,6 @@ namespace DeraggerSoftware
         }
 
         /// <summary>
-        /// Same as the other constructor, except the caller chooses whether Load opens on the daily
-        /// logs tab.
-        /// </summary>
-        public Diagnostics(Panel panel, bool _bPageToDailyLogs)
-        {
-            InitializeComponent();
-            _panel = panel;
-            PageToDailyLogsTab = _bPageToDailyLogs;
-            if (SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled)
-            {
-                this.Cursor = Cursors.WaitCursor;
-                tabDiagnostics.Enabled = false;
-
-                DeraggerCommsRequest commsRequest = new ReadDailyLogMonitorSettings();
-                commsRequest.ShowNoConnectionMsgBox = false;
-                SessionData.AddCommsRequest(commsRequest, false, 1);
-            }
-        }
-
-        /// <summary>
         /// Load order: subscribe to comms, set up the LEDs and valid characters, trim tabs by
         /// firmware, load values and help texts, do the first poll, start the timer, then build the
         /// grids and menu.

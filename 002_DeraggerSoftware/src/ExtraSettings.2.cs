@@ -20,8 +20,6 @@ namespace DeraggerSoftware
 
         #region Member Variables
 
-        private bool IsProfibusEnabled;
-
         private bool IsAnalogueSetpointsEnabled { get; set; }
         private System.ComponentModel.RunWorkerCompletedEventHandler completionHandler;
 
@@ -407,8 +405,6 @@ namespace DeraggerSoftware
         private Button buttonDigitalAssignment;
         private Button buttonScaling;
         private Button buttonCurrentTrending;
-        private Button buttonFirmwareUtilities;
-        private Button buttonEnergySettings;
         private Button buttonDeraggerCommsSettings;
         private Button buttonTempMonitoring;
         private Button buttonAnalogInputs;

@@ -302,62 +302,6 @@ namespace DeraggerSoftware
             }
         }
 
-        /// <summary>
-        /// Raises the link's read timeout until a run of reads succeeds without error. Each round
-        /// does 10 reads of 100 registers from address 0.
-        /// </summary>
-        private void AdjustModbusReadTimeout()
-        {
-            ushort numRegisters = 100;
-            ushort startRegister = 0;
-            // This counts clean rounds in a row, not attempts. Any failure sets it back to zero.
-            int retryCount = 0;
-
-            try
-            {
-                // Update the read time out if an IO timeout occurs.
-                do
-                {
-                    try
-                    {
-                        Stopwatch stopWatch = new Stopwatch();
-                        stopWatch.Start();
-
-                        // A round succeeds only if all 10 reads complete. One exception fails the
-                        // whole round.
-                        for (int count = 0; count < 10; count++)
-                        {
-                            SessionData.MBUSMasterDeragger.ReadHoldingRegisters(SessionData.LoggedInSlaveID, startRegister, numRegisters);
-                        }
-
-                        stopWatch.Stop();
-                        long interval = stopWatch.ElapsedMilliseconds;
-                        double averageModbusTransactionTime = interval / 10.0;
-                        retryCount++;
-
-                    }
-                    catch (Exception)
-                    {
-                        // Every failed round adds 50 ms and restarts the count, so a timeout that
-                        // starts at 1000 ms stops growing after at most 20 failures, once it
-                        // reaches 2000 ms.
-                        retryCount = 0;
-                        SessionData.MBUSMasterDeragger.Transport.ReadTimeout += 50;
-                    }
-
-
-                } while (retryCount < 20 && SessionData.MBUSMasterDeragger.Transport.ReadTimeout < 2000);
-
-                // The loop ends after 20 clean rounds in a row or once the timeout reaches 2000
-                // ms. Whichever comes first, the timeout is logged as it stands.
-                Log(MethodInfo.GetCurrentMethod(), "Read Timeout Set to " + SessionData.MBUSMasterDeragger.Transport.ReadTimeout.ToString() + " mS");
-
-            }
-            catch (Exception)
-            {
-            }
-        }
-
 
         /// <summary>
         /// This method reads all the registers in the deragger, grouping them into distinct chunks due to limitations in the modbus

@@ -568,18 +568,6 @@ namespace DeraggerSoftware.Classes
 
     /// <summary>
     /// /::========================================================::\\
-    /// <!--       Entity Class BackgroundReadLogs        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Background Read Logs entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class BackgroundReadLogs : DeraggerReadRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
     /// <!--       Entity Class ReadLogsToSerialize        -->
     /// \\::========================================================::/
     /// </summary>
@@ -1004,39 +992,10 @@ namespace DeraggerSoftware.Classes
     public class UpdateFirmwareRequest : DeraggerWriteRequest
     {
         /// <summary>
-        /// Starts with no cancel, no update started, an empty port name and no valid firmware.
-        /// IsKeyPadFirmware and DownLoadProgressBar are left at false and null.
-        /// </summary>
-        public UpdateFirmwareRequest(FirmwareFileVersionInfo _firmwareFileVersion)
-        {
-            FirmwareFileVersion = _firmwareFileVersion;
-            CancelUpload = false;
-            UpdateStarted = false;
-            PortSelected = string.Empty;
-            ValidFirmwareFound = false;
-        }
-
-        /// <summary>
         /// /::========================================================::\\
         /// <!--       Class Member Definitions        -->
         /// \\::========================================================::/
         /// </summary>
-        public ProgressBar DownLoadProgressBar { get; set; }
-
-        public FirmwareFileVersionInfo FirmwareFileVersion { get; set; }
-
-        /// <summary>
-        /// This is a plain bool with no synchronisation, so a cancel set on one thread becomes
-        /// visible on another only through the reader's own polling.
-        /// </summary>
-        public bool CancelUpload { get; set; }
-
-        public bool UpdateStarted { get; set; }
-
-        public string PortSelected { get; set; }
-
-        public bool ValidFirmwareFound { get; set; }
-        public bool IsKeyPadFirmware { get; set; }
     }
 
     /// <summary>
@@ -1188,138 +1147,6 @@ namespace DeraggerSoftware.Classes
         /// \\::========================================================::/
         /// </summary>
         public DateTime RTC { get; set; }
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualRun        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Run entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualRun : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualStop        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Stop entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualStop : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualTrip        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Trip entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualTrip : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualClean        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Clean entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualClean : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualReset        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Reset entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualReset : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualEStop        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual E Stop entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualEStop : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualOverTemp        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Over Temp entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualOverTemp : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualSealLeak        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Seal Leak entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualSealLeak : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualInhibitON        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Inhibit ON entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualInhibitON : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualInhibitOFF        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Inhibit OFF entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualInhibitOFF : DeraggerWriteRequest
-    {
-    }
-
-    /// <summary>
-    /// /::========================================================::\\
-    /// <!--       Entity Class WriteVirtualVolumeControlRun        -->
-    /// \\::========================================================::/
-    /// </summary>
-    /// <remarks>
-    /// This class defines the Write Virtual Volume Control Run entity and the relationship(s) that it has with other entities.
-    /// </remarks>
-    public class WriteVirtualVolumeControlRun : DeraggerWriteRequest
-    {
     }
 
     /// <summary>

@@ -516,8 +516,6 @@ namespace DeraggerSoftware.Classes
      }
     public class VirtualEStop
     {
-        public String HelpTrip = "If the virtual E-Stop digital is triggered this selection will trip the Deragger.";
-        public String HelpAlarm = "If the virtual E-Stop digital is triggered this selection will initiate an alarm.";
         public int TripOrAlarm { get; set; }
         public int TripOrAlarmDefault { get; set; }
 
@@ -550,8 +548,6 @@ namespace DeraggerSoftware.Classes
      }
     public class VirtualOverTemp
     {
-        public String HelpTrip = "If the virtual Over Temp digital is triggered this selection will trip the Deragger.";
-        public String HelpAlarm = "If the virtual Over Temp digital is triggered this selection will initiate an alarm.";
         public int TripOrAlarm { get; set; }
         public int TripOrAlarmDefault { get; set; }
 
@@ -583,8 +579,6 @@ namespace DeraggerSoftware.Classes
  }
     public class VirtualSealLeak
     {
-        public String HelpTrip = "If the virtual Seal Leak digital is triggered this selection will trip the Deragger.";
-        public String HelpAlarm = "If the virtual Seal Leak digital is triggered this selection will initiate an alarm.";
         public int TripOrAlarm { get; set; }
         public int TripOrAlarmDefault { get; set; }
 

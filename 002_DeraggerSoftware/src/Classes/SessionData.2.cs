@@ -50,8 +50,6 @@ namespace DeraggerSoftware.Classes
 
 		public static bool AutoReadEnabled { get; set; }
 
-		public static bool ReadSSRAssignment { get; set; }
-
 		public static BackgroundWorker DeraggerCommsManagerBGW { get; set; }
 
 		/// <summary>
@@ -87,11 +85,6 @@ namespace DeraggerSoftware.Classes
 		/// Mod Bus comms to Deragger.
 		/// </summary>
 		public static IModbusSerialMaster MBUSMasterDeragger { get; set; }
-
-		/// <summary>
-		/// Mod Bus comms to Remote IO.
-		/// </summary>
-		public static IModbusSerialMaster MBUSMasterRemoteIO { get; set; }
 
 		/// <summary>
 		/// Connection status between PC and Deragger device.
@@ -165,8 +158,6 @@ namespace DeraggerSoftware.Classes
 		public static int HardwareRevisionNumber { get; set; }
 
 		public static Stopwatch LoggedInStopwatch { get; set; }
-
-		public static int EventLogIndex { get; set; }
 
 		public static int CommsReadWriteTimeoutMs { get; set; }
 
