@@ -1,12 +1,16 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
+using DeraggerSoftware.Classes;
 using PrinoZa.FileUtils;
 using PrinoZa.FirmwareUpload;
 using PrinoZa.MD5Utils;
 using PrinoZa.Versioning;
 using Xunit;
+using static DeraggerSoftware.Tests.ScreenTestSupport;
 
 namespace DeraggerSoftware.Tests
 {
@@ -129,6 +133,23 @@ namespace DeraggerSoftware.Tests
             args = new object[] { "\r\nid\r\nKP 1.4.7\r\n", null };
             Assert.False((bool)parse.Invoke(null, args));
             Assert.Equal("0.0.0", ((VersionNumber)args[1]).AsString);
+        }
+
+        [Fact]
+        public void ASuccessfulKeypadUploadWithoutADeraggerSessionReturnsToTheUser()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                // No deragger has been read, so the settings hold no serial number.
+                SessionData.DeraggerSetting = new DeraggerSettings();
+                UpdateFWRequest upload = new UpdateFWRequest(new UpdateFirmwareRequest(new FirmwareFileVersionInfo("KP_00_010500.galnozo_2", 0, DeviceType.Keypad))) { Success = true };
+
+                // As the comms worker hands the finished upload on; its documentation step must
+                // not leave the report gate shut.
+                Task done = Task.Run(() => Call(form, "DeraggerCommsManagerBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(upload, null, false)));
+                Assert.True(done.Wait(20000));
+                Assert.True(SessionData.PdfCreationEvent.WaitOne(0));
+            }
         }
     }
 }

@@ -162,6 +162,7 @@ namespace DeraggerSoftware.PDFReports
         {
             fileName = string.Empty;
 
+            int iSerialNumber = int.Parse(Settings.DeraggerTestDocumentation.SerialNumber);
             Classes.SessionData.PdfCreationEvent.WaitOne();
             Classes.SessionData.PdfCreationEvent.Reset();
 
@@ -173,7 +174,6 @@ namespace DeraggerSoftware.PDFReports
                 return false;
             }
 
-            int iSerialNumber = int.Parse(Settings.DeraggerTestDocumentation.SerialNumber);
             fileName = GetPdfFileName();
 
             CreateReportBGW.RunWorkerAsync(fileName);

@@ -155,6 +155,8 @@ namespace DeraggerSoftware.PDFReports
         {
             fileName = string.Empty;
 
+            int serialNumber = int.Parse(this.Settings.DeraggerTestDocumentation.SerialNumber);
+
             // PdfCreationEvent gates report runs. WaitOne blocks the caller until the previous run
             // releases it in DoWork's finally block, and Reset then holds it closed for this run.
             // Every path out of this method after the Reset must either start the worker or Set
@@ -170,8 +172,6 @@ namespace DeraggerSoftware.PDFReports
                 SessionData.PdfCreationEvent.Set();
                 return false;
             }
-
-            int serialNumber = int.Parse(this.Settings.DeraggerTestDocumentation.SerialNumber);
 
             fileName = GetPdfFileName();
             CreateReportBGW.RunWorkerAsync(fileName);
