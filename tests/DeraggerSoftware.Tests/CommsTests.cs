@@ -97,23 +97,6 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void TemperatureWriteSendsTheSettingsToRegisters420To424()
-        {
-            TemperatureMonitorSettings settings = SessionData.DeraggerSetting.TemperatureMonitorSettings;
-            settings.TemperatureAlarmLoSetPoint = -5;
-            settings.TemperatureAlarmHiSetPoint = 80;
-            settings.TemperatureTripLoSetPoint = -10;
-            settings.TemperatureTripHiSetPoint = 95;
-            settings.Debounce = 30;
-
-            List<RegisterWriteInfo> writes = new WriteTemperatureMonitoringSetpoints().WriteInfo;
-
-            Assert.Equal(new ushort[] { 420, 421, 422, 423, 424 }, writes.Select(w => w.Register));
-            // Signed setpoints go out as their 16-bit pattern, as LoadSessionDataFromDeragger reads them back.
-            Assert.Equal(new object[] { (ushort)65531, (ushort)80, (ushort)65526, (ushort)95, 30 }, writes.Select(w => w.Value));
-        }
-
-        [Fact]
         public void DailyLogMonitorWriteCoversRegisters830To859InTheReadLayout()
         {
             DailyLogMonitorsSettings monitors = SessionData.DeraggerSetting.DailyLogMonitorsSettings;

@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.UserControls.Dialogs;
 using Modbus.Device;
 using PrinoZa.Versioning;
 using Xunit;
@@ -30,12 +31,13 @@ namespace DeraggerSoftware.Tests
         {
             private readonly Process process;
             private readonly TcpClient client;
+            public readonly int Port;
 
             public Device(string firmware, string options = "")
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                int port = Port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
                 // Test assembly: tests/DeraggerSoftware.Tests/bin/Debug/net48; the stand-in is built beside it in the solution.
                 string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
@@ -57,9 +59,21 @@ namespace DeraggerSoftware.Tests
                 SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
                 SessionData.FirmwareVersionInitialized = false;
                 SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
-                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker(); // both as the main window's Load leaves them
+                SessionData.DeraggerSetting = new DeraggerSettings();
+                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker(); // these three as the main window's Load leaves them
                 SessionData.AutoReadEnabled = true;
                 while (SessionData.DeQueueCommsRequest() != null) { }
+            }
+
+            /// <summary>Whether the stand-in logs a line holding the text within 5 s.</summary>
+            public bool Logged(string text)
+            {
+                System.Threading.Tasks.Task<bool> read = System.Threading.Tasks.Task.Run(() =>
+                {
+                    for (string line; (line = process.StandardOutput.ReadLine()) != null;) if (line.Contains(text)) return true;
+                    return false;
+                });
+                return read.Wait(5000) && read.Result;
             }
 
             public void Dispose()
@@ -260,6 +274,184 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal(SessionData.ModbusTransportType.None, SessionData.CommsTransportType);
                 // The disconnect queues a screen refresh, which runs without a connection.
                 Assert.IsType<RefreshScreenRequest>(Assert.Single(SessionData.DeraggerMessagesPriority01));
+            }
+        }
+
+        [Fact]
+        public void TcpConnectLogsInWithThePairTheDeviceKnowsAndReadsItsFirmware()
+        {
+            using (Device device = new Device("2.5.8"))
+            using (PCConnectIP dialog = new PCConnectIP())
+            {
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.NotConnected;
+                Field<TextBox>(dialog, "textBoxIPAddress").Text = "127.0.0.1";
+                Field<TextBox>(dialog, "textBoxPort").Text = device.Port.ToString();
+                Field<MaskedTextBox>(dialog, "maskedTBUserID").Text = "1";
+                Field<MaskedTextBox>(dialog, "maskedTBPassword").Text = "6";
+                Assert.Contains(Answering(() => Call(dialog, "buttonConnect_Click", null, EventArgs.Empty)), m => m.Contains("Login refused"));
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+
+                Field<MaskedTextBox>(dialog, "maskedTBPassword").Text = "5";
+                Call(dialog, "buttonConnect_Click", null, EventArgs.Empty);
+                Assert.Equal(EnumData.ConnectionStatus.ConnectedDefault, SessionData.ConnectionStatus);
+                Assert.Equal(new VersionNumber(2, 5, 8), SessionData.FirmwareVersion);
+                Assert.Equal(SessionData.ModbusTransportType.ModbusTCP, SessionData.CommsTransportType);
+            }
+        }
+
+        [Fact]
+        public void StatusTickShowsTheFirmwareAndAnExpiredLoginEndsTheSession()
+        {
+            using (Device device = new Device("2.6.0"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                Assert.True(ReadAll(form));
+                form.ConnectedLastPoll = true; // the new-firmware check (FTP) is its own job
+                form.CMnuStrip = new ContextMenuStrip(); // as Load leaves it
+                form.CMnuStrip.Items.Add(new ToolStripMenuItem() { Name = "Keypad" });
+                Call(form, "timerStatus_Tick", null, EventArgs.Empty);
+                Assert.Equal("2.6.0", Field<ToolStripStatusLabel>(form, "toolStripStatusFirmwareVersion").Text);
+                Assert.Equal("12345", Field<ToolStripStatusLabel>(form, "toolStripStatusSerialNumber").Text);
+
+                // The stand-in holds no login for this session: the keep-alive read finds it expired.
+                DoWorkEventArgs work = new DoWorkEventArgs(Assert.IsType<ReadCurrentLogin>(SessionData.DeQueueCommsRequest()));
+                Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, work);
+                Call(form, "DeraggerCommsManagerBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(work.Result, null, false));
+                Assert.Equal(EnumData.ConnectionStatus.ConnectedLoggedOut, SessionData.ConnectionStatus);
+                Call(form, "timerStatus_Tick", null, EventArgs.Empty);
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+            }
+        }
+
+        [Fact]
+        public void AFailedReadEndsTheSessionAndAsksForAReconnect()
+        {
+            using (Device device = new Device("2.6.0"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.AutoReconnect = true;
+                device.Dispose(); // the device stops answering
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+                SessionData.CommsTransportType = SessionData.ModbusTransportType.ModbusTCP;
+
+                DoWorkEventArgs work = new DoWorkEventArgs(new ReadAllData());
+                Answering(() => Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, work));
+
+                Assert.Equal("Modbus Comms Timeout", Assert.IsType<TimeoutException>(work.Result).Message);
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+                SessionData.AutoReconnect = false;
+            }
+        }
+
+        [Fact]
+        public void SetRtcWritesTheChosenTimeToTheDeviceClock()
+        {
+            using (Device device = new Device("2.6.0"))
+            using (MainForm form = new MainForm(new string[0]))
+            using (SetRTC dialog = new SetRTC())
+            {
+                DateTime chosen = new DateTime(2024, 3, 1, 12, 0, 0);
+                Field<DateTimePicker>(dialog, "dateTimePickerRTC").Value = chosen;
+                Call(dialog, "buttonWrite_Click", null, EventArgs.Empty);
+                RunQueued(form);
+
+                ReadRTC read = new ReadRTC();
+                SessionData.AddCommsRequest(read);
+                RunQueued(form);
+                Assert.InRange((read.RTC - chosen).TotalSeconds, 0, 5);
+            }
+        }
+
+        [Fact]
+        public void HardwareResetRebootsTheDeviceAndEndsTheSession()
+        {
+            using (Device device = new Device("2.6.0"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.AddCommsRequest(new HardwareReset() { ShowMessageBox = false });
+                RunQueued(form);
+
+                Assert.True(device.Logged("reset: silent"));
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+            }
+        }
+
+        [Fact]
+        public void ReadAllSettingsOffersToSetADriftedDeviceClockAndSetsIt()
+        {
+            using (Device device = new Device("2.6.0"))
+            using (MainForm form = new MainForm(new string[0]))
+            using (Home home = new Home(form, new Panel()))
+            {
+                long drifted = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+                SessionData.MBUSMasterDeraggerIP.WriteMultipleRegisters(1, 106, new[] { (ushort)(drifted >> 16), (ushort)drifted });
+                Call(form, "buttonReadAll_Click", null, EventArgs.Empty);
+                ReadAllSessionData read = Assert.IsType<ReadAllSessionData>(SessionData.DeQueueCommsRequest());
+                Assert.True(read.CheckRTC && read.ShowDialog && read.CreateDocs);
+                read.CreateDocs = false; // the documents are Create Documentation's test
+                SessionData.AddCommsRequest(read, false, 0);
+
+                Assert.Contains(RunQueued(form), m => m.StartsWith("Read all complete for"));
+                ReadRTC rtc = new ReadRTC();
+                SessionData.AddCommsRequest(rtc);
+                RunQueued(form);
+                Assert.InRange((DateTime.Now - rtc.RTC).TotalSeconds, -5, 30);
+            }
+        }
+
+        [Fact]
+        public void RunningCtOrientationWizardRevealsItsButtonWhichShowsOnlyThePowerTab()
+        {
+            // Wizard running (wire 2) with its data source (wire 1099), the first phase shift negative.
+            using (Device device = new Device("2.6.0", "--reg 2=1 --reg 1099=1 --reg 78=65535"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.AddCommsRequest(new ReadRTC());
+                RunQueued(form);
+                Assert.Equal(System.Drawing.Color.Red, Field<Button>(form, "buttonCheckCTOrientation").BackColor);
+
+                SessionData.CurrentControl = new Panel();
+                Call(form, "buttonCheckCTOrientation_Click", null, EventArgs.Empty);
+                Diagnostics screen = Assert.IsType<Diagnostics>(Assert.Single(Field<Panel>(form, "panelMain").Controls.Cast<Control>()));
+                Call(screen, "Diagnostics_Load", null, EventArgs.Empty); // as showing the hidden window would
+                TabPage page = Assert.Single(Field<TabControl>(screen, "tabDiagnostics").TabPages.Cast<TabPage>());
+                Assert.Equal("Check current sensor orientation", page.Text);
+            }
+        }
+
+        [Fact]
+        public void ModbusPeekListsTheRegistersItPolls()
+        {
+            using (Device device = new Device("2.6.0", "--reg 99=4660"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                Call(form, "modbusPeekToolStripMenuItem_Click", null, EventArgs.Empty);
+                ModbusPoll peek = Application.OpenForms.OfType<ModbusPoll>().Single();
+                Field<NumericUpDown>(peek, "numericUpDownRegister").Value = 100;
+                Call(peek, "buttonPoll_Click", null, EventArgs.Empty);
+                RunQueued(form);
+                Assert.Equal("100 : 4660 (0x1234)", Field<ListBox>(peek, "listBoxValues").Items[0]);
+                peek.Close();
+            }
+        }
+
+        [Fact]
+        public void WriteAllSettingsSendsTheEditedSettingsToTheDevice()
+        {
+            using (Device device = new Device("2.7.5"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.AddCommsRequest(new ReadAllSessionData()); // the settings as the read after a login leaves them
+                RunQueued(form);
+                SessionData.DeraggerSetting.ProfibusValuesSettings.Address = 42;
+                SessionData.DeraggerSetting.CommunicationSettingsValues.Address = 7;
+
+                Call(form, "buttonWriteAll_Click", null, EventArgs.Empty);
+                RunQueued(form);
+
+                Assert.True(ReadAll(form));
+                Assert.Equal(42, SessionData.GetRegisterValue(901));
+                Assert.Equal(7, SessionData.GetRegisterValue(305));
             }
         }
     }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using PrinoZa.FileUtils;
 using PrinoZa.FirmwareUpload;
@@ -31,29 +32,6 @@ namespace DeraggerSoftware.Tests
             {
                 File.WriteAllBytes(Path.Combine(folder, name + ".md5_2"), GALNOZO_MD5.GenerateFileHash(image));
             }
-        }
-
-        [Theory]
-        [InlineData(1, 3, 9, false)]
-        [InlineData(1, 5, 2, false)]
-        [InlineData(1, 6, 1, true)]
-        [InlineData(2, 7, 5, true)]
-        public void FirmwareVersionPicksTheConfigurationToolItNeeds(int major, int minor, int micro, bool thisBuild)
-        {
-            // As PostLoginVersionCheck reads the table: the last key at or below the firmware
-            // version wins, and firmware older than every key takes the 1.4.0 entry.
-            var table = (SortedDictionary<VersionNumber, string>)typeof(MainForm).GetField("RequiredConfigToolVersion", Hidden).GetValue(null);
-            VersionNumber firmware = new VersionNumber(major, minor, micro);
-            string tool = table[new VersionNumber(1, 4, 0)];
-            foreach (var item in table)
-            {
-                if (firmware >= item.Key)
-                {
-                    tool = item.Value;
-                }
-            }
-
-            Assert.Equal(thisBuild ? (string)typeof(MainForm).GetField("THIS_VERSION", Hidden).GetValue(null) : "V1_7_5_DeraggerSoftware.exe", tool);
         }
 
         [Fact]
@@ -149,6 +127,55 @@ namespace DeraggerSoftware.Tests
                 Task done = Task.Run(() => Call(form, "DeraggerCommsManagerBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(upload, null, false)));
                 Assert.True(done.Wait(20000));
                 Assert.True(SessionData.PdfCreationEvent.WaitOne(0));
+            }
+        }
+
+        [Fact]
+        public void FirmwareBefore1_6_1IsOfferedAnUpgradeOrTheOlderTool()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.RestrictedAccess = false;
+                SessionData.FirmwareVersionInitialized = true;
+                SessionData.FirmwareVersion = new VersionNumber(1, 6, 1);
+                Assert.Empty(Answering(() => Call(form, "PostLoginVersionCheck"), answer: DialogResult.Cancel));
+
+                SessionData.FirmwareVersionInitialized = true;
+                SessionData.FirmwareVersion = new VersionNumber(1, 5, 2);
+                string shown = Assert.Single(Answering(() => Call(form, "PostLoginVersionCheck"), answer: DialogResult.Cancel));
+                Assert.Contains("Firmware incompatible.", shown);
+                Assert.Contains("firmware version 1.5.2", shown);
+            }
+        }
+
+        [Fact]
+        public void NewerLocalFirmwareTurnsTheFirmwareLabelRed()
+        {
+            string folder = LocalAppFiles.GetDeraggerAppFilesLocation();
+            Directory.CreateDirectory(folder);
+            string ftp = FirmwareFileVersionInfo.FTP_SERVER;
+            FirmwareFileVersionInfo.FTP_SERVER = "ftp://127.0.0.1:1/"; // no server: the local files only
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                try
+                {
+                    WriteFirmware(folder, "FF_46_030000", true);
+                    SessionData.HardwareRevisionNumber = 46;
+                    SessionData.FirmwareVersionInitialized = true;
+                    SessionData.FirmwareVersion = new VersionNumber(2, 6, 0);
+                    DoWorkEventArgs work = new DoWorkEventArgs(null);
+                    Call(form, "CheckFirmwareVersionBGW_DoWork", new BackgroundWorker(), work);
+                    Call(form, "CheckFirmwareVersionBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(work.Result, null, false));
+
+                    Assert.Equal("3.0.0", ((FirmwareFileVersionInfo)work.Result).Version.AsString);
+                    Assert.Equal(System.Drawing.Color.Red, Field<System.Windows.Forms.ToolStripStatusLabel>(form, "toolStripStatusFirmwareVersionLabel").BackColor);
+                }
+                finally
+                {
+                    FirmwareFileVersionInfo.FTP_SERVER = ftp;
+                    File.Delete(Path.Combine(folder, "FF_46_030000.galnozo_2"));
+                    File.Delete(Path.Combine(folder, "FF_46_030000.md5_2"));
+                }
             }
         }
     }

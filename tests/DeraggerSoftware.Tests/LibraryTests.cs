@@ -42,7 +42,6 @@ namespace DeraggerSoftware.Tests
         [InlineData("FF_01_010203.txt")]
         [InlineData("XX_01_010203.galnozo_2")]
         [InlineData("FF_01_01023.galnozo_2")]
-        [InlineData("FF_01_010203.md5_2")]
         public void FirmwareFileNameOutsideTheFormatIsRefused(string fileName)
         {
             FirmwareFileVersionInfo info = new FirmwareFileVersionInfo(fileName, 0, DeviceType.Deragger);

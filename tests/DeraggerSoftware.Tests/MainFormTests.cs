@@ -1,9 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
 using Xunit;
+using static DeraggerSoftware.Tests.ScreenTestSupport;
 
 namespace DeraggerSoftware.Tests
 {
@@ -58,6 +61,76 @@ namespace DeraggerSoftware.Tests
                 form.LoadDRGSettingsFile(file);
                 Assert.Equal("North Site", SessionData.DeraggerSetting.DeraggerTestDocumentation.ProjectName);
                 Assert.True(SessionData.WriteAllSettingsEnabled);
+            }
+        }
+
+        [Fact]
+        public void MenuDisconnectEndsARestrictedSessionAndItsRestriction()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedRestricted;
+                SessionData.RestrictedAccess = true;
+                ((ToolStripMenuItem)Member(form, "pCDisconnectToolStripMenuItem")).Enabled = true;
+
+                Call(form, "pCDisconnectToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+                Assert.False(SessionData.RestrictedAccess);
+                Assert.False(((ToolStripMenuItem)Member(form, "pCDisconnectToolStripMenuItem")).Enabled);
+            }
+        }
+
+        [Fact]
+        public void OfflineLoginStartsAFileViewSessionWithOpenAndSave()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.NotConnected;
+
+                Assert.Equal(new[] { "Offline Login" }, Answering(() => Call(form, "offlineLoginToolStripMenuItem_Click", null, EventArgs.Empty)));
+
+                Assert.Equal(EnumData.ConnectionStatus.FileView, SessionData.ConnectionStatus);
+                Assert.True(SessionData.OfflineLogin);
+                Assert.True(((ToolStripMenuItem)Member(form, "saveToolStripMenuItem")).Enabled);
+                SessionData.OfflineLogin = false;
+            }
+        }
+
+        [Fact]
+        public void AutoReconnectChoiceIsKeptInTheUserSettings()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                ToolStripMenuItem item = (ToolStripMenuItem)Member(form, "autoReconnectToolStripMenuItem");
+                item.Checked = false;
+                item.Checked = true;
+                Assert.True(SessionData.AutoReconnect);
+                Assert.True(new DeraggerSoftware.Settings.ConnectToPC().AutoReconnect);
+
+                item.Checked = false;
+                Assert.False(SessionData.AutoReconnect);
+                Assert.False(new DeraggerSoftware.Settings.ConnectToPC().AutoReconnect);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowEndsTheSession()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator;
+                SessionData.CommsTransportType = SessionData.ModbusTransportType.ModbusTCP;
+                typeof(MainForm).GetProperty("CheckFirmwareVersionBGW", Any).SetValue(form, new BackgroundWorker() { WorkerSupportsCancellation = true }); // as Load leaves it
+
+                // Only the first close: a second one ends the process.
+                Call(form, "MainForm_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+                Assert.Equal(SessionData.ModbusTransportType.None, SessionData.CommsTransportType);
             }
         }
     }

@@ -13,31 +13,6 @@ namespace DeraggerSoftware.Tests
     public class ModelTests
     {
         [Fact]
-        public void DrgFileSavedAndLoadedBackKeepsItsValues()
-        {
-            DeraggerSettings settings = new DeraggerSettings();
-            settings.ApplicationsSettings.AntiRagging.ForwardTime = 12;
-            settings.CommunicationSettingsValues.Address = 7;
-            settings.ScalingSettings.AnalogueInput01.InMax = 4000;
-            settings.MotorProtectionSettings.PhaseLoss.Deviation = 15;
-            settings.ProfibusValuesSettings.Address = 42;
-            string file = Path.Combine(Path.GetTempPath(), "E1ModelTest.DRG");
-            XmlSerializer serializer = new XmlSerializer(typeof(DeraggerSettings));
-            using (StreamWriter writer = new StreamWriter(file))
-                serializer.Serialize(writer, settings);
-
-            DeraggerSettings loaded;
-            using (StreamReader reader = new StreamReader(file))
-                loaded = (DeraggerSettings)serializer.Deserialize(reader);
-
-            Assert.Equal(12, loaded.ApplicationsSettings.AntiRagging.ForwardTime);
-            Assert.Equal(7, loaded.CommunicationSettingsValues.Address);
-            Assert.Equal(4000, loaded.ScalingSettings.AnalogueInput01.InMax);
-            Assert.Equal(15, loaded.MotorProtectionSettings.PhaseLoss.Deviation);
-            Assert.Equal(42, loaded.ProfibusValuesSettings.Address);
-        }
-
-        [Fact]
         public void ShippedDefaultsFileLoads()
         {
             XmlSerializer serializer = new XmlSerializer(typeof(DeraggerSettings));

@@ -60,7 +60,7 @@ namespace DeraggerSoftware.Tests
 
         /// <summary>
         /// Runs the action while answering what it opens: a file dialog gets the name saveAs, a message
-        /// box the answer. Returns the message boxes' texts.
+        /// box or one of the program's own modal dialogs the answer. Returns the message boxes' texts.
         /// </summary>
         internal static List<string> Answering(Action action, string saveAs = null, DialogResult answer = DialogResult.OK)
         {
@@ -82,6 +82,11 @@ namespace DeraggerSoftware.Tests
                         seen.Add(f.Text + "|" + string.Join("|", f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                         f.DialogResult = answer;
                         f.Close();
+                    }
+                    else if (f.Modal && f.GetType().Namespace.StartsWith("DeraggerSoftware"))
+                    {
+                        seen.Add(f.Text);
+                        f.DialogResult = answer; // the program's own dialogs
                     }
                 }
             };

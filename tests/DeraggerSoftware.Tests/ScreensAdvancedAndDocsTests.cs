@@ -413,5 +413,77 @@ namespace DeraggerSoftware.Tests
                 Assert.Contains("MailSite_Settings", message); // the kept copy of the DRG
             }
         }
+
+        [Fact]
+        public void LoadDefaultsShowsTheOpenedFileValueInPlaceOfTheDevicesOne()
+        {
+            using (MainForm main = new MainForm(new string[0]))
+            {
+                SessionData.DeraggerSetting.CommunicationSettingsValues.Address = 9;
+                SessionData.DeraggerSetting.CopyValuesToDefaults(); // as opening a settings file does
+                SessionData.RegisterReadAllCollection[305] = 7;
+                CommunicatonSettings screen = Show(new CommunicatonSettings(panel));
+                Completed(new ReadDeraggercommsSettings());
+                Assert.Equal("7", Field<MaskedTextBox>(screen, "maskedTextBoxAddress").Text.Trim());
+
+                Call(main, "buttonDefaults_Click", null, EventArgs.Empty);
+                Completed(Queued<LoadDefaultsRequest>());
+                Assert.Equal("9", Field<MaskedTextBox>(screen, "maskedTextBoxAddress").Text.Trim());
+            }
+        }
+
+        [Fact]
+        public void TestDocumentLeavesOutTheWetWellCheckForAMonitorAndKeepsTheProjectName()
+        {
+            SessionData.DeraggerSetting.DeraggerTestDocumentation.ProjectName = "Old Site";
+            TestDocument screen = Show(new TestDocument(panel, true, PrinoZa.DeviceUtils.DeviceID.Deragger, PrinoZa.DeviceUtils.DeviceUsage.Monitoring));
+            Assert.Equal(DeraggerInformation.NOT_APPLICABLE, SessionData.DeraggerSetting.DeraggerTestDocumentation.WetWellDimensionsVerified);
+
+            MaskedTextBox project = Field<MaskedTextBox>(screen, "maskedTextBoxProjectName");
+            Assert.Equal("Old Site", project.Text);
+            project.Text = "New Site";
+            Assert.Equal("New Site", SessionData.DeraggerSetting.DeraggerTestDocumentation.ProjectName);
+        }
+
+        [Fact]
+        public void LevelInstrumentSpanIsWrittenInCentimetresAbove4mA()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator; // writes are queued only when connected
+            AdjustAnalogueInput screen = Show(new AdjustAnalogueInput(panel, AdjustAnalogueInput.AnalogueNumber.One, "Level"));
+            Field<MaskedTextBox>(screen, "maskedTextBoxScaleMaxOut").Text = "3"; // metres, the default unit
+
+            Call(screen, "buttonSetMax_Click", null, EventArgs.Empty);
+
+            WriteLevelInstrumentSetup write = Queued<WriteLevelInstrumentSetup>();
+            Assert.Equal(300, Convert.ToInt32(WriteValue(write, UserRegisterMap.SCALING_OUT_HIGH)));
+            Assert.Equal(819, Convert.ToInt32(WriteValue(write, UserRegisterMap.SCALING_IN_MIN))); // 4 mA of 0-20 mA
+        }
+
+        [Fact]
+        public void GuidedCommissioningSendsTheRalvoRaParametersWithTheSiteMonitors()
+        {
+            GuidedCommissioning wizard = new GuidedCommissioning(null, panel, new Button(), new Button(), new Button());
+            try
+            {
+                form.Show();
+                wizard.InitialPage();
+                GuidedCommissioningHome.IsRalvoRaConfiguration = true;
+                for (int i = 0; i < 30 && !(panel.Controls.Cast<Control>().Single() is SendAquaParameters); i++)
+                {
+                    wizard.NextPage(false);
+                    Application.DoEvents();
+                }
+                SessionData.DeraggerSetting.EnergyEfficiencySettings.OutFlowRateMeter.OutflowMonitorSettings.Monitor01SetPoint = 77;
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator;
+                wizard.NextPage(true);
+
+                GeneralPurposeWrite write = Queued<GeneralPurposeWrite>();
+                Assert.Equal(77, Convert.ToInt32(WriteValue(write, UserRegisterMap.OUTFLOW_MONITOR_1_SETPOINT)));
+            }
+            finally
+            {
+                GuidedCommissioningHome.IsRalvoRaConfiguration = false;
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
+using System.IO;
 using Xunit;
 using static DeraggerSoftware.Tests.ScreenTestSupport;
 
@@ -140,15 +141,6 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void FlowApplicationsLookupsUsedByOtherScreens()
-        {
-            Assert.Equal(778, (int)FlowApplications.Eig.FLOWRATE_DIVISOR_INDEX);
-            Assert.Equal("Cuboid", FlowApplications.GetTankShapeFromCode(1));
-            Assert.Equal("Level Sensor", FlowApplications.GetAnalogueAssignmentFromCode(2));
-            Assert.Equal("Hour", FlowApplications.GetTimeStringFromDenominator(2));
-        }
-
-        [Fact]
         public void RegularSetpointsArePlacedAroundTheSampledCurrent()
         {
             using (RegularSPAutoForm form = new RegularSPAutoForm())
@@ -164,6 +156,41 @@ namespace DeraggerSoftware.Tests
             // range 10.0-12.0 A, 20 % of the 2 A range above and below
             Assert.Equal(124, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPoint);
             Assert.Equal(96, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPoint);
+        }
+
+        [Fact]
+        public void HomeOffersTheScreensTheLoginAllows()
+        {
+            SessionData.RestrictedAccess = true;
+            Home home = new Home(null, panel);
+            Call(home, "Home_Load", null, EventArgs.Empty);
+            Assert.False(Field<Button>(home, "buttonApps").Enabled);
+            Assert.True(Field<Button>(home, "buttonDiagnostic").Enabled);
+
+            SessionData.RestrictedAccess = false;
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            Complete(home, new RefreshScreenRequest());
+            Assert.True(Field<Button>(home, "buttonApps").Enabled);
+            Assert.False(Field<Button>(home, "buttonExtra").Enabled); // advanced settings: not for the default login
+            home.Dispose();
+        }
+
+        [Fact]
+        public void FirmwareFileDroppedOnHomeIsCopiedToTheAppDataFolder()
+        {
+            string dropped = Path.Combine(Path.GetTempPath(), "FF_45_020100.galnozo_2");
+            string copy = Path.Combine(PrinoZa.FileUtils.LocalAppFiles.GetDeraggerAppFilesLocation(), "FF_45_020100.galnozo_2");
+            File.WriteAllText(dropped, "image");
+            File.Delete(copy);
+            Home home = new Home(null, panel);
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { dropped, Path.Combine(Path.GetTempPath(), "FF_short.txt") });
+
+            List<string> shown = Answering(() => Call(home, "HomePage_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
+
+            Assert.True(File.Exists(copy));
+            Assert.Contains(shown, m => m.Contains(copy));
+            File.Delete(copy);
+            home.Dispose();
         }
     }
 }

@@ -198,5 +198,16 @@ namespace DeraggerSoftware.Tests
             Assert.Equal((ushort)95, WriteValue(write, 322));   // its high current set point
             screen.Dispose();
         }
+
+        [Fact]
+        public void MotorProtectionMenuOpensEachProtectionScreen()
+        {
+            MotorProtection menu = new MotorProtection(panel);
+            Call(menu, "buttonPhaseProtection_Click", null, EventArgs.Empty);
+            Assert.IsType<PhaseProtection>(Assert.Single(panel.Controls.Cast<Control>()));
+            Call(menu, "buttonFrequency_Click", null, EventArgs.Empty);
+            Assert.IsType<Frequency>(Assert.Single(panel.Controls.Cast<Control>()));
+            menu.Dispose();
+        }
     }
 }
