@@ -7,9 +7,11 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 dll=tests/DeraggerSoftware.Tests/bin/Debug/net48/DeraggerSoftware.Tests.dll
 mkdir -p test-results
+# Mono's SerialPort opens the serial connect test's pty only through this shim (stubs/DeraggerDevice/ptyshim.c).
+gcc -shared -fPIC -o test-results/libptyshim.so stubs/DeraggerDevice/ptyshim.c -ldl || exit 1
 export HOME="$PWD/test-results/home" MONO_IOMAP=all LANG=en_GB.UTF-8
 mkdir -p "$HOME"
-xvfb-run -a mono "$runner" "$dll" -noshadow -xml test-results/results.xml
+xvfb-run -a env LD_PRELOAD="$PWD/test-results/libptyshim.so" mono "$runner" "$dll" -noshadow -xml test-results/results.xml
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

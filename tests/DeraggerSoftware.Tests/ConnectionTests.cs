@@ -300,6 +300,73 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void SerialConnectListsAllPortsAndLogsInOverRtu()
+        {
+            // The serial "cable": a socat pty pair; the program's end where GetPortNames lists it (run-tests.sh preloads the pty shim).
+            string link = "/dev/ttyUSB7", end = Path.Combine(Path.GetTempPath(), "deragger-tests-dev-end");
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + end);
+            for (int i = 0; i < 50 && !File.Exists(end); i++) Thread.Sleep(100);
+            // Mono posts every worker's completion to the thread that first made its WinForms sync context; make it this one.
+            FieldInfo posts = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            object poster = posts.GetValue(null);
+            Control here = new Control();
+            here.CreateControl();
+            posts.SetValue(null, here);
+            try
+            {
+                using (Device device = new Device("2.5.8", "--hw 7 --rtu " + end))
+                using (MainForm form = new MainForm(new string[0]))
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 300 })
+                {
+                    SessionData.ConnectionStatus = EnumData.ConnectionStatus.NotConnected;
+                    SessionData.SuspendCommsRequests = false;
+                    Field<System.Windows.Forms.Timer>(form, "DeraggerCommsMessageTimer").Stop(); // the queued read is checked, not run
+                    int ticks = 0;
+                    bool done = false;
+                    user.Tick += (s, e) =>
+                    {
+                        PCConnect dialog = Application.OpenForms.OfType<PCConnect>().SingleOrDefault();
+                        if (dialog == null) return;
+                        if (++ticks == 50) Call(dialog, "buttonCancel_Click", null, EventArgs.Empty); // a failing attempt: cancel, then close
+                        if (ticks == 65) dialog.Close();
+                        BackgroundWorker scan = Field<BackgroundWorker>(dialog, "ScanForCommsPortBGW"); // made by Load
+                        CheckBox onlyOurs = Field<CheckBox>(dialog, "checkBoxAllPorts");
+                        if (done || scan == null) return;
+                        if (onlyOurs.Checked) { if (scan.IsBusy) onlyOurs.Checked = false; return; } // WMI finds no port under Mono
+                        if (scan.IsBusy) return; // its completion reloads the port list
+                        done = true;
+                        ComboBox ports = Field<ComboBox>(dialog, "comboBoxPort");
+                        ports.SelectedIndex = ports.FindStringExact(link);
+                        Field<MaskedTextBox>(dialog, "maskedTBUserID").Text = "1";
+                        Field<MaskedTextBox>(dialog, "maskedTBPassword").Text = "5";
+                        Call(dialog, "buttonConnect_Click", null, EventArgs.Empty);
+                    };
+                    user.Start();
+                    Answering(() => Call(form, "pCConnectToolStripMenuItem_Click", null, EventArgs.Empty), null, DialogResult.None); // None leaves the dialog open
+
+                    Assert.Equal(EnumData.ConnectionStatus.ConnectedDefault, SessionData.ConnectionStatus);
+                    Assert.Equal(SessionData.ModbusTransportType.ModbusRTU, SessionData.CommsTransportType);
+                    Assert.Equal(7, SessionData.HardwareRevisionNumber);
+                    List<object> queued = new List<object>();
+                    for (object request; (request = SessionData.DeQueueCommsRequest()) != null;) queued.Add(request);
+                    Assert.Contains(queued, r => r is ReadAllSessionData); // PostLoginDataRead's session read
+                    Assert.True(ReadAll(form));
+                    Assert.Equal(new VersionNumber(2, 5, 8), SessionData.FirmwareVersion);
+                }
+            }
+            finally
+            {
+                posts.SetValue(null, poster);
+                here.Dispose();
+                PrinoZa.SerialIO.SerialPortIo.ClosePort(SessionData.DeraggerComms);
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(link);
+                File.Delete(end);
+            }
+        }
+
+        [Fact]
         public void StatusTickShowsTheFirmwareAndAnExpiredLoginEndsTheSession()
         {
             using (Device device = new Device("2.6.0"))
