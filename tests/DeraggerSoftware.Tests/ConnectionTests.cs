@@ -86,11 +86,6 @@ namespace DeraggerSoftware.Tests
             }
         }
 
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
         /// <summary>
         /// Runs the queued requests as the comms worker does: the main window's worker code, then
         /// every completion handler on the shared worker, at most 20. Returns the message boxes they open (answered).

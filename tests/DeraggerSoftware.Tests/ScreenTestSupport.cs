@@ -48,9 +48,9 @@ namespace DeraggerSoftware.Tests
             return (T)o.GetType().GetProperty(name, Any).GetValue(o);
         }
 
-        internal static void Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
         internal static void Complete(object screen, object request)

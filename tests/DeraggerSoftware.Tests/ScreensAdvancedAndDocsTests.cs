@@ -30,18 +30,8 @@ namespace DeraggerSoftware.Tests
 
         public ScreensAdvancedAndDocsTests()
         {
-            SessionData.DeraggerSetting = new DeraggerSettings();
+            StartFileViewSession();
             SessionData.DeraggerSetting.DeraggerTestDocumentation.FirmwareVersion = "2.6.0";
-            SessionData.DeraggerCommsManagerBGW = new BackgroundWorker();
-            SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
-            for (ushort r = 1; r < 3000; r++)
-            {
-                SessionData.RegisterReadAllCollection[r] = 0;
-            }
-            SessionData.SuspendCommsRequests = false;
-            SessionData.FirmwareVersion = new PrinoZa.Versioning.VersionNumber(2, 6, 0);
-            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
-            while (SessionData.DeQueueCommsRequest() != null) { }
             SessionData.MainForm = null; // message boxes then open on the test's thread
             form.Controls.Add(panel);
             Directory.CreateDirectory(temp);
@@ -49,8 +39,7 @@ namespace DeraggerSoftware.Tests
 
         public void Dispose()
         {
-            SessionData.ConnectionStatus = EnumData.ConnectionStatus.FileView;
-            while (SessionData.DeQueueCommsRequest() != null) { }
+            EndSession();
             form.Dispose();
         }
 
