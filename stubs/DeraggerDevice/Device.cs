@@ -41,7 +41,7 @@ namespace DeraggerDevice
 		const int LicenceKey = 1799, LicenceIndex = 1807, LicenceEntry = 1808, LastLicenceSlot = 509;
 
 		// Application enable registers (keys 610-617, 1100-1104): never written.
-		static bool Locked(int a) { return (a >= 609 && a <= 616) || (a >= 1099 && a <= 1103); }
+		internal static bool Locked(int a) { return (a >= 609 && a <= 616) || (a >= 1099 && a <= 1103); }
 
 		// Enable-code logins (the application user IDs 63000-63012) are refused whatever the options say.
 		static bool EnableCodeUser(ushort id) { return id >= 63000 && id <= 63012; }

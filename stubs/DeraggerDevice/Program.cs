@@ -9,8 +9,9 @@
 //   --fw MAJOR.MINOR.BUILD  firmware version at 54 (default 2.7.5)
 //   --hw N (198, default 2)  --serial N (499, default 12345)  --device-type N (698, default 0)
 //   --site-number N (679)  --site-name TEXT (680-695)  --asset N (696)
-//   --reg ADDR=VALUE     initial value of any register (repeatable)
-//   --regs FILE          initial values, one "ADDR=VALUE" a line (# comments)
+//   --reg ADDR=VALUE     initial value of any register (repeatable) but the application enable registers (609-616,
+//                        1099-1103) and the licence registers (1799-1818), which keep a new device's values
+//   --regs FILE          initial values, one "ADDR=VALUE" a line (# comments), with the same exceptions
 //   --log FILE           the device's own log (events, logins, changes, daily counters): read at start, kept up to date
 //   --keypad "ID LINE"   a keypad sits on the serial line (Keypad.cs); its "id" reply line, e.g. "KP Keypad 01 1.4.7"
 using System;
@@ -106,6 +107,8 @@ namespace DeraggerDevice
 			int address = int.Parse(f[0].Trim());
 			if (address < 0 || address >= Device.Size)
 				throw new ArgumentException("no register " + address);
+			if (Device.Locked(address) || (address >= 1799 && address <= 1818))
+				throw new ArgumentException("register " + address + " is an application enable or licence register: no option sets it");
 			regs[address] = (ushort)int.Parse(f[1].Trim());
 		}
 	}

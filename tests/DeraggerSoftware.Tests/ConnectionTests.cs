@@ -33,7 +33,10 @@ namespace DeraggerSoftware.Tests
             private readonly TcpClient client;
             public readonly int Port;
 
-            public Device(string firmware, string options = "")
+            /// <param name="ownRegisters">Where given, the stand-in's register memory is served in this process with
+            /// these values, which the test's own call sets: for a job behind an application that the stand-in program
+            /// keeps locked (no start option sets its enable register).</param>
+            public Device(string firmware, string options = "", IDictionary<int, ushort> ownRegisters = null)
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
@@ -42,12 +45,22 @@ namespace DeraggerSoftware.Tests
                 // Test assembly: tests/DeraggerSoftware.Tests/bin/Debug/net48; the stand-in is built beside it in the solution.
                 string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                     "../../../../../stubs/DeraggerDevice/bin/Debug/net48/DeraggerDevice.exe"));
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp " + port + " --fw " + firmware + " " + options)
-                    { UseShellExecute = false, RedirectStandardOutput = true });
+                if (ownRegisters == null)
+                    process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp " + port + " --fw " + firmware + " " + options)
+                        { UseShellExecute = false, RedirectStandardOutput = true });
+                else
+                {
+                    Assembly standIn = Assembly.LoadFrom(exe);
+                    int[] v = firmware.Split('.').Select(int.Parse).ToArray();
+                    Dictionary<int, ushort> memory = new Dictionary<int, ushort>(ownRegisters) { [54] = (ushort)(v[0] << 11 | v[1] << 6 | v[2]) };
+                    object device = Activator.CreateInstance(standIn.GetType("DeraggerDevice.Device"), memory, new List<KeyValuePair<ushort, ushort>>(), null);
+                    MethodInfo serve = standIn.GetType("DeraggerDevice.Links").GetMethod("ServeTcp");
+                    new Thread(() => serve.Invoke(null, new[] { device, port })) { IsBackground = true }.Start();
+                }
                 for (int i = 0; client == null; i++)
                 {
                     try { client = new TcpClient("127.0.0.1", port); }
-                    catch (SocketException) { if (i == 100 || process.HasExited) { Dispose(); throw; } Thread.Sleep(100); }
+                    catch (SocketException) { if (i == 100 || (process != null && process.HasExited)) { Dispose(); throw; } Thread.Sleep(100); }
                 }
                 // As PCConnectIP leaves the session after its login.
                 ModbusIpMaster master = ModbusIpMaster.CreateIp(client);
@@ -81,6 +94,7 @@ namespace DeraggerSoftware.Tests
                 SessionData.CommsTransportType = SessionData.ModbusTransportType.None;
                 SessionData.ConnectionStatus = EnumData.ConnectionStatus.NotConnected;
                 if (client != null) client.Close();
+                if (process == null) return;
                 if (!process.HasExited) process.Kill();
                 process.WaitForExit();
             }
@@ -464,8 +478,9 @@ namespace DeraggerSoftware.Tests
         [Fact]
         public void RunningCtOrientationWizardRevealsItsButtonWhichShowsOnlyThePowerTab()
         {
-            // Wizard running (wire 2) with its data source (wire 1099), the first phase shift negative.
-            using (Device device = new Device("2.6.0", "--reg 2=1 --reg 1099=1 --reg 78=65535"))
+            // Wizard running (wire 2) with its data source (wire 1099, the pump-analysis application's enable, which the
+            // stand-in program keeps locked), the first phase shift negative.
+            using (Device device = new Device("2.6.0", "", new Dictionary<int, ushort> { { 2, 1 }, { 1099, 1 }, { 78, 65535 } }))
             using (MainForm form = new MainForm(new string[0]))
             {
                 SessionData.AddCommsRequest(new ReadRTC());
