@@ -813,9 +813,9 @@ namespace DeraggerSoftware
                 {
                     FirmwareFileVersionInfo.GetLatestFirmware("*", DeviceType.WiZnetBootloader, out fw);
                 }
-                else if (dType == DeviceType.Keypad)
+                else if (dType == DeviceType.Keypad || dType == DeviceType.AdvancedKeypad)
                 {
-                    FirmwareFileVersionInfo.GetLatestFirmware("0", DeviceType.Keypad, out fw);
+                    FirmwareFileVersionInfo.GetLatestFirmware("0", dType, out fw);
                 }
                 e.Result = fw;
             }

@@ -105,7 +105,7 @@ namespace DeraggerSoftware
                                 }
 
                             }
-                            else if (fw.DeviceType == DeviceType.Keypad)
+                            else if (fw.DeviceType == DeviceType.Keypad || fw.DeviceType == DeviceType.AdvancedKeypad)
                             {
                                 // Keypad firmware follows the same rule as the integrator: no
                                 // version check, only the PIN.
@@ -186,7 +186,7 @@ namespace DeraggerSoftware
 
                 // Integrator and keypad uploads always get no port and never suspend comms
                 // requests, whether or not a unit is connected.
-                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.Keypad))
+                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.Keypad) || (fvi.DeviceType == DeviceType.AdvancedKeypad))
                 {
                     IntegratorFwUpload = new DeviceFirmwareUpload(fvi, null);
                 }

@@ -34,6 +34,28 @@ namespace DeraggerSoftware.Tests
             }
         }
 
+        /// <summary>Runs the body on a main window with the firmware pair in the app-data folder and no FTP server.</summary>
+        private static void WithLocalFirmwareOnly(string name, System.Action<MainForm> body)
+        {
+            string folder = LocalAppFiles.GetDeraggerAppFilesLocation();
+            string ftp = FirmwareFileVersionInfo.FTP_SERVER;
+            FirmwareFileVersionInfo.FTP_SERVER = "ftp://127.0.0.1:1/"; // no server: the local files only
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                try
+                {
+                    WriteFirmware(folder, name, true);
+                    body(form);
+                }
+                finally
+                {
+                    FirmwareFileVersionInfo.FTP_SERVER = ftp;
+                    File.Delete(Path.Combine(folder, name + ".galnozo_2"));
+                    File.Delete(Path.Combine(folder, name + ".md5_2"));
+                }
+            }
+        }
+
         [Fact]
         public void NewestLocalFileWithItsHashFileIsChosen()
         {
@@ -131,6 +153,18 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void AdvancedKeypadFirmwareFoundLocallyAsksForThePin()
+        {
+            WithLocalFirmwareOnly("AK_00_010200", form =>
+            {
+                DoWorkEventArgs work = new DoWorkEventArgs(DeviceType.AdvancedKeypad); // as the menu item starts the worker
+                Call(form, "UpdateFirmwareBGW_DoWork", new BackgroundWorker(), work);
+                Assert.Equal(new[] { "Enter Pin" }, Answering(() => Call(form, "UpdateFirmwareBGW_RunWorkerCompleted", null,
+                    new RunWorkerCompletedEventArgs(work.Result, null, false)), answer: DialogResult.Cancel));
+            });
+        }
+
+        [Fact]
         public void FirmwareBefore1_6_1IsOfferedAnUpgradeOrTheOlderTool()
         {
             using (MainForm form = new MainForm(new string[0]))
@@ -151,32 +185,18 @@ namespace DeraggerSoftware.Tests
         [Fact]
         public void NewerLocalFirmwareTurnsTheFirmwareLabelRed()
         {
-            string folder = LocalAppFiles.GetDeraggerAppFilesLocation();
-            Directory.CreateDirectory(folder);
-            string ftp = FirmwareFileVersionInfo.FTP_SERVER;
-            FirmwareFileVersionInfo.FTP_SERVER = "ftp://127.0.0.1:1/"; // no server: the local files only
-            using (MainForm form = new MainForm(new string[0]))
+            WithLocalFirmwareOnly("FF_46_030000", form =>
             {
-                try
-                {
-                    WriteFirmware(folder, "FF_46_030000", true);
-                    SessionData.HardwareRevisionNumber = 46;
-                    SessionData.FirmwareVersionInitialized = true;
-                    SessionData.FirmwareVersion = new VersionNumber(2, 6, 0);
-                    DoWorkEventArgs work = new DoWorkEventArgs(null);
-                    Call(form, "CheckFirmwareVersionBGW_DoWork", new BackgroundWorker(), work);
-                    Call(form, "CheckFirmwareVersionBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(work.Result, null, false));
+                SessionData.HardwareRevisionNumber = 46;
+                SessionData.FirmwareVersionInitialized = true;
+                SessionData.FirmwareVersion = new VersionNumber(2, 6, 0);
+                DoWorkEventArgs work = new DoWorkEventArgs(null);
+                Call(form, "CheckFirmwareVersionBGW_DoWork", new BackgroundWorker(), work);
+                Call(form, "CheckFirmwareVersionBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(work.Result, null, false));
 
-                    Assert.Equal("3.0.0", ((FirmwareFileVersionInfo)work.Result).Version.AsString);
-                    Assert.Equal(System.Drawing.Color.Red, Field<System.Windows.Forms.ToolStripStatusLabel>(form, "toolStripStatusFirmwareVersionLabel").BackColor);
-                }
-                finally
-                {
-                    FirmwareFileVersionInfo.FTP_SERVER = ftp;
-                    File.Delete(Path.Combine(folder, "FF_46_030000.galnozo_2"));
-                    File.Delete(Path.Combine(folder, "FF_46_030000.md5_2"));
-                }
-            }
+                Assert.Equal("3.0.0", ((FirmwareFileVersionInfo)work.Result).Version.AsString);
+                Assert.Equal(System.Drawing.Color.Red, Field<System.Windows.Forms.ToolStripStatusLabel>(form, "toolStripStatusFirmwareVersionLabel").BackColor);
+            });
         }
     }
 }

@@ -46,6 +46,27 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void LogNamedOnTheCommandLineHoldsTheFirstLinesOfAFirstRun()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "MainFormTests_FirstRun");
+            if (Directory.Exists(data)) Directory.Delete(data, true);
+            string before = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data); // a user who has never run the program
+            try
+            {
+                using (MainForm form = new MainForm(new[] { "-LFirstRun_Log.txt#" }))
+                {
+                    Assert.Contains("Program starting", File.ReadAllText(Path.Combine(PrinoZa.FileUtils.LocalAppFiles.GetLocation(), "FirstRun_Log.txt")));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", before);
+                MainForm.LogFile = string.Empty;
+            }
+        }
+
+        [Fact]
         public void SettingsFileSavedIsOpenedAgain()
         {
             string file = Path.Combine(Path.GetTempPath(), "MainFormTests_Settings.DRG");

@@ -449,6 +449,19 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void LevelSpanSetIsShownAsTheMaxSpan()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator;
+            AdjustAnalogueInput screen = Show(new AdjustAnalogueInput(panel, AdjustAnalogueInput.AnalogueNumber.One, "Level"));
+            Field<MaskedTextBox>(screen, "maskedTextBoxScaleMaxOut").Text = "4.5";
+            Call(screen, "buttonSetMax_Click", null, EventArgs.Empty);
+
+            SessionData.UpdateReadCollection(Queued<WriteLevelInstrumentSetup>()); // as the main window does when the write completes
+            Completed(new ReadAnalogInputs());
+            Assert.Equal("4.50", Field<MaskedTextBox>(screen, "maskedTextBoxScaledMax").Text);
+        }
+
+        [Fact]
         public void GuidedCommissioningSendsTheRalvoRaParametersWithTheSiteMonitors()
         {
             GuidedCommissioning wizard = new GuidedCommissioning(null, panel, new Button(), new Button(), new Button());

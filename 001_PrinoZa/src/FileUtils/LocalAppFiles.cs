@@ -63,7 +63,9 @@ namespace PrinoZa.FileUtils
 
         public static String GetDeraggerAppFilesLocation()
         {
-            return GetLocation();
+            string folder = GetLocation();
+            Directory.CreateDirectory(folder);
+            return folder;
         }
 
         public static String GetVelviriaDTCAppFilesLocation()

@@ -47,10 +47,10 @@ namespace DeraggerSoftware.Classes
         /// <summary>
         /// Registers the analogue input page polls. The numbers are the EnumData registers of the
         /// same meaning: the raw analogue inputs, the scaling in-min/in-max that the level and flow
-        /// instrument writes set, the storage tank fill level and outflow rate, the level meter
-        /// full calibration and the outflow meter value at full flow.
+        /// instrument writes set, the storage tank fill level and outflow rate, the analogue input 1
+        /// scaled output maximum (the level span in cm) and the outflow meter value at full flow.
         /// </summary>
-        public enum Register : int { RAW_ANALOG_INPUT_1 = 71, RAW_ANALOG_INPUT_2 = 72, INMN1 = 284, INMX1 = 285, INMN2 = 288, INMX2 = 289, LEVEL = 751, FLOW_RATE_LPM = 753, SPAN_LEVEL_CM = 785, SPAN_OUTFLOW_MON_1 = 791 };
+        public enum Register : int { RAW_ANALOG_INPUT_1 = 71, RAW_ANALOG_INPUT_2 = 72, INMN1 = 284, INMX1 = 285, INMN2 = 288, INMX2 = 289, LEVEL = 751, FLOW_RATE_LPM = 753, SPAN_LEVEL_CM = 287, SPAN_OUTFLOW_MON_1 = 791 };
         public enum ModbusTransportType : int { None = 0, ModbusRTU = 1, ModbusTCP = 2 };
         public static ModbusTransportType CommsTransportType { get; set; }
 
