@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.PDFReports;
+using PrinoZa.DeviceUtils;
 using Xunit;
 
 namespace DeraggerSoftware.Tests
@@ -100,12 +101,21 @@ namespace DeraggerSoftware.Tests
 		[Fact]
 		public void ControlPhilosophyReportHasItsText()
 		{
-			var report = new PdfControlPhilosophy(LoadSettingsFile());
+			DeraggerSettings settings = LoadSettingsFile();
+			// A Deragger's report, with analogue input 1's first monitor set to "Set clean inhibit" (the screen's code 15) on a rising edge.
+			DeviceID device = SessionData.DeviceIdentifier;
+			SessionData.DeviceIdentifier = DeviceID.Deragger;
+			settings.AnalogueSetPointSettings.AnalogueInput01Settings.Monitor01Function = 15;
+			settings.AnalogueSetPointSettings.AnalogueInput01Settings.Monitor01Trigger = 1;
+			settings.AnalogueSetPointSettings.AnalogueInput01Settings.Monitor01SetPoint = 2000;
+			var report = new PdfControlPhilosophy(settings);
 			string file;
 			Assert.True(report.CreateReport(out file));
 			WaitForReport(file);
+			SessionData.DeviceIdentifier = device;
 			string text = ReadText(file);
 			Assert.Contains("Report Test Site", text);
+			Assert.Contains("Cleans will be inhibited when Analogue input 1 monitor 1 rises above 2000", text);
 			Assert.Contains("page 2 of", text);
 		}
 

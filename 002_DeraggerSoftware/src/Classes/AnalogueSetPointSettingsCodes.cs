@@ -11,11 +11,11 @@ namespace DeraggerSoftware.Classes
             RisingEdge = 1,
         }
 
-        // Not shown by the code: numbers outside the monitor actions 0-8 the screens list.
+        // The monitor actions whose lines the control philosophy report words as cleans inhibited and restored.
         public enum AnalogueSetPointFunction
         {
-            FunctionMinSpeed = 9,
-            FunctionMaxSpeed = 10,
+            FunctionMinSpeed = Analogues.ACTION_SET_CLEAN_INHIBIT,
+            FunctionMaxSpeed = Analogues.ACTION_CLEAR_CLEAN_INHIBIT,
         }
     }
 }
