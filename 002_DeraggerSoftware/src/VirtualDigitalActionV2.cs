@@ -528,12 +528,17 @@ namespace DeraggerSoftware
                         btnOff.Value = "Off";
 
                         btnOn.ReadOnly = false;
+                        btnOff.ReadOnly = false;
                         // A button cell drawn in the standard style under visual styles ignores
                         // Style.BackColor. The Popup style lets the green state colour set by
-                        // UpdateDGVOnOffButtons show.
-                        btnOn.FlatStyle = FlatStyle.Popup;
-                        btnOff.ReadOnly = false;
-                        btnOff.FlatStyle = FlatStyle.Popup;
+                        // UpdateDGVOnOffButtons show. Mono's button cell refuses Popup; the row is
+                        // set up all the same.
+                        try
+                        {
+                            btnOn.FlatStyle = FlatStyle.Popup;
+                            btnOff.FlatStyle = FlatStyle.Popup;
+                        }
+                        catch (Exception) { }
                     }
                     else
                     {

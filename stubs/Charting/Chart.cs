@@ -26,6 +26,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			Legends = new LegendCollection();
 			Titles = new TitleCollection();
 			Annotations = new AnnotationCollection();
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			BackColor = Color.White;
 			DoubleBuffered = true;
 			Size = new Size(300, 300);
@@ -47,6 +48,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			{
 				area.AxisX.Minimum = area.AxisX.Maximum = area.AxisY.Minimum = area.AxisY.Maximum = double.NaN;
 			}
+			Invalidate();
 		}
 
 		public void SaveImage(string imageFileName, ImageFormat format)
@@ -55,6 +57,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			{
 				using (Graphics g = Graphics.FromImage(bitmap))
 				{
+					g.Clear(BackColor);
 					Draw(g);
 				}
 				bitmap.Save(imageFileName, format);
@@ -92,7 +95,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 		void Draw(Graphics g)
 		{
-			g.Clear(BackColor);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			foreach (ChartArea area in ChartAreas.Take(1))
 			{

@@ -236,8 +236,17 @@ namespace DeraggerSoftware.Tests
         {
             using (Device device = new Device("2.7.5", "--reg 87=150"))
             using (MainForm form = new MainForm(new string[0]))
+            using (Form window = new Form())
             {
                 CurrentTrending screen = new CurrentTrending(new Panel());
+                Chart chart = Field<Chart>(screen, "myChart");
+                Assert.Same(Field<Panel>(screen, "pnlChart"), chart.Parent); // with the panel's transparent back colour
+                bool painted = false;
+                chart.Paint += (s, e) => painted = true;
+                window.Controls.Add(screen);
+                window.Show();
+                Assert.True(Pump(() => painted));
+                painted = false;
                 SessionData.CurrentControl = screen;
                 Call(screen, "button2_Click", null, EventArgs.Empty);
                 FastScanRead scan = Assert.IsType<FastScanRead>(SessionData.DeQueueCommsRequest());
@@ -248,7 +257,30 @@ namespace DeraggerSoftware.Tests
                 Series series = Field<Series>(screen, "series1");
                 Assert.Equal(2, series.Points.Count); // one a second
                 Assert.All(series.Points, p => Assert.Equal(15.0, p.YValues[0]));
-                screen.Dispose();
+                Assert.True(Pump(() => painted)); // redrawn with them
+                using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(chart.Width, chart.Height))
+                {
+                    chart.DrawToBitmap(drawn, chart.ClientRectangle);
+                    Assert.Equal(window.BackColor.ToArgb(), drawn.GetPixel(2, 2).ToArgb()); // the window shows through
+                }
+            }
+        }
+
+        [Fact]
+        public void EveryVirtualInputRowIsSetUpAndItsOnButtonSetsTheInputOnTheDevice()
+        {
+            using (Device device = new Device("2.7.5"))
+            using (MainForm form = new MainForm(new string[0]))
+            using (VirtualDigitalActionV2 screen = new VirtualDigitalActionV2(new Panel()))
+            {
+                RunQueued(form); // the screen's reads
+                DataGridView grid = Field<DataGridView>(screen, "dataGridViewVirtualInputs");
+                Assert.Equal(Field<Dictionary<string, VirtualInput>>(screen, "VirtualInputCollection").Count, grid.Rows.Cast<DataGridViewRow>().Count(r => r.Tag is VirtualInput));
+
+                DataGridViewRow reverse = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.Tag as VirtualInput)?.InputName == "Reverse Trigger");
+                Call(screen, "dataGridViewVirtualInputs_CellClick", grid, new DataGridViewCellEventArgs(3, reverse.Index)); // On
+                RunQueued(form);
+                Assert.True(device.Logged("write 2023 <- [1]"));
             }
         }
 
@@ -461,6 +493,32 @@ namespace DeraggerSoftware.Tests
             }
         }
 
+        /// <summary>Pumps this (UI) thread's messages until done, for 10 s at most; whether done.</summary>
+        private static bool Pump(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>The comms worker's code for one request, on a worker thread; false if it hangs.</summary>
+        private static bool RunOnCommsWorker(MainForm form, object request)
+        {
+            Thread worker = new Thread(() => Call(form, "DeraggerCommsManagerBGW_DoWork", SessionData.DeraggerCommsManagerBGW, new DoWorkEventArgs(request))) { IsBackground = true };
+            worker.Start();
+            return Pump(() => !worker.IsAlive);
+        }
+
+        /// <summary>A left click posted to the control's window, which X delivers to the thread that made that window.</summary>
+        private static void ClickWindow(Control control)
+        {
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+                BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr at = (IntPtr)(control.Height / 2 << 16 | control.Width / 2);
+            foreach (int message in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, message), (IntPtr)(message == 0x201 ? 1 : 0), at });
+        }
+
         [Fact]
         public void RunningCtOrientationWizardRevealsItsButtonWhichShowsOnlyThePowerTab()
         {
@@ -468,16 +526,25 @@ namespace DeraggerSoftware.Tests
             using (Device device = new Device("2.6.0", "--reg 2=1 --reg 1099=1 --reg 78=65535"))
             using (MainForm form = new MainForm(new string[0]))
             {
-                SessionData.AddCommsRequest(new ReadRTC());
-                RunQueued(form);
-                Assert.Equal(System.Drawing.Color.Red, Field<Button>(form, "buttonCheckCTOrientation").BackColor);
+                form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load"); // start-up has its own tests
+                Field<System.Windows.Forms.Timer>(form, "DeraggerCommsMessageTimer").Stop(); // RunOnCommsWorker stands in for it
+                Assert.True(ReadAll(form));
+                form.Show();
+                Button button = Field<Button>(form, "buttonCheckCTOrientation");
+                bool painted = false;
+                button.Paint += (s, e) => painted = true;
+                Assert.True(RunOnCommsWorker(form, new ReadRTC()));
+                Assert.True(Pump(() => painted)); // with its text, by the UI thread
+                Assert.Equal(System.Drawing.Color.Red, button.BackColor);
 
                 SessionData.CurrentControl = new Panel();
-                Call(form, "buttonCheckCTOrientation_Click", null, EventArgs.Empty);
-                Diagnostics screen = Assert.IsType<Diagnostics>(Assert.Single(Field<Panel>(form, "panelMain").Controls.Cast<Control>()));
-                Call(screen, "Diagnostics_Load", null, EventArgs.Empty); // as showing the hidden window would
+                ClickWindow(button);
+                Panel main = Field<Panel>(form, "panelMain");
+                Assert.True(Pump(() => main.Controls.OfType<Diagnostics>().Any()));
+                Diagnostics screen = Assert.IsType<Diagnostics>(Assert.Single(main.Controls.Cast<Control>()));
                 TabPage page = Assert.Single(Field<TabControl>(screen, "tabDiagnostics").TabPages.Cast<TabPage>());
                 Assert.Equal("Check current sensor orientation", page.Text);
+                Assert.True(RunOnCommsWorker(form, new ReadRTC())); // the next request does not hang
             }
         }
 

@@ -13,10 +13,13 @@ namespace PrinoZa.ThreadSafe
         /// </summary>
         public static void SetControlProperty(this Control control, string propertyName, object propertyValue)
         {
-
-            if (control.InvokeRequired)
+            // A control without a window asks the nearest parent that has one, as .NET Framework's
+            // InvokeRequired does (Mono's answers false), so the window is made on the UI thread.
+            var owner = control;
+            while (!owner.IsHandleCreated && owner.Parent != null) owner = owner.Parent;
+            if (owner.InvokeRequired)
             {
-                control.Invoke(new SetControlPropertyThreadSafeDelegate(SetControlProperty), new object[] { control, propertyName, propertyValue });
+                owner.Invoke(new SetControlPropertyThreadSafeDelegate(SetControlProperty), new object[] { control, propertyName, propertyValue });
             }
             else
             {
