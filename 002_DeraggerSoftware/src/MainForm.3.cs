@@ -186,7 +186,7 @@ namespace DeraggerSoftware
 
                 // Integrator and keypad uploads always get no port and never suspend comms
                 // requests, whether or not a unit is connected.
-                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.Keypad) || (fvi.DeviceType == DeviceType.AdvancedKeypad))
+                if ((fvi.DeviceType == DeviceType.STM32Integrator) || (fvi.DeviceType == DeviceType.Keypad))
                 {
                     IntegratorFwUpload = new DeviceFirmwareUpload(fvi, null);
                 }

@@ -51,8 +51,8 @@ namespace DeraggerSoftware.Tests
                 else
                 {
                     Assembly standIn = Assembly.LoadFrom(exe);
-                    int[] v = firmware.Split('.').Select(int.Parse).ToArray();
-                    Dictionary<int, ushort> memory = new Dictionary<int, ushort>(ownRegisters) { [54] = (ushort)(v[0] << 11 | v[1] << 6 | v[2]) };
+                    MethodInfo word = standIn.GetType("DeraggerDevice.Program").GetMethod("Firmware", BindingFlags.NonPublic | BindingFlags.Static);
+                    Dictionary<int, ushort> memory = new Dictionary<int, ushort>(ownRegisters) { [54] = (ushort)word.Invoke(null, new object[] { firmware }) };
                     object device = Activator.CreateInstance(standIn.GetType("DeraggerDevice.Device"), memory, new List<KeyValuePair<ushort, ushort>>(), null);
                     MethodInfo serve = standIn.GetType("DeraggerDevice.Links").GetMethod("ServeTcp");
                     new Thread(() => serve.Invoke(null, new[] { device, port })) { IsBackground = true }.Start();
