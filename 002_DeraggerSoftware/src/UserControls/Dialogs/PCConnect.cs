@@ -1504,8 +1504,9 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             | System.Windows.Forms.AnchorStyles.Right)));
          this.buttonConnect.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.buttonConnect.Location = new System.Drawing.Point(133, 128);
+         this.buttonConnect.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
          this.buttonConnect.Name = "buttonConnect";
-         this.buttonConnect.Size = new System.Drawing.Size(124, 24);
+         this.buttonConnect.Size = new System.Drawing.Size(124, 26);
          this.buttonConnect.TabIndex = 4;
          this.buttonConnect.Text = "Connect";
          this.buttonConnect.UseVisualStyleBackColor = true;
@@ -1519,8 +1520,9 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             | System.Windows.Forms.AnchorStyles.Right)));
          this.buttonExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.buttonExit.Location = new System.Drawing.Point(133, 158);
+         this.buttonExit.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
          this.buttonExit.Name = "buttonExit";
-         this.buttonExit.Size = new System.Drawing.Size(124, 24);
+         this.buttonExit.Size = new System.Drawing.Size(124, 26);
          this.buttonExit.TabIndex = 6;
          this.buttonExit.Text = "Exit";
          this.buttonExit.UseVisualStyleBackColor = true;
@@ -1533,8 +1535,9 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             | System.Windows.Forms.AnchorStyles.Right)));
          this.buttonCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.buttonCancel.Location = new System.Drawing.Point(3, 158);
+         this.buttonCancel.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
          this.buttonCancel.Name = "buttonCancel";
-         this.buttonCancel.Size = new System.Drawing.Size(124, 24);
+         this.buttonCancel.Size = new System.Drawing.Size(124, 26);
          this.buttonCancel.TabIndex = 5;
          this.buttonCancel.Text = "Cancel";
          this.buttonCancel.UseVisualStyleBackColor = true;
@@ -1687,8 +1690,9 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             | System.Windows.Forms.AnchorStyles.Right)));
          this.buttonSlaveID.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.buttonSlaveID.Location = new System.Drawing.Point(3, 128);
+         this.buttonSlaveID.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
          this.buttonSlaveID.Name = "buttonSlaveID";
-         this.buttonSlaveID.Size = new System.Drawing.Size(124, 24);
+         this.buttonSlaveID.Size = new System.Drawing.Size(124, 26);
          this.buttonSlaveID.TabIndex = 48;
          this.buttonSlaveID.Text = "Slave ID";
          this.buttonSlaveID.UseVisualStyleBackColor = true;
