@@ -2205,6 +2205,7 @@ namespace DeraggerSoftware
             dataGridViewCellStyle19.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle19.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             this.dataGridViewVirtualInputs.RowsDefaultCellStyle = dataGridViewCellStyle19;
+            this.dataGridViewVirtualInputs.RowTemplate.Height = 23;
             this.dataGridViewVirtualInputs.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dataGridViewVirtualInputs.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dataGridViewVirtualInputs.Size = new System.Drawing.Size(788, 315);
