@@ -299,6 +299,31 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void PcConnectButtonsAndVirtualInputRowsHoldALineOfTheirText()
+        {
+            // Mono draws no line of text that is not whole in its area: a button's is its height less 4 px a side,
+            // a grid cell's its row less 4 px; the line is TextRenderer's measure in the control's own font.
+            using (Device device = new Device("2.7.5"))
+            using (MainForm form = new MainForm(new string[0]))
+            using (VirtualDigitalActionV2 screen = new VirtualDigitalActionV2(new Panel()))
+            using (PCConnect dialog = new PCConnect())
+            {
+                dialog.PerformLayout();
+                foreach (string name in new[] { "buttonSlaveID", "buttonConnect", "buttonCancel", "buttonExit" })
+                {
+                    Button button = Field<Button>(dialog, name);
+                    Assert.True(button.Height >= TextRenderer.MeasureText(button.Text, button.Font).Height + 8, name + ": " + button.Height + " px");
+                }
+                RunQueued(form); // the screen's reads fill the rows
+                DataGridView grid = Field<DataGridView>(screen, "dataGridViewVirtualInputs");
+                List<DataGridViewTextBoxCell> cells = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.OfType<DataGridViewTextBoxCell>()).ToList();
+                Assert.Contains(cells, c => (string)c.FormattedValue == "n/a");
+                Assert.All(cells, c => Assert.True(c.OwningRow.Height >= TextRenderer.MeasureText((string)c.FormattedValue, c.InheritedStyle.Font).Height + 4,
+                    c.FormattedValue + ": " + c.OwningRow.Height + " px"));
+            }
+        }
+
+        [Fact]
         public void PowerSuspendEndsTheSession()
         {
             using (MainForm form = new MainForm(new string[0]))
