@@ -530,9 +530,9 @@ namespace DeraggerSoftware
             this.labelOR.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.labelOR.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelOR.Location = new System.Drawing.Point(92, 38);
-            this.labelOR.Margin = new System.Windows.Forms.Padding(2);
+            this.labelOR.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
             this.labelOR.Name = "labelOR";
-            this.labelOR.Size = new System.Drawing.Size(56, 16);
+            this.labelOR.Size = new System.Drawing.Size(56, 17);
             this.labelOR.TabIndex = 72;
             this.labelOR.Text = "OR";
             this.labelOR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -122,7 +122,7 @@ namespace DeraggerSoftware
             this.buttonProfibus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonProfibus.Location = new System.Drawing.Point(543, 243);
             this.buttonProfibus.Name = "buttonProfibus";
-            this.buttonProfibus.Size = new System.Drawing.Size(49, 13);
+            this.buttonProfibus.Size = new System.Drawing.Size(64, 25);
             this.buttonProfibus.TabIndex = 30;
             this.buttonProfibus.Text = "Profibus";
             this.buttonProfibus.UseVisualStyleBackColor = true;
@@ -153,9 +153,9 @@ namespace DeraggerSoftware
             this.tableLayoutPanelAdvanced.RowCount = 3;
             this.tableLayoutPanelAdvanced.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
             this.tableLayoutPanelAdvanced.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanelAdvanced.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 31F));
             this.tableLayoutPanelAdvanced.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanelAdvanced.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanelAdvanced.Size = new System.Drawing.Size(704, 247);
+            this.tableLayoutPanelAdvanced.Size = new System.Drawing.Size(704, 271);
             this.tableLayoutPanelAdvanced.TabIndex = 31;
             // 
             // buttonVirtualInputs

@@ -316,8 +316,9 @@ namespace DeraggerSoftware
             this.btnRun.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnRun.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.btnRun.Location = new System.Drawing.Point(115, 63);
+            this.btnRun.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.btnRun.Name = "btnRun";
-            this.btnRun.Size = new System.Drawing.Size(80, 24);
+            this.btnRun.Size = new System.Drawing.Size(80, 25);
             this.btnRun.TabIndex = 4;
             this.btnRun.Text = "Run";
             this.btnRun.UseVisualStyleBackColor = true;
