@@ -312,11 +312,13 @@ namespace DeraggerSoftware
         }
         private void maskedTBRunTime_TextChanged(object sender, EventArgs e)
         {
-            SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTime =
+            int runTime =
                 (int)CheckRange(this.maskedTBRunTime,
                 SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTimeRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTimeRangeHi,
                 typeof(int));
+            if (runTime != -1)
+                SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTime = runTime;
         }
 
 		private void maskedTBNonRunTimeDD_TextChanged(object sender, EventArgs e)
@@ -368,7 +370,7 @@ namespace DeraggerSoftware
                         dd = (int)CheckRange(this.maskedTBNonRunTimeDD, 0, 45, typeof(int));
                         hh = (int)CheckRange(this.maskedTBNonRunTimeHH, 0, 23, typeof(int));
                         mm = (int)CheckRange(this.maskedTBNonRunTimeMM, 0, 59, typeof(int));
-                        sec = 0;
+                        sec = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime;
                         if ((dd != -1) && (hh != -1) && (mm != -1))
                         {
 							// Here the sum counts minutes, not seconds: 45 d 23 h 59 m gives 64800
@@ -384,7 +386,7 @@ namespace DeraggerSoftware
 					{
                         hh = (int)CheckRange(this.maskedTBNonRunTimeHH, 0, 18, typeof(int));
                         mm = (int)CheckRange(this.maskedTBNonRunTimeMM, 0, 59, typeof(int));
-                        sec = 0;
+                        sec = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime;
                         if ((hh != -1) && (mm != -1))
                         {
                             // This branch stores seconds: 18 h 59 m gives 64800 + 3540 = 68340,
@@ -401,7 +403,7 @@ namespace DeraggerSoftware
                     dd = (int)CheckRange(this.maskedTBNonRunTimeDD, 0, 45, typeof(int));
                     hh = (int)CheckRange(this.maskedTBNonRunTimeHH, 0, 23, typeof(int));
                     mm = (int)CheckRange(this.maskedTBNonRunTimeMM, 0, 59, typeof(int));
-                    sec = 0;
+                    sec = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime;
                     if ((dd != -1) && (hh != -1) && (mm != -1))
                     {
                         sec = dd * 1440 + hh * 60 + mm;
@@ -413,7 +415,7 @@ namespace DeraggerSoftware
 			}
 			catch (Exception)
 			{
-                sec = 0;
+                sec = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime;
             }
             SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime = sec;
         }

@@ -104,6 +104,8 @@ namespace DeraggerSoftware.Tests
             Field<ComboBox>(screen, "comboBoxOdourMode").SelectedIndex = 1;
             Assert.Equal(2060, WriteValue(new OdourAppWriteRequest(), 127));
             Assert.Equal(1, SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.Mode);
+            Field<MaskedTextBox>(screen, "maskedTBNonRunTimeMM").Text = ""; // a cleared box keeps the idle time
+            Assert.Equal(2060, WriteValue(new OdourAppWriteRequest(), 127));
             screen.Dispose();
         }
 
