@@ -527,6 +527,13 @@ namespace DeraggerSoftware.UserControls.Dialogs
             // list.
             while (true)
             {
+                if (bgw.CancellationPending)
+                {
+                    e.Cancel = true;
+                    e.Result = false;
+                    return;
+                }
+
                 ThreadSafe.SetControlProperty(this.labelInfo, "Text", infoDisplay);
 
                 try 
@@ -798,7 +805,18 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 if((bool)e.Result == true)
                 {
                     this.SetButtonsEnabled();
-                    this.PostLogonTasks();
+                    try
+                    {
+                        this.PostLogonTasks();
+                    }
+                    catch (Exception ex)
+                    {
+                        SessionData.ConnectionStatus = ConnectionStatus.NotConnected;
+                        this.SetButtonsEnabled();
+                        DeraggerMsgBox.Show(this, ex.Message, "Failed to connect",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     this.Close();
                 }
                 else
@@ -913,7 +931,18 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 if ((bool)e.Result == true)
                 {
                     this.SetButtonsEnabled();
-                    this.PostLogonTasks();
+                    try
+                    {
+                        this.PostLogonTasks();
+                    }
+                    catch (Exception ex)
+                    {
+                        SessionData.ConnectionStatus = ConnectionStatus.NotConnected;
+                        this.SetButtonsEnabled();
+                        DeraggerMsgBox.Show(this, ex.Message, "Failed to connect",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     this.Close();
                 }
                 else
@@ -1166,6 +1195,11 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         private void PCConnect_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.ScanForCommsPortBGW != null && this.ScanForCommsPortBGW.IsBusy)
+            {
+                this.ScanForCommsPortBGW.CancelAsync();
+            }
+
             if (this.completionHandler != null)
             {
                 SessionData.DeraggerCommsManagerBGW.RunWorkerCompleted -=
