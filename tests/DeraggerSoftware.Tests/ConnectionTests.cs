@@ -324,6 +324,23 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void ALoginWhoseFirmwareReadFailsIsReportedAndLeavesTheDialogOpen()
+        {
+            using (PCConnect dialog = new PCConnect())
+            {
+                SessionData.MBUSMasterDeragger = ModbusSerialMaster.CreateRtu(new System.IO.Ports.SerialPort("/dev/ttyUSB7")); // never opened: the read fails
+                SessionData.RegisterReadAllCollection = new Dictionary<ushort, ushort>();
+                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault; // the login was accepted
+
+                List<string> seen = Answering(() => Call(dialog, "DeraggerConnectBGW_Completion", null, new RunWorkerCompletedEventArgs(true, null, false)));
+
+                Assert.Contains(seen, text => text.StartsWith("Failed to connect"));
+                Assert.Equal(EnumData.ConnectionStatus.NotConnected, SessionData.ConnectionStatus);
+                Assert.False(dialog.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void PowerSuspendEndsTheSession()
         {
             using (MainForm form = new MainForm(new string[0]))

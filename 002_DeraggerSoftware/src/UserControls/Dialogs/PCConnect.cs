@@ -841,7 +841,17 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             if ((bool)e.Result) {
                SessionData.CommsTransportType = SessionData.ModbusTransportType.ModbusRTU;
                SetButtonsEnabled();
-               PostLogonTasks();
+               try {
+                  PostLogonTasks();
+               }
+               catch (Exception ex) {
+                  // The login was accepted, but a read after it failed.
+                  SessionData.ConnectionStatus = ConnectionStatus.NotConnected;
+                  SessionData.CommsTransportType = SessionData.ModbusTransportType.None;
+                  SetButtonsEnabled();
+                  DeraggerMsgBox.Show(this, ex.Message, "Failed to connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                  return;
+               }
                this.Close();
             }
             else {
@@ -961,7 +971,17 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             if ((bool)e.Result) {
                SessionData.CommsTransportType = SessionData.ModbusTransportType.ModbusRTU;
                SetButtonsEnabled();
-               PostLogonTasks();
+               try {
+                  PostLogonTasks();
+               }
+               catch (Exception ex) {
+                  // The login was accepted, but a read after it failed.
+                  SessionData.ConnectionStatus = ConnectionStatus.NotConnected;
+                  SessionData.CommsTransportType = SessionData.ModbusTransportType.None;
+                  SetButtonsEnabled();
+                  DeraggerMsgBox.Show(this, ex.Message, "Failed to connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                  return;
+               }
                this.Close();
             }
             else {
@@ -1223,6 +1243,11 @@ namespace DeraggerSoftware.UserControls.Dialogs {
       /// </Summary> 
       ///---------------------------------------------------------------------------------
       private void PCConnect_FormClosing(object sender, FormClosingEventArgs e) {
+
+         // The port scan polls until it finds a port; a closed dialog must not go on with it.
+         if (ScanForCommsPortBGW != null && ScanForCommsPortBGW.IsBusy) {
+            ScanForCommsPortBGW.CancelAsync();
+         }
 
          // Every Close call, whether from Exit, a successful login or a finished upload, passes
          // through here and removes the shared worker's handlers.
