@@ -112,12 +112,14 @@ namespace DeraggerSoftware
 
         private void maskedTBRunOnTime_TextChanged(object sender, System.EventArgs e)
         {
-            // Runs on every edit, so an incomplete or out-of-range entry stores -1. For example,
-            // with a range of 5..60, typing "70" stores -1 and flags the box.
-            SessionData.DeraggerSetting.ApplicationsSettings.PeriodicFlushSettings.RunOnTime =
+            // Runs on every edit; an incomplete or out-of-range entry flags the box and keeps the
+            // stored run on time.
+            int runOnTime =
                 (int)CheckRange(maskedTBRunOnTime,
                 SessionData.DeraggerSetting.ApplicationsSettings.PeriodicFlushSettings.RunOnTimeRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.PeriodicFlushSettings.RunOnTimeRangeHi, typeof(int));
+            if (runOnTime != -1)
+                SessionData.DeraggerSetting.ApplicationsSettings.PeriodicFlushSettings.RunOnTime = runOnTime;
         }
 
         /// <summary>

@@ -102,10 +102,12 @@ namespace DeraggerSoftware
         private void maskedTBRunTime_TextChanged(object sender, EventArgs e)
         {
             // The cast needs typeof(int) here; passing decimal would fail to unbox. Invalid or
-            // out-of-range text stores -1.
-            SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTime = (int)this.CheckRange(this.maskedTBRunTime,
+            // out-of-range text keeps the stored run time.
+            int runTime = (int)this.CheckRange(this.maskedTBRunTime,
                                                                               SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTimeRangeLo,
                                                                               SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTimeRangeHi, typeof(int));
+            if (runTime != -1)
+                SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTime = runTime;
         }
 
 

@@ -133,10 +133,12 @@ namespace DeraggerSoftware
 
         private void maskedTBRunOnTime_TextChanged(object sender, EventArgs e)
         {
-            SessionData.DeraggerSetting.ApplicationsSettings.WetWellCleanCycle.RunOnTime = (int)CheckRange(maskedTBRunOnTime,
+            int runOnTime = (int)CheckRange(maskedTBRunOnTime,
                 SessionData.DeraggerSetting.ApplicationsSettings.WetWellCleanCycle.RunOnTimeRangeLo, 
                 SessionData.DeraggerSetting.ApplicationsSettings.WetWellCleanCycle.RunOnTimeRangeHi, 
                 typeof(Int32));
+            if (runOnTime != -1)
+                SessionData.DeraggerSetting.ApplicationsSettings.WetWellCleanCycle.RunOnTime = runOnTime;
         }
 
 
