@@ -966,35 +966,35 @@ namespace DeraggerSoftware
                         return;
                     }
 
-                    ushort screenID = 21;
-                    ushort wallpaperID = 21;
+                    ushort xAxisRegister = 21;
+                    ushort yAxisRegister = 21;
 
                     if (this.SPType == SessionData.DynamicSetpointType.Ana01)
                     {
-                        screenID = 71;
+                        xAxisRegister = 71;
                     }
                     else if (this.SPType == SessionData.DynamicSetpointType.Ana02)
                     {
-                        screenID = 72;
+                        xAxisRegister = 72;
                     }
                     else if (this.SPType == SessionData.DynamicSetpointType.Voltage)
                     {
-                        screenID = 20;
+                        xAxisRegister = 20;
                     }
                     else if (this.SPType == SessionData.DynamicSetpointType.Frequency)
                     {
-                        screenID = 22;
+                        xAxisRegister = 22;
                     }
                     else if (this.SPType == SessionData.DynamicSetpointType.Disabled)
                     {
-                        screenID = 0;
+                        xAxisRegister = 0;
                     }
                     else
                     {
                         return;
                     } 
                     // The working lists are passed directly rather than through ToList.
-                    using (DynamicSPAutoForm dynamicAutoForm = new DynamicSPAutoForm(new DynamicSP(screenID, wallpaperID, SPType, this.CurrentWorkingSet, this.WorkingCurrentSetPoints, this.WorkingCurrentAltSetPoints)))
+                    using (DynamicSPAutoForm dynamicAutoForm = new DynamicSPAutoForm(new DynamicSP(xAxisRegister, yAxisRegister, SPType, this.CurrentWorkingSet, this.WorkingCurrentSetPoints, this.WorkingCurrentAltSetPoints)))
                     {
                         dynamicAutoForm.ShowDialog();
                     }
