@@ -1151,7 +1151,7 @@ namespace DeraggerSoftware
                 else if (this.AnaNumber == AnalogueNumber.Two) // FLOW RATE
                 {
                     // convert index to multiplier
-                    ushort flowRateDivisorIndex = SessionData.GetRegisterValue((int)FlowApplications.Eig.FLOWRATE_DIVISOR_INDEX);
+                    ushort flowRateDivisorIndex = SessionData.GetRegisterValue((int)FlowApplications.Register.FLOWRATE_DIVISOR_INDEX);
                     double flowRateDivisorMultiplier = FlowApplications.GetMultiplierFromDividerIndex(flowRateDivisorIndex);
 
                     ushort analogueScaledOutputLitres = SessionData.GetRegisterValue((int)SessionData.Register.FLOW_RATE_LPM);

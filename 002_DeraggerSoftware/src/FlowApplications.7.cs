@@ -79,7 +79,7 @@ namespace DeraggerSoftware
         /// <summary>
         /// Register keys read by other screens (AdjustAnalogueInput).
         /// </summary>
-        public enum Eig
+        public enum Register
         {
             FLOWRATE_DIVISOR_INDEX = 778
         }
