@@ -723,7 +723,7 @@ namespace DeraggerSoftware.Classes
         /// <summary>
         /// Used for the two per-kWh charts, which get no alarm or average lines.
         /// </summary>
-        private void NaeAlarmLines()
+        private void NoAlarmLines()
         {
 
         }
@@ -1212,7 +1212,7 @@ namespace DeraggerSoftware.Classes
                     "Total Volume Pumped/kWh",
                     dailyVolumePerKwHFile,
                     DAILYVOLUMEPERKWHCOLOR,
-                    NaeAlarmLines);
+                    NoAlarmLines);
 
                 CreateGraphJPeg(runTimePerKwHdata,
                     MAX_DAYS_TO_GRAPH,
@@ -1220,7 +1220,7 @@ namespace DeraggerSoftware.Classes
                     "Total Runtime/kWh",
                     dailyRunTimePerKwhFile,
                     DAILYRUNTIMEPERKWHCOLOR,
-                    NaeAlarmLines);
+                    NoAlarmLines);
 
                 //header and footer images create in constructor
                 //cover image created in construct
