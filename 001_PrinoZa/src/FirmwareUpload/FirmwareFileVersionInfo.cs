@@ -109,26 +109,26 @@ namespace PrinoZa.FirmwareUpload
                     throw new Exception("Invalid hardware ID");
                 }
 
-                string[] versionValuesaawww = fileNameParts[2].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                string[] versionValues = fileNameParts[2].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (versionValuesaawww[0].Length == 6)
+                if (versionValues[0].Length == 6)
                 {
-                    string v = versionValuesaawww[0].Substring(0, 2);
+                    string v = versionValues[0].Substring(0, 2);
                     Version.Major = Int32.Parse(v);
-                    v = versionValuesaawww[0].Substring(2, 2);
+                    v = versionValues[0].Substring(2, 2);
                     Version.Minor = Int32.Parse(v);
-                    v = versionValuesaawww[0].Substring(4, 2);
+                    v = versionValues[0].Substring(4, 2);
                     Version.Micro = Int32.Parse(v);
 
                 }
-                else if (versionValuesaawww[0].Length == 7)
+                else if (versionValues[0].Length == 7)
                 {
 
-                    string v = versionValuesaawww[0].Substring(0, 3);
+                    string v = versionValues[0].Substring(0, 3);
                     Version.Major = Int32.Parse(v);
-                    v = versionValuesaawww[0].Substring(3, 2);
+                    v = versionValues[0].Substring(3, 2);
                     Version.Minor = Int32.Parse(v);
-                    v = versionValuesaawww[0].Substring(5, 2);
+                    v = versionValues[0].Substring(5, 2);
                     Version.Micro = Int32.Parse(v);
                 }
                 else
