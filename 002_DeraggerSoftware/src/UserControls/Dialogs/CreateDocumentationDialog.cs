@@ -490,7 +490,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 bool noInternetConnection = !InternetUtils.IsConnectedToInternet();
                 // Checked separately from noInternetConnection because that flag is also set after
                 // a failed send. This one picks the deferred-message wording.
-                bool goAwayNoPasswordFile = !InternetUtils.IsConnectedToInternet();
+                bool noInternetAtStart = !InternetUtils.IsConnectedToInternet();
                 bool SendConfirm = true;
                 bool EmailConfirm = true;
                 // Offline, nothing is attempted and the mail goes straight to the send later list.
@@ -557,7 +557,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
                 if (noInternetConnection) //add to send later list
                 {
                     string emailMsg = string.Empty;
-                    if (goAwayNoPasswordFile)
+                    if (noInternetAtStart)
                     {
                         emailMsg = "No Internet connection. Email has been added to the send later list.";
                     }
