@@ -244,19 +244,19 @@ namespace DeraggerSoftware
             try
             {
                 //Calculate the standard frequency and the corresponding high and low values in Hz
-                double currentMaskedText = Convert.ToDouble(SessionData.DeraggerSetting.MotorProtectionSettings.Frequency.Deviation);
+                double deviationPercent = Convert.ToDouble(SessionData.DeraggerSetting.MotorProtectionSettings.Frequency.Deviation);
 
                 //Retreive the motor rated frequency from the session settings and convert it back to Hertz by dividing by factor 10
-                double mrfAsRawVal = Convert.ToDouble(SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.Hertz) / 10;
+                double mrfHz = Convert.ToDouble(SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.Hertz) / 10;
 
                 //Calculate low percentage value and high percentage value
-                double hiDeviationAsVal = mrfAsRawVal - (currentMaskedText / 100 * mrfAsRawVal);
-                double lodeviationAsVal = mrfAsRawVal + (currentMaskedText / 100 * mrfAsRawVal);
+                double loDeviationAsVal = mrfHz - (deviationPercent / 100 * mrfHz);
+                double hiDeviationAsVal = mrfHz + (deviationPercent / 100 * mrfHz);
 
                 // These boxes are read-only and their text is never parsed back, so the leading
                 // space and unit are for display only.
-                this.maskedTBFrequencyDeviationLoAsValue.Text = " " + string.Format("{0:0.0} Hz", hiDeviationAsVal);
-                this.maskedTBFrequencyDeviationHiAsValue.Text = " " + string.Format("{0:0.0} Hz", lodeviationAsVal);
+                this.maskedTBFrequencyDeviationLoAsValue.Text = " " + string.Format("{0:0.0} Hz", loDeviationAsVal);
+                this.maskedTBFrequencyDeviationHiAsValue.Text = " " + string.Format("{0:0.0} Hz", hiDeviationAsVal);
             }
             catch (Exception)
             {
