@@ -401,7 +401,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     BootLoaderPort.ReadTimeout = 5;   
                     DateTime lk_ts = DateTime.Now;
                     
-                    int sillyCount = 0;
+                    int emptyPollCount = 0;
                     int lastID = -1;
                     // sFile keeps the last block sent so a repeated request can be answered. Its
                     // 1000 bytes cap the block size the device may ask for: a larger size makes
@@ -633,14 +633,14 @@ namespace DeraggerSoftware.FirmwareUtilities
                             continue;
                         }
 
-                        // sillyCount counts every poll that returned no message since this
+                        // emptyPollCount counts every poll that returned no message since this
                         // connection began, not only consecutive ones; it restarts at 0 with each
                         // handshake. Messages of unhandled types skip both this count and the
                         // sleep. After 101 empty polls, each followed by 100 ms of sleep (over 10
                         // s in all), the transfer loop is left with ok false and the handshake is
                         // repeated.
-                        sillyCount++;
-                        if (sillyCount > 100)
+                        emptyPollCount++;
+                        if (emptyPollCount > 100)
                         {
                             DateTime now3 = DateTime.Now;
                             TimeSpan ts3 = now3 - lk_ts;
@@ -1210,7 +1210,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                 }
 
                 BootLoaderPort.ReadTimeout = 5;
-                int sillyCount = 0;
+                int emptyPollCount = 0;
                 List<string> poll_ts = new List<string>();
 
                 DateTime lk_ts = DateTime.Now;
@@ -1386,11 +1386,11 @@ namespace DeraggerSoftware.FirmwareUtilities
                     }
                     else
                     {
-                        sillyCount++;
+                        emptyPollCount++;
                         // Counts every empty poll since connecting; the 6th one ends the upload as
                         // TIMEOUT. With only 1 ms of sleep between polls, the time limit is set
                         // mostly by how long Poll(20) waits.
-                        if (sillyCount > 5)
+                        if (emptyPollCount > 5)
                         {
                             DateTime now3 = DateTime.Now;
                             TimeSpan ts3 = now3 - lk_ts;
