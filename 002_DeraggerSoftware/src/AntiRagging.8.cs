@@ -564,10 +564,10 @@ namespace DeraggerSoftware
                         return;
                     }
 
-                    string broke = string.Empty;
-                    if (IsMotorRunning(out broke))
+                    string runningTxt = string.Empty;
+                    if (IsMotorRunning(out runningTxt))
                     {
-                        DeraggerMsgBox.Show(SessionData.MainForm, "Cannot perform test as the pump appears to be running or spinning down." + Environment.NewLine + broke, @"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DeraggerMsgBox.Show(SessionData.MainForm, "Cannot perform test as the pump appears to be running or spinning down." + Environment.NewLine + runningTxt, @"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     DisableTextChangedEventHandlers();
