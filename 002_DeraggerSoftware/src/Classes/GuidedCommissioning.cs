@@ -1383,8 +1383,8 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                DeraggerSoftware.DryWellProtection PAgePage = new DeraggerSoftware.DryWellProtection(DisplayPanel);
-                ShowPage(PAgePage);
+                DeraggerSoftware.DryWellProtection dryWellProtectionPage = new DeraggerSoftware.DryWellProtection(DisplayPanel);
+                ShowPage(dryWellProtectionPage);
             }
 
             public override void WriteParameters(out bool writeRequired)
@@ -1416,8 +1416,8 @@ namespace DeraggerSoftware.Classes
 
             public override void CreatePage()
             {
-                DeraggerSoftware.WetWellCleanCycle PAgePage = new DeraggerSoftware.WetWellCleanCycle(DisplayPanel);
-                ShowPage(PAgePage);
+                DeraggerSoftware.WetWellCleanCycle wetWellCleanPage = new DeraggerSoftware.WetWellCleanCycle(DisplayPanel);
+                ShowPage(wetWellCleanPage);
             }
 
             public override void WriteParameters(out bool writeRequired)
