@@ -457,8 +457,8 @@ namespace DeraggerSoftware.PDFReports
                 if (bDeviceIsDeragger)
                 {
                     sSubSectionTitle = string.Format("{0}.{1} {2}", iSectionNumber, iSubSectionNumber, "Analogue Input Clean Inhibit");
-                    DataTable dtAnaIPleanInhibit = CreateAnaIPCleanInhibitTable(sAnalogueInhibitCleansInformation);
-                    AddTable(sSubSectionTitle, true, false, dtAnaIPleanInhibit, ref x, ref y, colPercent);
+                    DataTable dtAnaIPCleanInhibit = CreateAnaIPCleanInhibitTable(sAnalogueInhibitCleansInformation);
+                    AddTable(sSubSectionTitle, true, false, dtAnaIPCleanInhibit, ref x, ref y, colPercent);
                     iSubSectionNumber++;
                 }
 
