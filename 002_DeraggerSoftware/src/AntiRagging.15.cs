@@ -88,7 +88,7 @@ namespace DeraggerSoftware
             public object ExtraArg { get; set; }
         }
 
-        #region Pre-Timtestsettings class
+        #region PreTimingTestSettings class
 
         /// <summary>
         /// Being static, one snapshot is shared by every AntiRagging instance, and each read
@@ -198,7 +198,7 @@ namespace DeraggerSoftware
                 return timingChanged;
             }
         }
-        #endregion Pre-Timtestsettings class
+        #endregion PreTimingTestSettings class
 
         private enum InitialAntiRaggingEnabledSettings
         {
