@@ -196,8 +196,8 @@ namespace Spire.Pdf.Tables
 			float height = minimal;
 			for (int i = 0; i < cells.Length; i++)
 			{
-				float text = font.Lines(cells[i], widths[i] - 2 * Style.CellPadding, null).Count * font.Height + 2 * Style.CellPadding;
-				height = Math.Max(height, text);
+				float cellHeight = font.Lines(cells[i], widths[i] - 2 * Style.CellPadding, null).Count * font.Height + 2 * Style.CellPadding;
+				height = Math.Max(height, cellHeight);
 			}
 			return height;
 		}
