@@ -711,7 +711,7 @@ namespace DeraggerSoftware
                             }
                             // Each control's Tag holds its row's UpperRange, which is how the
                             // button handlers find the row.
-                            maskedTextBox.Tag = (UpperRange)upperValue;
+                            maskedTextBox.Tag = upperValue;
                             tableLayoutAntiRaggingPanel02.Controls.Add(maskedTextBox, 2, row2);
 
 
@@ -731,31 +731,31 @@ namespace DeraggerSoftware
                             maskedTextBox = LowSetpointTextBoxes[row];
                             maskedTextBox.ReadOnly = true;
                             maskedTextBox.Text = FormatDisplayValue(low, 10.0); 
-                            maskedTextBox.Tag = (UpperRange)upperValue;                          
+                            maskedTextBox.Tag = upperValue;                          
                             tableLayoutAntiRaggingPanel02.Controls.Add(maskedTextBox, 3, row2);
 
                             maskedTextBox = HighSetPointTextBoxes[row];
                             maskedTextBox.ReadOnly = true;
                             maskedTextBox.Text = FormatDisplayValue(high, 10.0); 
-                            maskedTextBox.Tag = (UpperRange)upperValue;                          
+                            maskedTextBox.Tag = upperValue;                          
                             tableLayoutAntiRaggingPanel02.Controls.Add(maskedTextBox, 4, row2);
 
                             maskedTextBox = AltLowSetpointTextBoxes[row];
                             maskedTextBox.ReadOnly = true;
                             maskedTextBox.Text = FormatDisplayValue(alow, 10.0);
-                            maskedTextBox.Tag = (UpperRange)upperValue;                          
+                            maskedTextBox.Tag = upperValue;                          
                             tableLayoutAntiRaggingPanel02.Controls.Add(maskedTextBox, 5, row2);
 
                             maskedTextBox = AltHighSetPointTextBoxes[row];
                             maskedTextBox.ReadOnly = true;
                             maskedTextBox.Text = FormatDisplayValue(ahigh, 10.0); 
-                            maskedTextBox.Tag = (UpperRange)upperValue;                          
+                            maskedTextBox.Tag = upperValue;                          
                             tableLayoutAntiRaggingPanel02.Controls.Add(maskedTextBox, 6, row2);
 
                             //Add delete,edit and confirm buttons
                             Button button;
                             button = DeleteButtons[row];
-                            button.Tag = (UpperRange)upperValue;
+                            button.Tag = upperValue;
                             tableLayoutAntiRaggingPanel02.Controls.Add(button, 7, row2);
 
 
@@ -763,11 +763,11 @@ namespace DeraggerSoftware
                             // edit.
                             button = EditButtons[row];
                             button.Text = "Edit";
-                            button.Tag = (UpperRange)upperValue;
+                            button.Tag = upperValue;
                             tableLayoutAntiRaggingPanel02.Controls.Add(button, 8, row2);
 
                             button = ConfirmButtons[row];
-                            button.Tag = (UpperRange)upperValue;
+                            button.Tag = upperValue;
                             button.Visible = false;
                             tableLayoutAntiRaggingPanel02.Controls.Add(button, 9, row2);
                             row2++;

@@ -367,7 +367,7 @@ namespace DeraggerSoftware
                 if (comboBoxRS485Termination.SelectedIndex >= 0)
                 {
                     SessionData.DeraggerSetting.CommunicationSettingsValues.RS485TerminationEnabled
-                                    = (int)comboBoxRS485Termination.SelectedIndex;
+                                    = comboBoxRS485Termination.SelectedIndex;
                 }
             }
             catch (Exception)

@@ -80,11 +80,11 @@ namespace DeraggerSoftware
         {
             try
             {
-                double convertedTankDimension = TankUnitsCollection[this.TankDimensionUnits].ConvertCmToSelectedUnit((int)diameter);
+                double convertedTankDimension = TankUnitsCollection[this.TankDimensionUnits].ConvertCmToSelectedUnit(diameter);
 
                 this.maskedTextBoxCylinderDiameter.Text = string.Format("{0:0.00}", convertedTankDimension);
 
-                convertedTankDimension = TankUnitsCollection[this.TankDimensionUnits].ConvertCmToSelectedUnit((int)height);
+                convertedTankDimension = TankUnitsCollection[this.TankDimensionUnits].ConvertCmToSelectedUnit(height);
 
                 this.maskedTextBoxCylinderHeight.Text = string.Format("{0:0.00}", convertedTankDimension);
             }
@@ -222,7 +222,7 @@ namespace DeraggerSoftware
                 else
                 {
                     value = int.Parse(mtb.Text);
-                    if ((int)value < (int)loRange || (int)value > (int)hiRange)
+                    if ((int)value < loRange || (int)value > hiRange)
                         throw new Exception("Value out of range");
                     returnValue = (int)value;
                 }

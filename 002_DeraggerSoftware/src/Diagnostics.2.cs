@@ -320,7 +320,7 @@ namespace DeraggerSoftware
 				{
 					// Convert whatever it is on the text box into a ushort variable
 
-					counter.NewValue = (ushort)UInt16.Parse(counter.MTB.Text);
+					counter.NewValue = UInt16.Parse(counter.MTB.Text);
 				}
 				catch (Exception)
 				{

@@ -371,7 +371,7 @@ namespace DeraggerSoftware
                 {
                     textValue = Int32.Parse(mtb.Text);
 
-                    if ((int)textValue < (int)loRange || (int)textValue > (int)hiRange)
+                    if ((int)textValue < loRange || (int)textValue > hiRange)
                     {
                         throw new Exception("Value out of range");
                     }

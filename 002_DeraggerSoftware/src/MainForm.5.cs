@@ -206,7 +206,7 @@ namespace DeraggerSoftware
                     }
                     // Wire blocks 0-99, 100-199, 200-299 and 300-318 give 319 values, kept in wire
                     // order so that array index i is wire address i.
-                    registerValues = (ushort[])newReadRangeBlock.Concat(oldReadRange1).Concat(oldReadRange2).Concat(oldReadRange3).ToArray();
+                    registerValues = newReadRangeBlock.Concat(oldReadRange1).Concat(oldReadRange2).Concat(oldReadRange3).ToArray();
 
                     if (SessionData.FirmwareVersion >= new VersionNumber(1, 5, 0))
                     {
@@ -225,7 +225,7 @@ namespace DeraggerSoftware
                             throw;
                             // We will retry entire read so don't catch this
                         }
-                        registerValues = (ushort[])registerValues.Concat(oldReadRange4).ToArray();
+                        registerValues = registerValues.Concat(oldReadRange4).ToArray();
                     }
 
                     // Process and store values read for this block
@@ -365,7 +365,7 @@ namespace DeraggerSoftware
                             // We will retry entire read so don't catch this
                         }
 
-                        registerValues = (ushort[])registerValues.Concat(oldReadRange1).ToArray();
+                        registerValues = registerValues.Concat(oldReadRange1).ToArray();
                     }
 
                     // APPs enabled register
@@ -609,7 +609,7 @@ namespace DeraggerSoftware
                             throw;
                             // We will retry entire read so don't catch this
                         }
-                        registerValues = (ushort[])registerValues.Concat(oldReadRange8).ToArray();
+                        registerValues = registerValues.Concat(oldReadRange8).ToArray();
 
                         // This reuses the length chosen for the 1200 block, so the 1500 block is
                         // always read with the same 100, 98 or 80 registers.
@@ -631,7 +631,7 @@ namespace DeraggerSoftware
                             throw;
                             // We will retry entire read so don't catch this
                         }
-                        registerValues = (ushort[])registerValues.Concat(oldReadRange8).ToArray();
+                        registerValues = registerValues.Concat(oldReadRange8).ToArray();
                     }
 
                     // Zero current configuration:

@@ -951,10 +951,10 @@ namespace DeraggerSoftware
                             
                         // Only words 3 and 4 make up the timestamp. Example: 0x6553 and 0xF100
                         // give 1,700,000,000.
-                        long TimeStampLowWord = (long)TimeStampLowWordMSB;
+                        long TimeStampLowWord = TimeStampLowWordMSB;
                         TimeStampLowWord <<= 16;
 
-                        long TS = lTimeStampMsb + lTimeStampMid + TimeStampLowWord + (long)TimeStampLowWordLSB;
+                        long TS = lTimeStampMsb + lTimeStampMid + TimeStampLowWord + TimeStampLowWordLSB;
                         System.DateTime timeStampDt = FromUnixTime(TS);
                         DeraggerEvent eventCode = new DeraggerEvent();
                         eventCode.Code = alarmCode;

@@ -423,14 +423,14 @@ namespace DeraggerSoftware
 		{
             // A failed parse or range check returns -1 of the requested type. Callers treat -1 as
             // invalid, which only holds while loRange is 0 or more.
-            object retVal = (int)-1;
+            object retVal = -1;
             if (type == typeof(decimal))
 			{
                 retVal = (decimal)-1;
             }
 			else
 			{
-                retVal = (int)-1;
+                retVal = -1;
             }
             try
 			{

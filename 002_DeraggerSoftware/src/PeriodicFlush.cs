@@ -152,7 +152,7 @@ namespace DeraggerSoftware
         /// <returns></returns>
         private object CheckRange(MaskedTextBox mtb, int loRange, int hiRange, Type type)
         {
-            object returnValue = (int)-1;
+            object returnValue = -1;
             if (type == typeof(decimal))
             {
                 returnValue = (decimal)-1;

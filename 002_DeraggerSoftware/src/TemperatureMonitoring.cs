@@ -81,7 +81,7 @@ namespace DeraggerSoftware
                 tripLo = (Int16)SessionData.DeraggerSetting.TemperatureMonitorSettings.TemperatureTripLoSetPointDefault;
                 alarmHi = (Int16)SessionData.DeraggerSetting.TemperatureMonitorSettings.TemperatureAlarmHiSetPointDefault;
                 alarmLo = (Int16)SessionData.DeraggerSetting.TemperatureMonitorSettings.TemperatureAlarmLoSetPointDefault;
-                temperatureDebounce = (int)SessionData.DeraggerSetting.TemperatureMonitorSettings.TemperatureDebounceDefault;
+                temperatureDebounce = SessionData.DeraggerSetting.TemperatureMonitorSettings.TemperatureDebounceDefault;
             }
             else
             {

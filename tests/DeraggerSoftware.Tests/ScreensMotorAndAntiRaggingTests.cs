@@ -163,7 +163,7 @@ namespace DeraggerSoftware.Tests
 
             AddRow(screen, "400", "4.5", "12.5");
             AddRow(screen, "200", "3", "8");      // a lower threshold goes in front
-            Assert.Equal(new[] { 2000, 4000 }, model.Voltage.Select(u => (int)u.Threshold).ToArray());
+            Assert.Equal(new[] { 2000, 4000 }, model.Voltage.Select(u => u.Threshold).ToArray());
             Assert.Equal(30, model.Current[0].Low);
             Assert.Equal(125, model.Current[1].High);
 
@@ -177,7 +177,7 @@ namespace DeraggerSoftware.Tests
             // delete the first row: the 400 V row moves up
             Call(screen, "buttonDelete_Click", Property<List<Button>>(screen, "DeleteButtons")[0], EventArgs.Empty);
             model = SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints;
-            Assert.Equal(new[] { 4000 }, model.Voltage.Select(u => (int)u.Threshold).ToArray());
+            Assert.Equal(new[] { 4000 }, model.Voltage.Select(u => u.Threshold).ToArray());
             Assert.Equal(140, model.Current[0].High);
             screen.Dispose();
         }

@@ -75,7 +75,7 @@ namespace PrinoZa.MD5Utils
             bool rv = false;
             try
             {
-                byte aNameLength = (byte)md5ArchiveHash[0];
+                byte aNameLength = md5ArchiveHash[0];
                 byte[] aName = new byte[(int)aNameLength];
                 Buffer.BlockCopy(md5ArchiveHash, 1, aName, 0, (int)aNameLength);
                 string aFilename = GetString(aName);
@@ -87,7 +87,7 @@ namespace PrinoZa.MD5Utils
                 if (String.Compare(aFilename.ToUpper(), fn.ToUpper()) == 0)
                 {
                     byte[] testHash = GenerateFileHash(longFileName);
-                    aNameLength = (byte)testHash[0];
+                    aNameLength = testHash[0];
                     int thLen = testHash.Length - (aNameLength + 1);
                     byte[] testHashBlock = new byte[thLen];
                     Buffer.BlockCopy(testHash, aNameLength + 1, testHashBlock, 0, thLen);

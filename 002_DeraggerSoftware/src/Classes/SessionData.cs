@@ -580,7 +580,7 @@ namespace DeraggerSoftware.Classes
                     for (int i = 0; i < SessionData.MAX_SITE_NAME_LENGTH / 2; i++)
                     {
                         RegisterWriteInfo r1 = new RegisterWriteInfo();
-                        r1.Register = (ushort)register;
+                        r1.Register = register;
                         r1.Value = names[i];
                         regWriteInfo.Add(r1);
                          ++register;

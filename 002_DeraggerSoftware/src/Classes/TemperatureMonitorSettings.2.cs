@@ -106,7 +106,7 @@ namespace DeraggerSoftware.Classes
                 registerValue = SessionData.GetRegisterValue(registerO);
                 // Debounce stays unsigned, 0 to 65535.
                 SessionData.DeraggerSetting.TemperatureMonitorSettings.Debounce
-                    = (ushort)registerValue;
+                    = registerValue;
 
 
             }

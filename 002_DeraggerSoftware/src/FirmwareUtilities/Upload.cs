@@ -320,7 +320,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         protocol.SendMessage(tx);
 
                         Thread.Sleep(50);
-                        protocol.Poll((int)(2), out s);            //Poll once for responses.
+                        protocol.Poll(2, out s);            //Poll once for responses.
                         ProtocolRawRxMessage rxmsg;
                         rxmsg = protocol.GetReceivedMessage();
                         
@@ -773,7 +773,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     protocol.SendMessage(tx);
 
                     Thread.Sleep(50);
-                    protocol.Poll((int)(2), out s);            //Poll once for responses.
+                    protocol.Poll(2, out s);            //Poll once for responses.
                     ProtocolRawRxMessage rxmsg;
                     rxmsg = protocol.GetReceivedMessage();
 
@@ -1141,7 +1141,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     protocol.SendMessage(tx);
 
                     Thread.Sleep(50);
-                    protocol.Poll((int)(2), out s);            //Poll once for responses.
+                    protocol.Poll(2, out s);            //Poll once for responses.
                     ProtocolRawRxMessage rxmsg;
                     rxmsg = protocol.GetReceivedMessage();
 

@@ -331,12 +331,12 @@ namespace DeraggerSoftware.UserControls.Dialogs {
          ushort[] readValues = SessionData.MBUSMasterDeragger.ReadHoldingRegisters(this.SlaveAddress, startRegAddress, arrayLength);
 
          // Partition the Firmware version 
-         int bugFix = (int)(readValues[0] & 0x003F);
+         int bugFix = readValues[0] & 0x003F;
          // Together with the bug fix mask above, this splits the register into major in bits
          // 11-15, minor in bits 6-10 and bug fix in bits 0-5. Major and minor range 0-31 and bug
          // fix 0-63. For example, 0x0843 gives major 1, minor 1, bug fix 3.
-         int minor = (int)(readValues[0] & 0x7C0) >> 6;
-         int major = (int)(readValues[0] & 0xF800) >> 11;
+         int minor = (readValues[0] & 0x7C0) >> 6;
+         int major = (readValues[0] & 0xF800) >> 11;
 
          // Set the Firmware version number
          SessionData.FirmwareVersion = new VersionNumber(major, minor, bugFix);
