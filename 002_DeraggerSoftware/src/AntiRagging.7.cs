@@ -896,9 +896,8 @@ namespace DeraggerSoftware
                     maskedTBForwardTime.Text = maskedTBAutoForwardTime.Text;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var msg = ex.Message;
             }
         }
     }

@@ -104,9 +104,8 @@ namespace DeraggerSoftware
                     maskedTBForwardTime.Text = maskedTBAutoForwardTime.Text;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string a = ex.Message;
             }
         }
 
@@ -223,9 +222,8 @@ namespace DeraggerSoftware
                     WaitForSpinDownBGW.RunWorkerAsync(args);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string a = ex.Message;
             }
         }
 
@@ -322,9 +320,8 @@ namespace DeraggerSoftware
                     maskedTBAutoStoppingTime.Text = Math.Ceiling(d).ToString();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string a = ex.Message;
             }
         }
 

@@ -190,9 +190,8 @@ namespace DeraggerSoftware
                     }
                 }
             }
-            catch (Exception s)
+            catch (Exception)
             {
-                string error = s.Message;
             }
         }
 

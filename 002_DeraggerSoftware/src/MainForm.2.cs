@@ -771,9 +771,8 @@ namespace DeraggerSoftware
                     toolStripStatusFirmwareVersionLabel.ToolTipText = "New firmware available";
                 }
             }
-            catch (Exception exMsg)
+            catch (Exception)
             {
-                string strMessage = exMsg.Message;
             }
         }
         private void UpdateFirmwareBGW_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)

@@ -558,7 +558,6 @@ namespace DeraggerSoftware
         /// </summary>
         private void dataGridViewTimedEvents_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            string error = e.Exception.Message;
         }
     }
 }

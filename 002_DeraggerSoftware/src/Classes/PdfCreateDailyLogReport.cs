@@ -364,9 +364,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreateDailyCurrentLogAlarmLine
 
@@ -440,9 +439,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreateDailyRuntimeLogAlarmLine
 
@@ -509,9 +507,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreateDailyTotalPowerLogAlarmLine
 
@@ -576,9 +573,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreateDailyEnergyLogAlarmLines
 
@@ -644,9 +640,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreatedailyTotalizedOutflowLogAlarmLines
 
@@ -714,9 +709,8 @@ namespace DeraggerSoftware.Classes
                 }
                 DrawAlarmLine(startLine, endLine, seriesName, DAILYAVERAGEVALUECOLOR);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sMessage = ex.Message;
             }
         }//method: CreatedailyTotalizedOutflowRunningLogAlarmLines
 

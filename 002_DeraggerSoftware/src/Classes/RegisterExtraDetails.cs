@@ -54,10 +54,8 @@ namespace DeraggerSoftware.Classes
 
                             RegisterDescription.Add(key, desc);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-
-                            string m = ex.Message;
 
                             //error reading line
                         }

@@ -994,9 +994,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                 // throws ArgumentOutOfRangeException, which is swallowed here.
                 ThreadSafe.SetControlProperty(progressBar1, "Value", e.ProgressPercentage);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
             }
         }
 

@@ -723,9 +723,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                     
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
         
@@ -1070,9 +1069,8 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -1472,9 +1470,8 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -1619,9 +1616,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                     SetControlEnabled(buttonExit, false);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 

@@ -572,8 +572,7 @@ namespace DeraggerSoftware.UserControls.Dialogs {
                }
             }
          }
-         catch (Exception ex) {
-            string s1 = ex.Message;
+         catch (Exception) {
          }
       }
 
@@ -1362,8 +1361,7 @@ namespace DeraggerSoftware.UserControls.Dialogs {
             // Update the Progress Bar
             ThreadSafe.SetControlProperty(progressBar1, "Value", e.ProgressPercentage);
          }
-         catch (Exception ex) {
-            string s1 = ex.Message;
+         catch (Exception) {
          }
       }
 

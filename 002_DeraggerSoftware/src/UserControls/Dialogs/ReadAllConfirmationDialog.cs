@@ -169,9 +169,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
 				Close();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string msg = ex.Message; 
 			}
 		}
 
@@ -226,9 +225,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
 				Close();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string msg = ex.Message;
 			}
 		}
 
