@@ -17,9 +17,9 @@ namespace DeraggerSoftware.Classes
             // entries are not.
             List<RegisterWriteInfo> lstWriteInfo = new List<RegisterWriteInfo>()
             {
-                new RegisterWriteInfo() { Register = 127, ErrorMsg = "Odour App:Failed to write threshold time.", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime},
-                new RegisterWriteInfo() { Register = 128, ErrorMsg = "Odour App:Failed to write run time.", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTime },
-                new RegisterWriteInfo() { Register = 262, ErrorMsg = "Volume Control:Failed to write odour control app enable", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.UserEnable,ResetRequired =true, LoRange = 0, HiRange = 0 }
+                new RegisterWriteInfo() { Register = Enums.DeraggerRegisters.A_OdourCtrl_NonRunTime, ErrorMsg = "Odour App:Failed to write threshold time.", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.NonRunTime},
+                new RegisterWriteInfo() { Register = Enums.DeraggerRegisters.A_OdourCtrl_RunTime, ErrorMsg = "Odour App:Failed to write run time.", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.RunTime },
+                new RegisterWriteInfo() { Register = Enums.DeraggerRegisters.A_OdourCtrl_UserEnable, ErrorMsg = "Volume Control:Failed to write odour control app enable", Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.UserEnable,ResetRequired =true, LoRange = 0, HiRange = 0 }
             };
 
             // Odour control mode (711) is written only on firmware 2.2.1 or later, and that
@@ -28,7 +28,7 @@ namespace DeraggerSoftware.Classes
             if (SessionData.FirmwareVersion >= vrsnReq)
             {
                 RegisterWriteInfo info = new RegisterWriteInfo();
-                info.Register = 711;
+                info.Register = Enums.DeraggerRegisters.A_OdourCtrl_Mode;
                 info.ErrorMsg = "Failed to write odour control mode.";
                 info.Value = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl.Mode;
                 info.VersionRequired = vrsnReq;

@@ -16,8 +16,8 @@ namespace DeraggerSoftware.Classes
             // HiRange set to 0.
             List<RegisterWriteInfo> lstWriteInfo = new List<RegisterWriteInfo>()
             {
-                new RegisterWriteInfo() { Register = 129, ErrorMsg = "Volume Control:Failed to write Run time", Value = SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTime, LoRange = 0, HiRange = 0 },
-                new RegisterWriteInfo() { Register = 263, ErrorMsg = "Volume Control:Failed to write volume control app enable", Value = SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.UserEnable, LoRange = 0, HiRange = 0 }
+                new RegisterWriteInfo() { Register = Enums.DeraggerRegisters.A_VolCtrl_RunTime, ErrorMsg = "Volume Control:Failed to write Run time", Value = SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.RunTime, LoRange = 0, HiRange = 0 },
+                new RegisterWriteInfo() { Register = Enums.DeraggerRegisters.A_VolCtrl_UserEnable, ErrorMsg = "Volume Control:Failed to write volume control app enable", Value = SessionData.DeraggerSetting.ApplicationsSettings.VolumeControl.UserEnable, LoRange = 0, HiRange = 0 }
             };
 
             //Add the values to the base class's list
