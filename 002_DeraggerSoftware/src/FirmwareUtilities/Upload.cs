@@ -320,7 +320,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         protocol.SendMessage(tx);
 
                         Thread.Sleep(50);
-                        protocol.Poll((int)(2), out s);            //Poll once for responses.
+                        protocol.Poll(2, out s);            //Poll once for responses.
                         ProtocolRawRxMessage rxmsg;
                         rxmsg = protocol.GetReceivedMessage();
                         
@@ -723,9 +723,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                     
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
         
@@ -773,7 +772,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     protocol.SendMessage(tx);
 
                     Thread.Sleep(50);
-                    protocol.Poll((int)(2), out s);            //Poll once for responses.
+                    protocol.Poll(2, out s);            //Poll once for responses.
                     ProtocolRawRxMessage rxmsg;
                     rxmsg = protocol.GetReceivedMessage();
 
@@ -1070,9 +1069,8 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -1141,7 +1139,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     protocol.SendMessage(tx);
 
                     Thread.Sleep(50);
-                    protocol.Poll((int)(2), out s);            //Poll once for responses.
+                    protocol.Poll(2, out s);            //Poll once for responses.
                     ProtocolRawRxMessage rxmsg;
                     rxmsg = protocol.GetReceivedMessage();
 
@@ -1472,9 +1470,8 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -1619,9 +1616,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                     SetControlEnabled(buttonExit, false);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
