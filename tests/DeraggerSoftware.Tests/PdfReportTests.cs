@@ -29,11 +29,11 @@ namespace DeraggerSoftware.Tests
 		static DeraggerSettings LoadSettingsFile()
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "002_DeraggerSoftware", "Defaults.DRG")))
+			while (!File.Exists(Path.Combine(dir, "DeraggerSoftware", "Defaults.DRG")))
 			{
 				dir = Path.GetDirectoryName(dir);
 			}
-			XDocument drgXml = XDocument.Load(Path.Combine(dir, "002_DeraggerSoftware", "Defaults.DRG"));
+			XDocument drgXml = XDocument.Load(Path.Combine(dir, "DeraggerSoftware", "Defaults.DRG"));
 			XElement documentation = drgXml.Root.Element("DeraggerTestDocumentation");
 			documentation.SetElementValue("SerialNumber", "4321");
 			documentation.SetElementValue("ProjectName", "Report Test Site");
