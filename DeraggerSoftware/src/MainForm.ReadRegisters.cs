@@ -62,7 +62,6 @@ namespace DeraggerSoftware
                         ushort fwVerRegister = 55;
                         ushort fwData = 0;
 
-                        long lastMsg = stopWatch.ElapsedMilliseconds;
                         if (!ReadSingleRegister(worker, fwVerRegister, out fwData))
                         {
                             // Failed to read firmware version

@@ -1194,12 +1194,11 @@ namespace DeraggerSoftware
                         counterValues.EnergyConsumedStr = ReadVal[9].ToString();
                         counterValues.TotalizedOutFlowWhilstPumpRunning = ReadVal[11];
                         counterValues.TotalizedOutFlowWhilstPumpRunningStr = ReadVal[11].ToString();
-                        TimeSpan mult = new TimeSpan(0, 0, 0);
-                        DateTime count = startDt.Date + mult;
+                        DateTime date = startDt.Date;
                         // Only the date part of the clock is kept, so each record starts at
                         // midnight.
-                        counterValues.Date = count;
-                        counterValues.DateStr = count.ToShortDateString();
+                        counterValues.Date = date;
+                        counterValues.DateStr = date.ToShortDateString();
                         dailyCounters.DailyCounterCollection.Add(counterValues);
 
                         startDt = startDt.AddDays(1);
