@@ -121,6 +121,60 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void ABlockRequestTheUploadCannotServeEndsTheUploadWithItsFailure()
+        {
+            // The serial "cable": a socat pty pair; this test plays the bootloader at its far end.
+            string link = "/dev/ttyUSB7", end = Path.Combine(Path.GetTempPath(), "deragger-tests-dev-end");
+            System.Diagnostics.Process socat = System.Diagnostics.Process.Start("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + end);
+            for (int i = 0; i < 50 && !File.Exists(end); i++) System.Threading.Thread.Sleep(100);
+            System.IO.Ports.SerialPort port = new System.IO.Ports.SerialPort(link), device = new System.IO.Ports.SerialPort(end);
+            try
+            {
+                port.Open();
+                device.Open();
+                using (FirmwareUtilities.Upload upload = new FirmwareUtilities.Upload(port))
+                {
+                    Call(upload, "Upload_Load", null, System.EventArgs.Empty);
+                    System.Func<string, ProtocolRawTxMessage, string> upTo = (job, reply) =>
+                    {
+                        ProtocolRawTxMessage id = new ProtocolRawTxMessage(0x21, 9);
+                        for (int i = 0; i < 9; i++) id.FeedArgument(new byte[4], 4);
+                        byte[] frames = id.GetFrame().Concat(reply.GetFrame()).ToArray();
+                        device.Write(frames, 0, frames.Length);
+                        BackgroundWorker worker = new BackgroundWorker { WorkerSupportsCancellation = true };
+                        DoWorkEventArgs work = new DoWorkEventArgs(null);
+                        Task run = Task.Run(() => Call(upload, job, worker, work));
+                        bool ended = run.Wait(5000);
+                        worker.CancelAsync();
+                        run.Wait(5000);
+                        Assert.True(ended);
+                        return ((UploadCompletionInfo)work.Result).CompletionMessage;
+                    };
+                    ProtocolRawTxMessage request = new ProtocolRawTxMessage(0x23, 3);
+                    request.FeedArgument(new byte[1], 1); // id 0: the bootloader file, which this dialog never opens
+                    request.FeedArgument(new byte[4], 4);
+                    request.FeedArgument(System.BitConverter.GetBytes(100u), 4);
+                    Assert.Equal("Failed to open Bootloader file.", upTo("FirmwareUploadBGW_DoWork", request));
+
+                    ProtocolRawTxMessage refused = new ProtocolRawTxMessage(0x24, 1); // as the device answers an empty image
+                    refused.FeedArgument(System.BitConverter.GetBytes(2u), 4);
+                    Assert.Equal("Failed to upload firmware. Code 2", upTo("FirmwareUploadBGW_DoWork", refused));
+                    Assert.Equal("Failed to upload firmware. Code 2", upTo("FirmwareUploadBGW2_DoWork", refused));
+                    Assert.Equal("Failed to upload firmware. Code 2", upTo("nFirmwareUploadBGW_DoWork", refused));
+                }
+            }
+            finally
+            {
+                port.Dispose();
+                device.Dispose();
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(link);
+                File.Delete(end);
+            }
+        }
+
+        [Fact]
         public void KeypadIdReplyGivesTheKeypadFirmwareVersion()
         {
             MethodInfo parse = typeof(Keypad).GetMethod("FirmwareVersionFromIDString", Hidden);

@@ -302,10 +302,10 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 bool ok = false;
 
-                // Outer loop: a break out of the transfer loop that leaves completion.Success
-                // false (bad request, missing file, too many empty polls) lands here with no
-                // cancel set, so the 0x21 handshake starts again. The worker ends only on success,
-                // on cancel, on a malformed ID reply or on an exception.
+                // Outer loop: only too many empty polls (which set ok false) start the 0x21
+                // handshake again. The worker ends on success, on a failed request (bad request,
+                // missing file) or a nonzero completion code with its failure in e.Result, on cancel, on a malformed ID reply
+                // or on an exception.
                 do
                 {
                     UpdateListBox(listBox1, "Trying to establish connection");
@@ -422,6 +422,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         int msgs_rxd = protocol.Poll(20, out s);        //Poll for responses.
                         if(msgs_rxd > 0)
                         {
+                            emptyPollCount = 0;
                             ProtocolRawRxMessage rxmsg;
                             rxmsg = protocol.GetReceivedMessage();        //Copies latest message.
 
@@ -617,9 +618,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                                 rxmsg.GetArgument(0).Read(ref temp, Utype);
                                 uint completion_code = (uint)temp;
 
-                                // A nonzero completion code is not acted on: the loop keeps
-                                // polling until another message arrives, the empty-poll limit is
-                                // reached or the user cancels.
+                                // A nonzero completion code ends the upload with the code in
+                                // the failure message.
                                 if (completion_code == 0)
                                 {
                                     completion.CompletionMessage = "Successfully uploaded firmware.";
@@ -628,17 +628,23 @@ namespace DeraggerSoftware.FirmwareUtilities
                                     e.Result = completion;
                                     break;
                                 }
+                                else
+                                {
+                                    completion.CompletionMessage = "Failed to upload firmware. Code " + completion_code.ToString();
+                                    completion.Success = false;
+                                    e.Result = completion;
+                                    break;
+                                }
                             }
 
                             continue;
                         }
 
-                        // emptyPollCount counts every poll that returned no message since this
-                        // connection began, not only consecutive ones; it restarts at 0 with each
-                        // handshake. Messages of unhandled types skip both this count and the
-                        // sleep. After 101 empty polls, each followed by 100 ms of sleep (over 10
-                        // s in all), the transfer loop is left with ok false and the handshake is
-                        // repeated.
+                        // emptyPollCount counts the polls in a row that returned no message; any
+                        // message received, of whatever type, sets it back to 0 and skips the
+                        // sleep. After 101 empty polls in a row, each followed by 100 ms of sleep
+                        // (over 10 s of silence), the transfer loop is left with ok false and the
+                        // handshake is repeated.
                         emptyPollCount++;
                         if (emptyPollCount > 100)
                         {
@@ -652,7 +658,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                         Thread.Sleep(100);
 
                     } while ((e.Cancel = worker.CancellationPending) == false);
-                } while (e.Cancel != true && completion.Success == false);
+                } while (e.Cancel != true && ok == false);
             }
             catch (Exception ex)
             {
@@ -1005,6 +1011,13 @@ namespace DeraggerSoftware.FirmwareUtilities
                                 e.Result = completion;
                                 break;
                             }
+                            else
+                            {
+                                completion.CompletionMessage = "Failed to upload firmware. Code " + completion_code.ToString();
+                                completion.Success = false;
+                                e.Result = completion;
+                                break;
+                            }
                         }
                     }
 
@@ -1012,9 +1025,10 @@ namespace DeraggerSoftware.FirmwareUtilities
             }
             catch (Exception ex)
             {
-                // Nothing is written to e.Result here, so it holds whatever was stored before the
-                // exception.
                 string s1 = ex.Message;
+                completion.CompletionMessage = "Firmware Upload Failed : " + ex.Message;
+                completion.Success = false;
+                e.Result = completion;
             }
         }
 
@@ -1084,8 +1098,9 @@ namespace DeraggerSoftware.FirmwareUtilities
         private void nFirmwareUploadBGW_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs the transfer on a separate lowest-priority thread and blocks this worker thread
-            // until it ends. The outcome is kept in the shared UploadCompletion field, not in
-            // e.Result. CancelAsync does not reach that thread; it stops only on ThreadCancelled.
+            // until it ends. The outcome is kept in the shared UploadCompletion field and handed
+            // on in e.Result. CancelAsync does not reach that thread; it stops only on
+            // ThreadCancelled.
             ThreadCancelled = false;
             UploadCompletion.Reset();
 
@@ -1103,13 +1118,13 @@ namespace DeraggerSoftware.FirmwareUtilities
             SetButtonsEnabled();
 
             UploadCompletionInfo completion = UploadCompletion;
+            e.Result = completion;
         }
 
         /// <summary>
         /// Runs on its own thread and reports only through UploadCompletion. Unlike
-        /// FirmwareUploadBGW_DoWork, an unrecognised message type, a nonzero completion code, a
-        /// short read or more than 5 empty polls ends the run with a failure Result instead of a
-        /// new handshake.
+        /// FirmwareUploadBGW_DoWork, an unrecognised message type, a short read or more than 5
+        /// empty polls in a row ends the run with a failure Result instead of a new handshake.
         /// </summary>
         public void WorkThreadFunction()
         {
@@ -1220,6 +1235,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     int msgs_rxd = protocol.Poll(20, out s);        //Poll for responses.
                     if (msgs_rxd > 0)
                     {
+                        emptyPollCount = 0;
                         ProtocolRawRxMessage rxmsg;
                         rxmsg = protocol.GetReceivedMessage();        //Copies latest message.
 
@@ -1385,9 +1401,9 @@ namespace DeraggerSoftware.FirmwareUtilities
                     else
                     {
                         emptyPollCount++;
-                        // Counts every empty poll since connecting; the 6th one ends the upload as
-                        // TIMEOUT. With only 1 ms of sleep between polls, the time limit is set
-                        // mostly by how long Poll(20) waits.
+                        // Counts the empty polls in a row; any message sets it back to 0. The 6th
+                        // one ends the upload as TIMEOUT. With only 1 ms of sleep between polls,
+                        // the time limit is set mostly by how long Poll(20) waits.
                         if (emptyPollCount > 5)
                         {
                             DateTime now3 = DateTime.Now;
