@@ -97,8 +97,8 @@ namespace DeraggerSoftware.Tests
         [Fact]
         public void Md5CheckAcceptsTheImageItsHashFileNamesAndRefusesAnAlteredOne()
         {
-            // The folder CheckMD5HashCodes reads for this branding.
-            string folder = LocalAppFiles.GetVelviriaDTCAppFilesLocation();
+            // The folder the firmware is saved to and looked for in, for this branding.
+            string folder = LocalAppFiles.GetDeraggerAppFilesLocation();
             Directory.CreateDirectory(folder);
             string image = Path.Combine(folder, "FF_44_020900.galnozo_2");
             try
@@ -106,7 +106,7 @@ namespace DeraggerSoftware.Tests
                 WriteFirmware(folder, "FF_44_020900", true);
                 FirmwareFileVersionInfo info = new FirmwareFileVersionInfo("FF_44_020900.galnozo_2", 44, DeviceType.Deragger);
                 info.MD5FileName = "FF_44_020900.md5_2";
-                Assert.True(info.CheckMD5HashCodes());
+                Assert.Empty(Answering(() => Assert.True(info.CheckMD5HashCodes()))); // a failed check shows its error
 
                 byte[] bytes = File.ReadAllBytes(image);
                 bytes[100] ^= 0x01;

@@ -615,11 +615,11 @@ namespace PrinoZa.FirmwareUpload
                 string appLocation = string.Empty;
                 if (LocalAppFiles.branding == LocalAppFiles.Branding.VELVIRIA)
                 {
-                    appLocation = LocalAppFiles.GetVelviriaAppFilesLocation();
+                    appLocation = LocalAppFiles.GetVelviriaDTCAppFilesLocation();
                 }
                 else
                 {
-                    appLocation = LocalAppFiles.GetVelviriaDTCAppFilesLocation();
+                    appLocation = LocalAppFiles.GetDeraggerAppFilesLocation();
                 }
 
                 if (DeviceType == DeviceType.RIOBootloader ||
