@@ -245,8 +245,8 @@ namespace DeraggerSoftware
 
                 // Each pass prepares the port, uploads and disposes DeraggerComms. The loop ends
                 // on success, on an unknown firmware version, on any keypad failure, or when a
-                // controller upload is cancelled. Any other failure for Firmware or
-                // Header_Basic_Keypad starts another pass.
+                // controller or Header_Basic_Keypad upload is cancelled. Any other failure for
+                // those two starts another pass.
                 while (true)
                 {
                     //for some reason the comms object fails after being reconfigured. so resetting it as a workaround.
@@ -325,8 +325,8 @@ namespace DeraggerSoftware
                         okResult = false;
                         break;
                     }
-                    // A controller upload loops again unless CancelUpload is set.
-                    if (uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Deragger && uf.FWInfo.CancelUpload)
+                    // A controller or Header_Basic_Keypad upload loops again unless CancelUpload is set.
+                    if ((uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Deragger || uf.FWInfo.FirmwareFileVersion.DeviceType == FirmwareUpload.DeviceType.Header_Basic_Keypad) && uf.FWInfo.CancelUpload)
                     {
                         okResult = false;
                         break;

@@ -207,6 +207,32 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void AHeaderKeypadUploadThatGetsNoAnswerEndsWhenCancelled()
+        {
+            // A pty pair with nothing on the far end: a device that does not respond.
+            string link = "/dev/ttyUSB6", end = Path.Combine(Path.GetTempPath(), "deragger-tests-hk-end");
+            System.Diagnostics.Process socat = System.Diagnostics.Process.Start("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + end);
+            for (int i = 0; i < 50 && !File.Exists(end); i++) System.Threading.Thread.Sleep(100);
+            WithLocalFirmwareOnly("KP_00_010600", form =>
+            {
+                try
+                {
+                    FirmwareFileVersionInfo file = new FirmwareFileVersionInfo("KP_00_010600.galnozo_2", 0, DeviceType.Keypad) { DeviceType = DeviceType.Header_Basic_Keypad };
+                    UpdateFWRequest upload = new UpdateFWRequest(new UpdateFirmwareRequest(file) { PortSelected = link });
+                    Task<object> run = Task.Run(() => Call(form, "UpdateFirmwareComms", upload));
+                    System.Threading.Thread.Sleep(1000);
+                    upload.FWInfo.CancelUpload = true; // the upload dialog's Cancel
+                    Assert.True(run.Wait(10000));
+                    Assert.False((bool)run.Result);
+                }
+                finally
+                {
+                    socat.Kill(); // also ends a pass that is still retrying
+                }
+            });
+        }
+
+        [Fact]
         public void AdvancedKeypadFirmwareFoundLocallyAsksForThePin()
         {
             WithLocalFirmwareOnly("AK_00_010200", form =>
