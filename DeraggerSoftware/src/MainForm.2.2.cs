@@ -802,6 +802,10 @@ namespace DeraggerSoftware
             }
             catch (Exception err)
             {
+                if ((fvi != null) && (fvi.DeviceType == DeviceType.Deragger))
+                {
+                    SessionData.SuspendCommsRequests = false;
+                }
                 DeraggerMsgBox.Show(this, err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
