@@ -165,7 +165,7 @@ namespace DeraggerSoftware
                     {
                         // Holds off polling and queued comms while the upload owns the open port.
                         // ShowDialog is modal, so the flag is cleared only after the upload window
-                        // closes.
+                        // closes, or in the catch below when the window cannot be made or shown.
                         SessionData.SuspendCommsRequests = true;
                         DeraggerFwUpload = new DeviceFirmwareUpload(fvi, SessionData.DeraggerComms.Port);
                     }
