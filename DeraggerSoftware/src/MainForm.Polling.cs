@@ -750,7 +750,9 @@ namespace DeraggerSoftware
             }
             catch (Exception ex)
             {
-
+                // A failure outside a pass, such as clearing the log file at start, ends polling
+                // and goes to the UI the same way.
+                worker.ReportProgress(0, ex);
             }
 
             return retVal;

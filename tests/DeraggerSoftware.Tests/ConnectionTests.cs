@@ -211,6 +211,21 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void PollingThatCannotClearItsSampleLogTellsTheScreen()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                BackgroundWorker worker = new BackgroundWorker() { WorkerReportsProgress = true };
+                object reported = null;
+                worker.ProgressChanged += (s, e) => reported = e.UserState;
+                DynamicSPDataRead poll = new DynamicSPDataRead(87, 20) { LoggingInterval = 5,
+                    LogFileName = Path.Combine(Path.GetTempPath(), "NoSuchFolder", "DefaultSampleLog.csv") };
+                Call(form, "DynamicSPDataRead", worker, poll);
+                Assert.IsAssignableFrom<IOException>(reported);
+            }
+        }
+
+        [Fact]
         public void ProfibusShowsTheDeviceAddressAndAWrittenAddressReadsBack()
         {
             using (Device device = new Device("2.7.5", "--reg 900=10"))
