@@ -226,6 +226,25 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void DynamicSetPointSamplingPlotsTheVoltageAndCurrentItReads()
+        {
+            using (Device device = new Device("2.7.5", "--reg 2=1 --reg 19=2300 --reg 20=95")) // running, 230.0 V, 9.5 A
+            using (MainForm form = new MainForm(new string[0]))
+            using (DynamicSPAutoForm dialog = new DynamicSPAutoForm(new DynamicSP(20, 21, SessionData.DynamicSetpointType.Voltage, null, null, null)))
+            {
+                Assert.True(ReadAll(form)); // as after a login
+                SessionData.DeraggerCommsManagerBGW.WorkerReportsProgress = true; // as the main window's Load leaves it
+                dialog.Show();
+                SessionData.DeraggerCommsManagerBGW.ProgressChanged += (s, e) => Call(dialog, "buttonStopSample_Click", null, EventArgs.Empty);
+                Call(dialog, "buttonStartSample_Click", null, EventArgs.Empty);
+                RunQueued(form); // one sample, then stopped
+                DataPoint point = Assert.Single(Field<Series>(dialog, "myDataSeries").Points);
+                Assert.Equal(230.0, point.XValue);
+                Assert.Equal(9.5, point.YValues[0]);
+            }
+        }
+
+        [Fact]
         public void ProfibusShowsTheDeviceAddressAndAWrittenAddressReadsBack()
         {
             using (Device device = new Device("2.7.5", "--reg 900=10"))

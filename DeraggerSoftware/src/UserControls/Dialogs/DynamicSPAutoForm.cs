@@ -623,17 +623,17 @@ namespace DeraggerSoftware.UserControls.Dialogs
         }
 
         /// <summary>
-        /// Progress reports carry a UInt16 array with the raw X reading at index 0 and the raw Y
-        /// reading at index 1. Analogue inputs are scaled so 4095 maps to 100 (2048 gives 50.01).
-        /// Other input types, like Y, are divided by 10 (125 gives 12.5).
+        /// Progress reports carry a PolledDataResponse with the raw X and Y readings. Analogue
+        /// inputs are scaled so 4095 maps to 100 (2048 gives 50.01). Other input types, like Y,
+        /// are divided by 10 (125 gives 12.5).
         /// </summary>
         private void DataGatheringHandler(object sender, ProgressChangedEventArgs e)
         {
             try
             {
-                if (e.UserState is UInt16[])
+                if (e.UserState is PolledDataResponse)
                 {
-                    UInt16[] rawData = (UInt16[])e.UserState;
+                    PolledDataResponse rawData = (PolledDataResponse)e.UserState;
 
                     bool found = false;
                     // get new values
@@ -641,8 +641,8 @@ namespace DeraggerSoftware.UserControls.Dialogs
                     double Xvalue = 0.0;
                     double Yvalue = 0.0;
 
-                    UInt16 RawXValue = rawData[0];
-                    UInt16 RawYValue = rawData[1];
+                    UInt16 RawXValue = rawData.X_AXIS_VALUE;
+                    UInt16 RawYValue = rawData.Y_AXIS_VALUE;
 
                     if (DynamicSP.IndexType == SessionData.DynamicSetpointType.Ana01 || DynamicSP.IndexType == SessionData.DynamicSetpointType.Ana02)
                     {
