@@ -54,6 +54,9 @@ namespace DeraggerSoftware.Tests
             Assert.Equal(25, WriteValue(write, 158));
             Assert.Equal(415, WriteValue(write, 152));
             Assert.Equal(true, WriteValue(write, 157));
+
+            Complete(screen, new LoadDefaultsRequest()); // defaults never copied from a device: the rated voltage's lies in its range
+            Assert.Equal(240, WriteValue(new WriteMotorProtectionVoltageData(), 152));
             screen.Dispose();
         }
 

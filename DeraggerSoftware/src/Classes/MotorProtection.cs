@@ -1325,7 +1325,7 @@ namespace DeraggerSoftware.Classes
         }
 
         [XmlIgnore] 
-        public int MotorRatedVoltageDefault = 2400;
+        public int MotorRatedVoltageDefault = 240;
         public int MotorRatedVoltageRangeLo;
         public int MotorRatedVoltageRangeHi = 690;
         public string MotorRatedVoltageHelp = "(0-690) Set the Motor rated voltage.";

@@ -449,7 +449,7 @@ namespace DeraggerSoftware.Classes
     public class MotorRatedVoltage
     {
         [XmlIgnore]
-        public int MotorRatedVoltageDefault = 2400;
+        public int MotorRatedVoltageDefault = 240;
         public int MotorRatedVoltageRangeLo = 0;
         public int MotorRatedVoltageRangeHi = 690;
         public String MotorRatedVoltageHelp = "(0-690) Set the Motor rated voltage.";
