@@ -102,9 +102,12 @@ namespace DeraggerSoftware
             }
 
             //clean up timer
-            timerReadDiagnostics.Stop();
-            timerReadDiagnostics.Dispose();
-            timerReadDiagnostics = null;
+            if (timerReadDiagnostics != null)
+            {
+                timerReadDiagnostics.Stop();
+                timerReadDiagnostics.Dispose();
+                timerReadDiagnostics = null;
+            }
 
             //remove EF
             if (completionHandler != null)
