@@ -91,6 +91,7 @@ namespace DeraggerSoftware.Tests
 			{
 				association.SetValue(outputs, 1);
 			}
+			settings.MotorProtectionSettings.MotorRatedVoltage.Volts = 415;
 			var report = new PdfReport(settings);
 			string file;
 			Assert.True(report.CreateReport(out file));
@@ -103,6 +104,7 @@ namespace DeraggerSoftware.Tests
 			Assert.Contains("Property Value", text);
 			Assert.Contains("Input/Output Settings", text);
 			Assert.Contains("page 2 of", text);
+			Assert.Contains("415.0", text);
 			// The table after it goes on the table's last page, not over its first.
 			using (var document = UglyToad.PdfPig.PdfDocument.Open(file))
 			{
