@@ -533,10 +533,10 @@ namespace DeraggerSoftware
 
                 SessionData.AddCommsRequest(currentRequest, false, 1);
 
-                // Unlike the set-up steps, this waits with no timeout. It returns only after a
-                // SetVirtualInput, GeneralPurposeWrite or GlobalButtonsEnable completes
-                // successfully.
-                waitForPumpStart.WaitOne();
+                // Like the set-up steps, this waits up to 2 seconds for a SetVirtualInput,
+                // GeneralPurposeWrite or GlobalButtonsEnable to complete successfully, so a
+                // failed or dropped write does not hold the worker.
+                waitForPumpStart.WaitOne(2000);
 
 
                 stopWatch.Stop();
@@ -819,11 +819,14 @@ namespace DeraggerSoftware
                 SetUpForwardTest();
                 RunMotorForward();
 
-                // A cancel that arrives before timing starts only stops the motor, and the result
-                // is marked cancelled, so the completion handler leaves the fields unchanged.
+                // A cancel that arrives before timing starts stops the motor and puts back the
+                // saved settings and main buttons. The result is marked cancelled, so the
+                // completion handler leaves the fields unchanged.
                 if (worker.CancellationPending == true)
                 {
                     StopMotor();
+                    RestorePreTestSettings();
+                    MainPageButtonEnable(true);
                     e.Cancel = true;
                 }
                 else

@@ -268,6 +268,37 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void AntiRaggingTimingTestsStoppedBeforeTimingPutTheCleansButtonsAndEditsBackThoughARestoreFails()
+        {
+            AntiRagging screen = LoadAntiRaggingOnVoltageIndexing();
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            SessionData.RegisterReadAllCollection[260] = 1; // run-time anti-ragging
+            Call(screen, "AutoConfigureTabEnter");
+            Field<System.Windows.Forms.Timer>(screen, "timerReadCurrent").Stop(); // no current polls
+            BackgroundWorker stop = new BackgroundWorker { WorkerSupportsCancellation = true };
+            stop.CancelAsync(); // the user stops the test before timing begins
+            foreach (string job in new[] { "ConfigureStartupTimingBGW_DoWork" })
+            {
+                System.Threading.Thread test = new System.Threading.Thread(() => Call(screen, job, stop, new DoWorkEventArgs(null))) { IsBackground = true };
+                test.Start();
+                List<object> sent = new List<object>();
+                for (DateTime end = DateTime.Now.AddSeconds(10); test.IsAlive && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    object r = SessionData.DeQueueCommsRequest();
+                    if (r == null) continue;
+                    sent.Add(r); // buttons off and set-up write, run, stop, restore write (the first one fails), buttons on
+                    Call(screen, "CommsCompletionHandler", null, new RunWorkerCompletedEventArgs(sent.Count == 5 && job.Contains("Startup") ? null : r, null, false));
+                }
+                Assert.False(test.IsAlive);
+                Assert.Equal(0, Convert.ToInt32(WriteValue((GeneralPurposeWrite)sent[4], 307))); // cleans no longer force-inhibited
+                Assert.Equal(1, Convert.ToInt32(WriteValue((GeneralPurposeWrite)sent[4], 260)));
+                Assert.True(((GlobalButtonsEnable)sent[5]).EnableButtons);
+            }
+            screen.Dispose();
+        }
+
+        [Fact]
         public void AntiRaggingReloadOfTheTimingModeWritesNothing()
         {
             AntiRagging screen = LoadAntiRaggingOnVoltageIndexing();
