@@ -30,11 +30,14 @@ namespace DeraggerSoftware
                 MainPageButtonEnable(false);
                 RunMotorForward();
 
-                // A stop that arrives before the timing loop starts ends the run as Cancelled, so
-                // RunWorkerCompleted skips the result.
+                // A stop that arrives before the timing loop starts puts back the saved settings
+                // and main buttons and ends the run as Cancelled, so RunWorkerCompleted skips
+                // the result.
                 if (worker.CancellationPending)
                 {
                     StopMotor();
+                    RestorePreTestSettings();
+                    MainPageButtonEnable(true);
                     e.Cancel = true; 
                 }
                 else
@@ -127,6 +130,8 @@ namespace DeraggerSoftware
                 if (worker.CancellationPending)
                 {
                     StopMotor();
+                    RestorePreTestSettings();
+                    MainPageButtonEnable(true);
                     e.Cancel = true;
                 }
                 else
@@ -221,6 +226,12 @@ namespace DeraggerSoftware
                     // by the stop worker.
                     WaitForSpinDownBGW.RunWorkerAsync(args);
                 }
+                else
+                {
+                    // No spin-down follows a stop before timing starts, so the handlers the click
+                    // detached are reattached here.
+                    EnableTextChangedEventHandlers();
+                }
             }
             catch (Exception)
             {
@@ -230,7 +241,7 @@ namespace DeraggerSoftware
         /// <summary>
         /// Runs the motor forward until the user stops it. Unlike the other tests, a user stop here
         /// does not restore settings or re-enable the main buttons. WaitForSpinDownBGW does that
-        /// when the chain ends.
+        /// when the chain ends; a stop before timing starts ends the chain, so it does that here.
         /// </summary>
         private void ConfigureStopTimingBGW_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -245,6 +256,8 @@ namespace DeraggerSoftware
                 if (worker.CancellationPending)
                 {
                     StopMotor();
+                    RestorePreTestSettings();
+                    MainPageButtonEnable(true);
                     e.Cancel = true;
                 }
                 else

@@ -277,7 +277,7 @@ namespace DeraggerSoftware.Tests
             Field<System.Windows.Forms.Timer>(screen, "timerReadCurrent").Stop(); // no current polls
             BackgroundWorker stop = new BackgroundWorker { WorkerSupportsCancellation = true };
             stop.CancelAsync(); // the user stops the test before timing begins
-            foreach (string job in new[] { "ConfigureStartupTimingBGW_DoWork" })
+            foreach (string job in new[] { "ConfigureStartupTimingBGW_DoWork", "ConfigureForwardTimingBGW_DoWork", "ConfigureReverseTimingBGW_DoWork", "ConfigureStopTimingBGW_DoWork" })
             {
                 System.Threading.Thread test = new System.Threading.Thread(() => Call(screen, job, stop, new DoWorkEventArgs(null))) { IsBackground = true };
                 test.Start();
@@ -295,6 +295,10 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal(1, Convert.ToInt32(WriteValue((GeneralPurposeWrite)sent[4], 260)));
                 Assert.True(((GlobalButtonsEnable)sent[5]).EnableButtons);
             }
+            Call(screen, "DisableTextChangedEventHandlers"); // as the stop time test's start does
+            Call(screen, "ConfigureStopTimingBGW_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, true));
+            Field<MaskedTextBox>(screen, "maskedTBAutoForwardTime").Text = "12";
+            Assert.Equal(12, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.ForwardTime);
             screen.Dispose();
         }
 
