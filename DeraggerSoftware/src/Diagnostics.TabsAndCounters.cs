@@ -158,8 +158,8 @@ namespace DeraggerSoftware
 		{
 			try
 			{
-				// List should be sorted, latest to earliest, according to the timestamp field.
-				// Need reverse it, because DataGridView will show the code in the reverse order. 
+				// ReadEventAndAlarmLog reads the list oldest first. Reversed, the newest event is at
+				// index 0, so the grid shows the newest first. 
 				errCodes.EventList.Reverse();
 
 				// An empty list makes this index throw. The catch below swallows it, so the grid
