@@ -304,8 +304,8 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                 // Outer loop: only too many empty polls (which set ok false) start the 0x21
                 // handshake again. The worker ends on success, on a failed request (bad request,
-                // missing file) or a nonzero completion code with its failure in e.Result, on cancel, on a malformed ID reply
-                // or on an exception.
+                // missing file) or a nonzero completion code with its failure in e.Result, on
+                // cancel, on a malformed ID reply or on an exception.
                 do
                 {
                     UpdateListBox(listBox1, "Trying to establish connection");

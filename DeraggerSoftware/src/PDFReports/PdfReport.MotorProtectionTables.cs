@@ -218,7 +218,8 @@ namespace DeraggerSoftware.PDFReports
             int volts = SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.Volts;
             string mrv = string.Empty;
 
-            // Rated voltage is stored in whole volts, as the Voltage screen edits it: 415 prints as "415.0".
+            // Rated voltage is stored in whole volts, as the Voltage screen edits it: 415 prints
+            // as "415.0".
             double voltsa = Convert.ToDouble(volts);
             mrv = String.Format("{0:0.0}", voltsa);
 
