@@ -82,17 +82,17 @@ namespace DeraggerSoftware
                         ushort[] readData;
 
                         // READ DYNAMIC SET POINT DATA...
-                        // X AXIS - Current
+                        // X AXIS - Voltage (20), frequency (22) or an analogue input (71, 72)
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, XAxisRegister, 1);
                         pollRegisters[0] = readData[0];
 
-                        // Y AXIS - Active Low SP
+                        // Y AXIS - Current (register 21)
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, YAxisRegister, 1);
                         pollRegisters[1] = readData[0];
-                        // currentValue comes from the X-axis register scaled by ten, so a raw 123
-                        // gives 12.3. The X-axis value also goes into pollRegisters[0] and is
+                        // currentValue comes from the Y-axis register scaled by ten, so a raw 123
+                        // gives 12.3. The X-axis value only goes into pollRegisters[0] and is
                         // never cached.
-                        currentValue = (pollRegisters[0] / 10.0);
+                        currentValue = (pollRegisters[1] / 10.0);
 
                         lock (Classes.SessionData.ReadAllCollectionLock)
                         {
@@ -103,7 +103,7 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[spRead.YAxisRegister] = readData[0];
                         }
 
-                        // Active High SP
+                        // Average voltage (register 20)
                         ushort highSPRegister = 19;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, highSPRegister, 1);
                         activeHighSetPoint = (readData[0] / 10.0);
@@ -112,7 +112,7 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(highSPRegister + 1)] = readData[0];
                         }
 
-                        // Active Low SP
+                        // Frequency (register 22)
                         ushort lowSPRegister = 21;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, lowSPRegister, 1);
                         lock (Classes.SessionData.ReadAllCollectionLock)
@@ -120,7 +120,7 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(lowSPRegister + 1)] = readData[0];
                         }
 
-                        // Selective Active High SP
+                        // Analogue input 1 (register 71)
                         ushort  selHighSPRegister = 70;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, selHighSPRegister, 1);
                         lock (Classes.SessionData.ReadAllCollectionLock)
@@ -128,7 +128,7 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(selHighSPRegister + 1)] = readData[0];
                         }
 
-                        // Selective Active Low SP
+                        // Analogue input 2 (register 72)
                         ushort selLowSPRegister = 71;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, selLowSPRegister, 1);
                         lock (Classes.SessionData.ReadAllCollectionLock)
@@ -136,17 +136,17 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(selLowSPRegister + 1)] = readData[0];
                         }
 
-                        // Time Between Cleans
+                        // Power factor (register 109)
                         ushort timeBetweenCleansRegister = 108;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, timeBetweenCleansRegister, 1);
-                        // The raw value is in thousandths, so 5000 gives 5.
+                        // The raw value is in thousandths, so 850 gives 0.85.
                         timeBetweenCleans = (readData[0] / 1000.0);
                         lock (Classes.SessionData.ReadAllCollectionLock)
                         {
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(timeBetweenCleansRegister + 1)] = readData[0];
                         }
 
-                        // Motor Run Last X
+                        // Active low set point in use (register 297)
                         ushort lastXRegister = 296;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, lastXRegister, 1);
                         averageVoltage = (readData[0] / 10.0);
@@ -155,7 +155,7 @@ namespace DeraggerSoftware
                             Classes.SessionData.RegisterReadAllCollection[(ushort)(lastXRegister + 1)] = readData[0];
                         }
 
-                        // Power Factor Register
+                        // Active high set point in use (register 298)
                         ushort powerFactorRegister = 297;
                         readData = ReadHoldingRegisters(Classes.SessionData.LoggedInSlaveID, powerFactorRegister, 1);
                         powerFactor = (readData[0] / 10.0);
@@ -596,17 +596,18 @@ namespace DeraggerSoftware
                         // "Timestamp, Motor Running, Avg current last X min, Avg volatage last X min, Power Factor, Active Low SP, Active High SP"
                         if ((spRead.LoggingInterval != 0) && (spRead.LogFileName != string.Empty))
                         {
-                            // The row columns are the timestamp, the raw motor state,
-                            // currentValue, averageVoltage, powerFactor, the active low set point
-                            // and activeHighSetPoint, followed by a trailing comma. The row is built on
-                            // every pass but written only when the interval has elapsed.
+                            // The row columns follow the header: the timestamp, the raw motor
+                            // state, the current (register 21), the voltage (register 20), the power
+                            // factor (109) and the active low and high set points (297, 298), as
+                            // read above, followed by a trailing comma. The row is built on every
+                            // pass but written only when the interval has elapsed.
                             logString = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ",";
                             logString += motorState.ToString() + ",";
                             logString += currentValue.ToString() + ",";
+                            logString += activeHighSetPoint.ToString() + ",";
+                            logString += timeBetweenCleans.ToString() + ",";
                             logString += averageVoltage.ToString() + ",";
                             logString += powerFactor.ToString() + ",";
-                            logString += (pollRegisters[1] / 10.0).ToString() + ",";
-                            logString += activeHighSetPoint.ToString() + ",";
 
                             // Write header record - should only be done once
                             if (logHeaderWritten == false)

@@ -245,6 +245,27 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void PollingLogsEachValueUnderItsHeader()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "DefaultSampleLog-" + Guid.NewGuid().ToString("N") + ".csv");
+            // 230.0 V, 9.5 A, power factor 0.850, active low and high set points 8.0 and 12.0
+            using (Device device = new Device("2.7.5", "--reg 19=2300 --reg 20=95 --reg 108=850 --reg 296=80 --reg 297=120"))
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                Assert.True(ReadAll(form)); // as after a login
+                DynamicSPDataRead poll = new DynamicSPDataRead(20, 21) { LoggingInterval = 1, LogFileName = log };
+                BackgroundWorker worker = new BackgroundWorker() { WorkerReportsProgress = true };
+                int passes = 0;
+                worker.ProgressChanged += (s, e) => poll.StopSample |= File.ReadAllLines(log).Length > 1 || ++passes > 50;
+                Call(form, "DynamicSPDataRead", worker, poll);
+                string[] lines = File.ReadAllLines(log);
+                File.Delete(log);
+                Assert.Equal("TIMESTAMP,RUNNING,AVERAGE CURRENT,AVERAGE VOLTAGE,POWER FACTOR,ACTIVE LOW SETPOINT,ACTIVE HIGH SETPOINT,", lines[0]);
+                Assert.Equal(new[] { 9.5, 230.0, 0.85, 8.0, 12.0 }.Select(v => v.ToString()), lines[1].Split(',').Skip(2).Take(5));
+            }
+        }
+
+        [Fact]
         public void ProfibusShowsTheDeviceAddressAndAWrittenAddressReadsBack()
         {
             using (Device device = new Device("2.7.5", "--reg 900=10"))
