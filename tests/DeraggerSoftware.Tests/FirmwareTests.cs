@@ -125,6 +125,7 @@ namespace DeraggerSoftware.Tests
         {
             // The serial "cable": a socat pty pair; this test plays the bootloader at its far end.
             string link = "/dev/ttyUSB7", end = Path.Combine(Path.GetTempPath(), "deragger-tests-dev-end");
+            string image = Path.Combine(Path.GetTempPath(), "deragger-tests-firmware.bin");
             System.Diagnostics.Process socat = System.Diagnostics.Process.Start("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + end);
             for (int i = 0; i < 50 && !File.Exists(end); i++) System.Threading.Thread.Sleep(100);
             System.IO.Ports.SerialPort port = new System.IO.Ports.SerialPort(link), device = new System.IO.Ports.SerialPort(end);
@@ -135,11 +136,12 @@ namespace DeraggerSoftware.Tests
                 using (FirmwareUtilities.Upload upload = new FirmwareUtilities.Upload(port))
                 {
                     Call(upload, "Upload_Load", null, System.EventArgs.Empty);
+                    byte[] query = new byte[0]; // the device's query for the file size, sent after the ID when set
                     System.Func<string, ProtocolRawTxMessage, string> upTo = (job, reply) =>
                     {
                         ProtocolRawTxMessage id = new ProtocolRawTxMessage(0x21, 9);
                         for (int i = 0; i < 9; i++) id.FeedArgument(new byte[4], 4);
-                        byte[] frames = id.GetFrame().Concat(reply.GetFrame()).ToArray();
+                        byte[] frames = id.GetFrame().Concat(query).Concat(reply.GetFrame()).ToArray();
                         device.Write(frames, 0, frames.Length);
                         BackgroundWorker worker = new BackgroundWorker { WorkerSupportsCancellation = true };
                         DoWorkEventArgs work = new DoWorkEventArgs(null);
@@ -161,6 +163,19 @@ namespace DeraggerSoftware.Tests
                     Assert.Equal("Failed to upload firmware. Code 2", upTo("FirmwareUploadBGW_DoWork", refused));
                     Assert.Equal("Failed to upload firmware. Code 2", upTo("FirmwareUploadBGW2_DoWork", refused));
                     Assert.Equal("Failed to upload firmware. Code 2", upTo("nFirmwareUploadBGW_DoWork", refused));
+
+                    // A firmware file that another program has open for reading is still read.
+                    File.WriteAllBytes(image, new byte[100]);
+                    using (new FileStream(image, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        typeof(FirmwareUtilities.Upload).GetProperty("FirmwareFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(upload, image);
+                        query = new ProtocolRawTxMessage(0x40, 0).GetFrame();
+                        ProtocolRawTxMessage done = new ProtocolRawTxMessage(0x24, 1);
+                        done.FeedArgument(System.BitConverter.GetBytes(0u), 4);
+                        Assert.Equal("Successfully uploaded firmware.", upTo("FirmwareUploadBGW_DoWork", done));
+                        Assert.Equal("Successfully uploaded firmware.", upTo("FirmwareUploadBGW2_DoWork", done));
+                        Assert.Equal("Successfully uploaded firmware.", upTo("nFirmwareUploadBGW_DoWork", done));
+                    }
                 }
             }
             finally
@@ -171,6 +186,7 @@ namespace DeraggerSoftware.Tests
                 socat.WaitForExit();
                 File.Delete(link);
                 File.Delete(end);
+                File.Delete(image);
             }
         }
 

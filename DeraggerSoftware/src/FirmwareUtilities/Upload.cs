@@ -439,16 +439,16 @@ namespace DeraggerSoftware.FirmwareUtilities
                                 // "Failed to open Firmware file."
                                 if (FirmwareFileName.Length > 0)
                                 {
-                                    // File.Open with only a FileMode opens read-write with no
-                                    // sharing, so a reader left open from an earlier query would
-                                    // make the next open of the same file throw IOException.
-                                    // Closing first lets the device query again after a reconnect.
+                                    // The file is opened for reading only, sharing reads, so a
+                                    // read-only file or one another program is reading can be
+                                    // sent. Closing first drops the reader of an earlier query, so a
+                                    // query after a reconnect reads the file again from its start.
                                     if (FirmwareFileReader != null)
                                     {
                                         FirmwareFileReader.Close();
                                         FirmwareFileReader = null;
                                     }
-                                    FirmwareFileReader = new BinaryReader(System.IO.File.Open(FirmwareFileName, System.IO.FileMode.Open));
+                                    FirmwareFileReader = new BinaryReader(System.IO.File.Open(FirmwareFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read));
                                     size = (uint)FirmwareFileReader.BaseStream.Length;
                                 }
 
@@ -868,7 +868,7 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                             if (FirmwareFileName.Length > 0)
                             {
-                                FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open));
+                                FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open, FileAccess.Read, FileShare.Read));
                                 size = (uint)FirmwareFileReader.BaseStream.Length;
                             }
 
@@ -1247,7 +1247,7 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                             if (FirmwareFileName.Length > 0)
                             {
-                                FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open));
+                                FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open, FileAccess.Read, FileShare.Read));
                                 size = (uint)FirmwareFileReader.BaseStream.Length;
                             }
 
