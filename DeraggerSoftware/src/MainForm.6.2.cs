@@ -441,7 +441,7 @@ namespace DeraggerSoftware
                                         FirmwareFileReader = null;
                                     }
 
-                                    FileStream fs = File.Open(FirmwareFileName, FileMode.Open);
+                                    FileStream fs = File.Open(FirmwareFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                                     FirmwareFileReader = new BinaryReader(fs);
                                     FileLength = (uint)FirmwareFileReader.BaseStream.Length;
                                 }
