@@ -107,6 +107,10 @@ namespace DeraggerSoftware.Tests
                 FirmwareFileVersionInfo info = new FirmwareFileVersionInfo("FF_44_020900.galnozo_2", 44, DeviceType.Deragger);
                 info.MD5FileName = "FF_44_020900.md5_2";
                 Assert.Empty(Answering(() => Assert.True(info.CheckMD5HashCodes()))); // a failed check shows its error
+                using (new FileStream(image, FileMode.Open, FileAccess.Read, FileShare.Read)) // another program reading it
+                {
+                    Assert.Empty(Answering(() => Assert.True(info.CheckMD5HashCodes())));
+                }
 
                 byte[] bytes = File.ReadAllBytes(image);
                 bytes[100] ^= 0x01;

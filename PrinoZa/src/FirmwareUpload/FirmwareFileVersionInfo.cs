@@ -639,7 +639,7 @@ namespace PrinoZa.FirmwareUpload
 
                 string firmwareFile = appLocation + @"\" + FileName;
 
-                FileStream fileStream = File.Open(appLocation + @"\" + MD5FileName, FileMode.Open);
+                FileStream fileStream = File.Open(appLocation + @"\" + MD5FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 Int64 length = fileStream.Length;
                 byte[] allBytes = new byte[length];
 
@@ -676,7 +676,7 @@ namespace PrinoZa.FirmwareUpload
                     throw new Exception();
                 }
 
-                fileStream = File.Open(firmwareFile, FileMode.Open);
+                fileStream = File.Open(firmwareFile, FileMode.Open, FileAccess.Read, FileShare.Read);
                 using (var md5 = MD5.Create())
                 {
                     computedHash = md5.ComputeHash(fileStream);
