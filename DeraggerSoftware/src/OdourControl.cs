@@ -24,7 +24,7 @@ namespace DeraggerSoftware
 		{
 			try
 			{
-				if (!e.Cancelled && e.Error == null)
+				if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
 				{
 					DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
 

@@ -125,6 +125,22 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
+        public void OdourControlCanBeEditedAfterItsFirstReadFails()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            SessionData.AutoReadEnabled = true;
+            OdourControl screen = new OdourControl(panel);
+            SessionData.AutoReadEnabled = false;
+            GroupBox group = Field<GroupBox>(screen, "groupBoxOdourControl");
+            Assert.False(group.Enabled);
+
+            Complete(screen, null); // the failed read: the worker disconnects and returns no result
+            Assert.True(group.Enabled);
+            Assert.Equal(Cursors.Default, screen.Cursor);
+            screen.Dispose();
+        }
+
+        [Fact]
         public void SelectiveSetpointsWritesTheEditedHighSetPointInTenths()
         {
             SessionData.RegisterReadAllCollection[293] = 150;
