@@ -317,7 +317,7 @@ namespace DeraggerSoftware
             {
 
 
-                if ((e.Cancelled == false) && (e.Error == null))
+                if ((e.Cancelled == false) && (e.Error == null) && (e.Result is DeraggerCommsRequest))
                 {
                     DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
 
@@ -351,6 +351,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
 
+                }
+                else
+                {
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    groupBoxOdourControl.Enabled = true;
                 }
 
             }
