@@ -43,8 +43,7 @@ namespace DeraggerSoftware
             if (SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled)
             {
 				// The group box stays disabled with a wait cursor until ReadTemperatureSettings
-				// completes. CommsCompletionHandler is the only place that re-enables it. If that
-				// request fails or is cancelled, the box stays disabled.
+				// completes, or a run fails or is cancelled; CommsCompletionHandler re-enables it.
 				Cursor = Cursors.WaitCursor;
                 groupBoxTempAlarm.Enabled = false;
                 DeraggerCommsRequest req = new ReadTemperatureSettings();
@@ -368,10 +367,11 @@ namespace DeraggerSoftware
         {
             try
             {
-                // Cancelled or failed requests are ignored. For a failed settings read, the group
-                // box stays disabled.
-                if (e.Cancelled == true || e.Error != null)
+                // Cancelled or failed requests only restore the cursor and the settings group.
+                if (e.Cancelled == true || e.Error != null || !(e.Result is DeraggerCommsRequest))
                 {
+                    Cursor = Cursors.Default;
+                    groupBoxTempAlarm.Enabled = true;
                 }
                 else
                 {
