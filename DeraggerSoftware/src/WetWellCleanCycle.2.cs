@@ -260,7 +260,7 @@ namespace DeraggerSoftware
             {
                 // Every request on the shared worker completes through here, so the result is
                 // dispatched by request type and anything else is ignored.
-                if (e.Cancelled == false && e.Error == null)
+                if (e.Cancelled == false && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     DeraggerCommsRequest task = (DeraggerCommsRequest)e.Result;
 
