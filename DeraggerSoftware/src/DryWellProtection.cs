@@ -393,7 +393,7 @@ namespace DeraggerSoftware
         {
             try
             {
-                if (!e.Cancelled && e.Error == null)
+                if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     // Requests from other screens also arrive here, so each branch is chosen by
                     // the request type.
