@@ -208,7 +208,7 @@ namespace DeraggerSoftware
             {
                 // Result is read only when Error is null, because reading it after a failed run
                 // throws.
-                if (!e.Cancelled && e.Error == null)
+                if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     DeraggerCommsRequest rq = (DeraggerCommsRequest)e.Result;
 
