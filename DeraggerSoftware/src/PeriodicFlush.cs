@@ -251,7 +251,7 @@ namespace DeraggerSoftware
             {
                 // Result is read only for a successful run; RunWorkerCompletedEventArgs.Result
                 // throws when Error is set.
-                if (!e.Cancelled && e.Error == null)
+                if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     DeraggerCommsRequest drr = (DeraggerCommsRequest)e.Result;
 
