@@ -382,7 +382,7 @@ namespace DeraggerSoftware
             {
                 // RunWorkerCompletedEventArgs.Result throws when Error is set, so cancelled and
                 // failed requests only restore the grid and the cursor, before any cast.
-                if (!e.Cancelled && e.Error == null)
+                if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
 
