@@ -139,10 +139,11 @@ namespace DeraggerSoftware
         {
             try
             {
-                // Cancelled or failed requests leave the page unchanged.
+                // Cancelled requests leave the page unchanged; a failed one only re-enables the tab
+                // and restores the cursor.
                 if (!(e.Cancelled == true))
                 {
-                    if (e.Error == null)
+                    if (e.Error == null && e.Result is DeraggerCommsRequest)
                     {
                         DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
 
@@ -185,6 +186,11 @@ namespace DeraggerSoftware
                                 this.LoadInitialValues(false);
                             }
                         }
+                    }
+                    else
+                    {
+                        tabAnalogues.Enabled = true;
+                        Cursor = Cursors.Default;
                     }
                 }
             }
