@@ -124,14 +124,22 @@ namespace DeraggerSoftware.Tests
             screen.Dispose();
         }
 
-        [Fact]
-        public void OdourControlCanBeEditedAfterItsFirstReadFails()
+        [Theory]
+        [InlineData(typeof(OdourControl), "groupBoxOdourControl")]
+        [InlineData(typeof(WetWellCleanCycle), "groupBoxWetWellClean")]
+        [InlineData(typeof(DryWellProtection), "groupBoxDryWellProtection")]
+        [InlineData(typeof(VolumeControl), "groupBoxVolumeControl")]
+        [InlineData(typeof(PeriodicFlush), "groupBoxPeriodicFlush")]
+        [InlineData(typeof(TimedEvents), "tableLayoutPanelTimedEvents")]
+        [InlineData(typeof(Analogues), "tabAnalogues")]
+        public void ApplicationScreensCanBeEditedAfterTheirFirstReadFails(Type type, string disabled)
         {
             SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
             SessionData.AutoReadEnabled = true;
-            OdourControl screen = new OdourControl(panel);
+            Control screen = (Control)Activator.CreateInstance(type, panel);
+            if (screen is Analogues) Call(screen, "comboBGW_ProgressChanged", null, new ProgressChangedEventArgs(1, null)); // its load step
             SessionData.AutoReadEnabled = false;
-            GroupBox group = Field<GroupBox>(screen, "groupBoxOdourControl");
+            Control group = Field<Control>(screen, disabled);
             Assert.False(group.Enabled);
 
             Complete(screen, null); // the failed read: the worker disconnects and returns no result
