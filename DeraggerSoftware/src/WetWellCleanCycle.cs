@@ -256,9 +256,13 @@ public class WetWellCleanCycle : UserControl {
     /// </summary>
     private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e) {
         try {
-            if (e.Cancelled == true) {} else if (e.Error != null) {} else {
+            if (e.Cancelled == true || e.Error != null || !(e.Result is DeraggerCommsRequest)) {
+                // A cancelled or failed run also restores the cursor and the group box.
+                this.Cursor = Cursors.Default;
+                groupBoxWetWellClean.Enabled = true;
+            } else {
                 DeraggerCommsRequest dcr = (DeraggerCommsRequest)(e.Result);
-                // Only a successful read of these settings re-enables the group box that the
+                // A successful read of these settings re-enables the group box that the
                 // constructor disabled, and restores the cursor.
                 if (dcr is ReadWWCleanCycleAPPSettings) {
                     // Place the values from the dragger into the current settings.
