@@ -33,7 +33,8 @@ namespace DeraggerSoftware
       SessionData.DeraggerCommsManagerBGW.RunWorkerCompleted += completionHandler;
 
       // While the device read is pending, the group box is disabled so that edits cannot race the
-      // values being loaded. The ReadDryWellProtectionAPPSettings completion re-enables it.
+      // values being loaded. The ReadDryWellProtectionAPPSettings completion, or a failed or
+      // cancelled run, re-enables it.
       if( SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled )
       {
         this.Cursor = Cursors.WaitCursor;
@@ -432,10 +433,9 @@ namespace DeraggerSoftware
       try
       {
         // This handler receives completions for every request on the shared comms worker, not only
-        // this screen's, so the request type decides what to do. A cancelled or failed run leaves
-        // the screen untouched. If a read issued in the constructor fails, the group box stays
-        // disabled and the wait cursor stays.
-        if( !e.Cancelled && e.Error == null )
+        // this screen's, so the request type decides what to do. A cancelled or failed run only
+        // restores the cursor and the group box.
+        if( !e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest )
         {
           //  We finished OK, whats the comms request that is being complete????
           //  Ensure its the on we issued
@@ -483,6 +483,11 @@ namespace DeraggerSoftware
           {
             LoadInitialValues( true );
           }
+        }
+        else
+        {
+          this.Cursor = Cursors.Default;
+          groupBoxDryWellProtection.Enabled = true;
         }
       }
       catch( Exception ex )
