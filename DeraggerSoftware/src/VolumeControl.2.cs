@@ -54,7 +54,7 @@ namespace DeraggerSoftware
 			
 			// Settings are read from the unit only when connected and auto-read is on. The group
 			// box stays disabled until CommsCompletionHandler sees the ReadVolumeControlSettings
-			// result, so the user cannot edit values that are about to be overwritten.
+			// result or a failed run, so the user cannot edit values that are about to be overwritten.
 			if (SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled)
 			{
 				Cursor = Cursors.WaitCursor;
@@ -271,7 +271,7 @@ namespace DeraggerSoftware
         	{
 		        // Cancelled or failed requests cannot be identified, so they restore the cursor
 		        // and enable the group box.
-		        if ( !e.Cancelled && (e.Error == null) )
+		        if ( !e.Cancelled && (e.Error == null) && (e.Result is DeraggerCommsRequest) )
 		        {
 		        	DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
 
