@@ -173,8 +173,8 @@ namespace DeraggerSoftware
 
             // With a live connection and auto-read on, both input groups stay disabled under a
             // wait cursor until the ReadAnalogSetpointConfig reply arrives. CommsCompletionHandler
-            // re-enables them after reloading the settings from the device. Without a connection
-            // the screen shows the session settings as they are.
+            // re-enables them after reloading the settings from the device, or when the run fails
+            // or is cancelled. Without a connection the screen shows the session settings as they are.
             if (SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled)
             {
                 grpBoxAnalog01.Enabled = false;
@@ -1881,8 +1881,9 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Receives the completion of every request run by the shared comms worker, not only those
-        /// this screen queued, and dispatches on the request type. Any exception, including a
-        /// Result that is not a DeraggerCommsRequest, is swallowed here.
+        /// this screen queued, and dispatches on the request type. Any exception is swallowed here.
+        /// A cancelled or failed run, or a Result that is not a DeraggerCommsRequest, only restores
+        /// the groups and the cursor.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -1890,7 +1891,7 @@ namespace DeraggerSoftware
             {
                 // Result is read only when the request neither failed nor was cancelled, because
                 // RunWorkerCompletedEventArgs.Result throws in both of those cases.
-                if (!e.Cancelled && e.Error == null)
+                if (!e.Cancelled && e.Error == null && e.Result is DeraggerCommsRequest)
                 {
                     DeraggerCommsRequest deraggerComms = (DeraggerCommsRequest)e.Result;
 
@@ -1946,6 +1947,12 @@ namespace DeraggerSoftware
                             LoadInitialValues(false);
                         }
                     }
+                }
+                else
+                {
+                    grpBoxAnalog01.Enabled = true;
+                    grpBoxAnalog02.Enabled = true;
+                    this.Cursor = Cursors.Default;
                 }
             }
             catch (Exception)
